@@ -1,0 +1,113 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using DiagnosticPages;
+using Velvirel.Rennoria;
+using Velvirel.Rennoria.Forms;
+using Velvirel.Rennoria.Helpers;
+using Velvirel.Rennoria.Licence;
+using Velvirel.Rennoria.PrepPc;
+using Velvirel.Rennoria.Schema;
+using Velvirel.Rennoria.Shared;
+using Velvirel.Rennoria.Shared.PCCheckData;
+using Velvirel.Rennoria.Utilities;
+using Velvirel.Rennoria.Utilities.Compatibility;
+using Velvirel.Rennoria.Utilities.Logging;
+using Velvirel.Rennoria.Utilities.Sequence;
+using Velvirel.Rennoria.Utilities.TransferObjects;
+using Velvirel.Rennoria.ViewModel;
+using Velvirel.Rennoria.ViewModel.Extensions;
+using Velvirel.Rennoria.ViewModel.TestModel;
+using Velvirel.ApplicationNavigation.Interface;
+using Velvirel.Cloud;
+using Velvirel.Cloud.Transfer;
+using Velvirel.Common;
+using Velvirel.Common.FileService;
+using Velvirel.Common.Logging;
+using Velvirel.Common.SendReport;
+using Velvirel.Coms.Datapack;
+using Velvirel.CORE;
+using Velvirel.Divers.DataUtils;
+using Velvirel.Divers.NavigationHandlers;
+using Velvirel.Divers.WinFormsUtils;
+using Velvirel.Reporting;
+using Velvirel.SysinfoLite;
+using Velvirel.SysinfoLite.Models;
+using Velvirel.Windows.API.Wrappings;
+using Velvirel.Windows.Controls.InfoControls;
+using Velvirel.Windows.Controls.MultiInstrument;
+using Velvirel.Windows.Controls.Prompt;
+using Velvirel.Windows.Controls.SensorInfo;
+using Velvirel.Windows.Controls.UpdateControl;
+using Velvirel.Windows.Forms;
+using Velvirel.Windows.Forms.Navigation;
+namespace DiagnosticPages
+{
+    [PageTitle(618, 619, false)]
+    [ParentPage(typeof(HardwareTestsPage))]
+    internal partial class AccelerometerTestPage : UserControl
+    {
+        /// <summary>
+        /// Category of this page, used to look up its scripts; GetTarget below is given the same
+        /// value.
+        /// </summary>
+        private TestHelpers.DeviceCategory category;
+
+        private IContainer components;
+
+        private ColumnPanel mainPanel;
+
+        private TestButton testButton;
+
+        private TestButton advancedTestingButton;
+
+        /// <summary>
+        /// Builds the accelerometer page. The test button's wording and enabled state come from the
+        /// scripts found for this category.
+        /// </summary>
+        public AccelerometerTestPage()
+        {
+            category = TestHelpers.DeviceCategory.Accelerometer;
+            InitializeComponent();
+            testButton.TitleStringId = CoreStrings.StringIDs.SID_ACC_Test;
+            testButton.ButtonTextStringId = CoreStrings.StringIDs.SID_ACC_TestButtonText;
+            // With advanced testing off the button is hidden, not disabled, so it leaves no gap in
+            // the panel.
+            if (TestHelpers.AdvancedTestingEnabled)
+            {
+                advancedTestingButton.TitleStringId = CoreStrings.StringIDs.SID_AdvancedTesting;
+                advancedTestingButton.ButtonTextStringId = CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
+            }
+            else
+            {
+                advancedTestingButton.Visible = false;
+            }
+            // No scripts disables the test; two or more change its wording to script selection;
+            // exactly one keeps the accelerometer wording.
+            string[] scripts = TestHelpers.GetScripts(category, TestHelpers.ScriptSource, TestHelpers.ScriptOptions);
+            if (scripts.Length == 0)
+            {
+                testButton.Enabled = false;
+            }
+            else if (scripts.Length > 1)
+            {
+                testButton.TitleStringId = CoreStrings.StringIDs.SID_ScriptSelect_Test;
+                testButton.ButtonTextStringId = CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
+            }
+            // The target is assigned even when the button was disabled for lack of scripts.
+            testButton.Target = TestHelpers.GetTarget(TestHelpers.DeviceCategory.Accelerometer, TestHelpers.ScriptFilter.Default);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,77 @@
+namespace DiagnosticPages
+{
+	using System.ComponentModel;
+	using System.Windows.Forms;
+	using Velvirel.Windows.Forms.Navigation;
+	using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
+
+	[ParentPage(typeof(BusesPage))]
+	[PageTitle((StringIDs)580,
+		(StringIDs)581, false)]
+	internal partial class BluTestPage : UserControl
+	{
+		/// <summary>
+		/// Holds Blu for the count, while the button executes OpticalDrive scripts.
+		/// </summary>
+		private TestHelpers.DeviceCategory scriptToLookFor;
+		private IContainer components;
+		private ColumnPanel testPanel;
+		private TestButton testButtonInfo;
+		private TestButton runProgramButtonInfo;
+
+		public BluTestPage()
+		{
+			// Set before the count, which reads it.
+			scriptToLookFor = TestHelpers.DeviceCategory.Blu;
+			InitializeComponent();
+
+			// Populate the rest of the form.
+			testButtonInfo.caption = StringIDs.SID_BLU_Test;
+			testButtonInfo.desc = StringIDs.SID_BLU_TestButtonText;
+
+			// Advanced testing
+			if(TestHelpers.IsRunningAsAdmin)
+			{
+				runProgramButtonInfo.caption = StringIDs.SID_AdvancedTesting;
+				runProgramButtonInfo.desc = StringIDs.SID_AdvancedTestingButtonText;
+			}
+			else
+			{
+				// Hidden for users without admin rights.
+				runProgramButtonInfo.Visible = false;
+			}
+
+			// Determine how many scripts to run and define the button labels and
+			// toExecutes accordingly.
+			int numberOfScriptsToRun = TestHelpers.GetTestIDsFromGroupIDs(
+				scriptToLookFor, TestHelpers.CurrentScriptFilter, TestHelpers.CurrentScriptOptions).Length;
+			// Zero matching scripts under the current filter disables the button even though the
+			// unfiltered list below may not be empty.
+			if (numberOfScriptsToRun == 0)
+			{
+				testButtonInfo.Enabled = false;
+			} 
+			else if (numberOfScriptsToRun > 1)
+			{
+				// Change the label to "Select Script to Run"
+				testButtonInfo.caption = StringIDs.SID_ScriptSelect_Test;
+				testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
+			}
+			// Set the tests to execute
+			testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(
+				TestHelpers.DeviceCategory.OpticalDrive, TestHelpers.ScriptFilter.None);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using Velvirel.WinExtras.CORE;
+
+namespace DiagnosticPages
+{
+	internal class Catalog
+	{
+		public Catalog()
+		{
+		}
+
+		/// <summary>
+		/// Turning the limit on also pulls an existing value above 999 down to 999, so the cap
+		/// holds whichever setter runs first.
+		/// </summary>
+		public static bool LimitEnabled
+		{
+			set
+			{
+				limitEnabled = value;
+				if (limitEnabled && limit > 999)
+				{
+					limit = 999;
+				}
+			}
+			get
+			{
+				return limitEnabled;
+			}
+		}
+
+		/// <summary>
+		/// The cap is 999 while the limit is enabled and 9999 otherwise; values at or below the
+		/// cap, including zero and negatives, are stored unchanged.
+		/// </summary>
+		public static int Limit
+		{
+			set
+			{
+				limit = value;
+				if (limitEnabled)
+				{
+					if (limit > 999)
+					{
+						limit = 999;
+						// Returning here skips the 9999 check, which cannot matter once the value
+						// is 999.
+						return;
+					}
+				}
+				else if (limit > 9999)
+				{
+					limit = 9999;
+				}
+			}
+			get
+			{
+				return limit;
+			}
+		}
+
+		private static Catalog instance;
+
+		public List<Catalog.FunctionSignature> Functions;
+
+		private bool initialized = false;
+
+		public List<Catalog.Section> Sections = new List<Catalog.Section>();
+
+		public ImageList SmallImages = new ImageList();
+
+		public ImageList StateImages = new ImageList();
+
+		public List<Catalog.Section> PendingSections = new List<Catalog.Section>();
+
+		private Catalog.Section currentSection;
+
+		private Catalog.Field currentField;
+
+		private Catalog.Group currentGroup;
+
+		private Catalog.Option currentOption;
+
+		public static Type ResourceType = typeof(HomePage);
+
+		public static bool IsBusy = false;
+
+		public static bool IsLocked = false;
+
+		public static bool IsDirty = false;
+
+		public static bool IsReady = false;
+
+		public static bool IsVisible = false;
+
+		public static bool IsExpanded = false;
+
+		public static bool IsSorted = false;
+
+		public static bool IsFiltered = false;
+
+		public static bool IsChanged = false;
+
+		public Catalog.SortMode mode = Catalog.SortMode.Unset;
+
+		private static bool limitEnabled = true;
+
+		/// <summary>
+		/// Starts at 1 with the limit enabled, so the initial value already sits inside the 999
+		/// cap.
+		/// </summary>
+		private static int limit = 1;
+
+		/// <summary>
+		/// Sections own lists of groups, groups own fields, fields own options and options own
+		/// parameters; the lists are not created here, so each stays null until assigned.
+		/// </summary>
+		public struct Section
+		{
+			public TestHelpers.ItemLayout Layout;
+
+			public List<CoreFunctions.CORE_DESCRIPT_TEXT> Descriptions;
+
+			public List<Catalog.Group> Groups;
+
+			public short Level;
+
+			public int Position;
+
+			public string Title;
+		}
+
+		public struct Group
+		{
+			public List<CoreFunctions.CORE_DESCRIPT_TEXT> Descriptions;
+
+			public List<Catalog.Field> Fields;
+
+			public TestHelpers.DeviceCategory Kind;
+
+			public short Width;
+
+			public short Order;
+
+			public int Index;
+
+			public string Label;
+		}
+
+		public struct Field
+		{
+			public short Low;
+
+			public short High;
+
+			public int Size;
+
+			public string Caption;
+
+			public List<Catalog.Option> Options;
+		}
+
+		public struct Option
+		{
+			public List<CoreFunctions.CORE_DESCRIPT_TEXT> Descriptions;
+
+			public bool IsRequired;
+
+			public short Code;
+
+			public int Offset;
+
+			public bool IsOptional;
+
+			public bool IsHidden;
+
+			public bool IsReadOnly;
+
+			public string Text;
+
+			public List<Catalog.Parameter> Parameters;
+
+			public bool IsDefault;
+
+			public short Rank;
+		}
+
+		public struct Parameter
+		{
+			public string Name;
+
+			public List<CoreFunctions.CORE_DESCRIPT_TEXT> Descriptions;
+
+			public short Position;
+
+			public string DefaultValue;
+
+			public string Format;
+
+			public string Unit;
+
+			public short Precision;
+
+			public bool IsNullable;
+
+			public CoreFunctions.CORE_PARAM_TYPE ParamType;
+
+			public string Hint;
+		}
+
+		public struct FunctionSignature
+		{
+			public short Major;
+
+			public short Minor;
+
+			public short Revision;
+
+			public List<Catalog.Parameter> Parameters;
+		}
+
+		/// <summary>
+		/// Rows, tables, key-value pairs and records form a private nested layout: a table holds
+		/// rows, a row holds records and a record holds id/value pairs.
+		/// </summary>
+		private struct Row
+		{
+			public ushort Code;
+
+			public List<Catalog.Record> Records;
+		}
+
+		private struct Table
+		{
+			public List<Catalog.Row> Rows;
+
+			public ushort Version;
+		}
+
+		private struct KeyValue
+		{
+			public short Id;
+
+			public string Value;
+		}
+
+		private struct Record
+		{
+			public List<Catalog.KeyValue> Pairs;
+
+			public ushort Number;
+		}
+
+		public enum SortMode
+		{
+			Unset,
+			Small,
+			Medium,
+			Large
+		}
+	}
+}

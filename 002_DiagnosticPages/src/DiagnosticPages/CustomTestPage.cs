@@ -1,0 +1,118 @@
+using System.Windows.Forms;
+using Velvirel.Rennoria;
+using Velvirel.Windows.Forms.Navigation;
+using IContainer = System.ComponentModel.IContainer;
+using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
+
+namespace DiagnosticPages;
+
+[ParentPage(typeof(HomePage))]
+[PageTitle(642, 643, false)]
+internal partial class CustomTestPage : UserControl
+{
+    private TestHelpers.ItemLayout itemLayout;
+
+    private IContainer components;
+
+    private CaptionLabel seeOptionsLabel;
+
+    private ColumnPanel mainPanel;
+
+    private ActionButton customTestButton;
+
+    private ActionButton advancedTestingButton;
+
+    private ColumnPanel optionsPanel;
+
+    private ActionButton templateButton;
+
+    private ColumnPanel advancedPanel;
+
+    private CaptionLabel advancedLabel;
+
+    private ActionButton advancedTemplateButton;
+
+    public CustomTestPage()
+    {
+        itemLayout = TestHelpers.ItemLayout.ccv;
+        InitializeComponent();
+        mainPanel.SuspendLayout();
+        optionsPanel.SuspendLayout();
+        advancedPanel.SuspendLayout();
+        SuspendLayout();
+        customTestButton.cnn = StringIDs.SID_CUSTOM_Test;
+        customTestButton.cnb = StringIDs.SID_CUSTOM_TestButtonText;
+        if (AppFeatures.cml)
+        {
+            advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
+            advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
+        }
+        else
+        {
+            advancedTestingButton.Visible = false;
+        }
+        seeOptionsLabel.Text = CoreStrings.GetString(StringIDs.SID_SeeOptionsFor);
+        templateButton.cnn = StringIDs.SID_ZZZ_AdvancedWindows;
+        templateButton.cnb = StringIDs.SID_CUSTOM_TemplateButtonText;
+        advancedTemplateButton.cnn = StringIDs.SID_ZZZ_AdvancedWindows;
+        advancedTemplateButton.cnb = StringIDs.SID_CUSTOM_TemplateButtonText;
+        string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
+        if (scripts.Length == 0)
+        {
+            customTestButton.Enabled = false;
+        }
+        else if (scripts.Length > 1)
+        {
+            customTestButton.cnn = StringIDs.SID_ScriptSelect_Test;
+            customTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
+        }
+        TestHelpers.ih(TestHelpers.DeviceCategory.can, ref templateButton, ref advancedTemplateButton);
+        customTestButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccv, TestHelpers.ScriptFilter.ccz);
+        bool flag = false;
+        foreach (Control control in advancedPanel.Controls)
+        {
+            if (control.Visible)
+            {
+                flag = true;
+                break;
+            }
+        }
+        if (!flag)
+        {
+            advancedPanel.Visible = false;
+            advancedLabel.Visible = false;
+        }
+        flag = false;
+        foreach (Control control2 in optionsPanel.Controls)
+        {
+            if (control2.Visible)
+            {
+                flag = true;
+                break;
+            }
+        }
+        if (!flag)
+        {
+            optionsPanel.Visible = false;
+            seeOptionsLabel.Visible = false;
+        }
+        mainPanel.ResumeLayout(false);
+        mainPanel.PerformLayout();
+        optionsPanel.ResumeLayout(false);
+        optionsPanel.PerformLayout();
+        advancedPanel.ResumeLayout(false);
+        advancedPanel.PerformLayout();
+        ResumeLayout(false);
+        PerformLayout();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            components?.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+}

@@ -1,0 +1,92 @@
+namespace DiagnosticPages
+{
+	using System;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+	using Velvirel.Windows.Forms.Navigation;
+	using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
+
+	[ParentPage(typeof(HomePage2))]
+	[PageTitle((StringIDs)722,
+		(StringIDs)723, false)]
+	internal partial class GenericTestPage : UserControl
+	{
+		/// <summary>
+		/// Static, so every GenericTestPage instance shares the last error page passed to any
+		/// constructor.
+		/// </summary>
+		private static Type errorPage;
+
+		/// <summary>
+		/// Static and shared by all instances; each constructor resets the other key so only one of
+		/// the two is active.
+		/// </summary>
+		private static TestHelpers.ItemLayout groupID;
+		private static TestHelpers.DeviceCategory setupID;
+
+		private IContainer components;
+		private ColumnPanel headerPanel;
+		private ColumnPanel statusPanel;
+		private ColumnPanel detailsPanel;
+		private ColumnPanel actionPanel;
+		private TestButton actionButtonInfo;
+
+		/// <summary>
+		/// Constructs the page for an item layout.
+		/// </summary>
+		/// <param name="newGroupID">ItemLayout</param>
+		/// <param name="errorPage">Type</param>
+		public GenericTestPage(TestHelpers.ItemLayout newGroupID,
+							   Type errorPage = null)
+		{
+			// Controls must exist before the handle is created and labels are filled.
+			InitializeComponent();
+
+			GenericTestPage.groupID = newGroupID;
+			GenericTestPage.errorPage = errorPage;
+			// Resetting the category to None makes the layout key the one that counts, since both
+			// statics outlive earlier instances.
+			GenericTestPage.setupID = TestHelpers.DeviceCategory.None;  // stop the setupID value from overriding newGroupID
+
+			// create handle here to ensure OnLoad etc are called first
+			this.CreateHandle();
+
+			// Now populate our dynamic string method therefore always have correct string.
+			SetLabelText();
+		}
+
+		/// <summary>
+		/// Constructs the page for a device category.
+		/// </summary>
+		/// <param name="newSetupID">DeviceCategory</param>
+		/// <param name="errorPage">Type</param>
+		public GenericTestPage(TestHelpers.DeviceCategory newSetupID,
+							   Type errorPage = null)
+		{
+			InitializeComponent();
+
+			GenericTestPage.setupID = newSetupID;
+			GenericTestPage.errorPage = errorPage;
+			// Resetting the layout to None makes the category key the one that counts.
+			GenericTestPage.groupID = TestHelpers.ItemLayout.None;    // stop the groupID value from overriding setupID
+
+			// create handle here to ensure OnLoad etc are called first
+			this.CreateHandle();
+
+			// Now populate our dynamic string method therefore always have correct string.
+			SetLabelText();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

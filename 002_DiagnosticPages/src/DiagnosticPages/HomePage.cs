@@ -1,0 +1,189 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DiagnosticPages
+{
+    [Velvirel.Windows.Forms.Navigation.ParentPageAttribute(typeof(HomePage2))]
+    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(274, 273, false)]
+    internal partial class HomePage : UserControl
+    {
+        private enum HomeLayout
+        {
+            Categories,
+            Reports
+        }
+
+        private readonly Velvirel.Rennoria.Controls.ReportSelection _reportSelection;
+
+        private readonly ReportModel _reportModel;
+
+        private HomeLayout _layout;
+
+        private string _currentText;
+
+        private ItemLayout _itemLayout;
+
+        private System.ComponentModel.IContainer components;
+
+        private TextLabel categoryLabel;
+
+        private ColumnPanel mainPanel;
+
+        private ColumnPanel categoryPanel;
+
+        private ColumnPanel bottomPanel;
+
+        private TestButton testMyComputerButton;
+
+        private TestButton advancedTestingButton;
+
+        private TestButton systemButton;
+
+        private TestButton storageButton;
+
+        private TestButton busButton;
+
+        private TestButton peripheralButton;
+
+        private TestButton sensorButton;
+
+        private System.ComponentModel.BackgroundWorker backgroundWorker;
+
+        private TestButton summaryReportsButton;
+
+        private TestButton customButton;
+
+        private TestButton otherButton;
+
+        private TestButton advancedScriptingButton;
+
+        private ColumnPanel resultsPanel;
+
+        private TestButton resultsButton;
+
+        private TextLabel resultsLabel;
+
+        private TestButton uefiButton;
+
+        private TestButton loadGroupsButton;
+
+        private TestButton runScriptItemButton;
+
+        /// <summary>
+        /// Order matters here: the fields are set before InitializeComponent, and CreateHandle runs
+        /// before any button is configured, so controls have a window handle when their titles and
+        /// icons are assigned.
+        /// </summary>
+        public HomePage()
+        {
+            _reportSelection = new Velvirel.Rennoria.Controls.ReportSelection();
+            _reportModel = new ReportModel();
+            _layout = HomeLayout.Reports;
+            _currentText = string.Empty;
+            // The layout starts as (ItemLayout)(-1), a value outside the numbered layouts 1 to 7
+            // passed below; it selects the scripts for the top-level test button.
+            _itemLayout = (ItemLayout)(-1);
+            InitializeComponent();
+            CreateHandle();
+            testMyComputerButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_TestMyComputer;
+            testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_TestMyComputerButtonText;
+            // Zero matching scripts disables the button, exactly one keeps the default title, and
+            // more than one switches it to the script-selection title and description.
+            string[] array = TestHelpers.Resolve(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            if (array.Length == 0)
+            {
+                testMyComputerButton.Enabled = false;
+            }
+            else if (array.Length > 1)
+            {
+                testMyComputerButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
+                testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
+            }
+            // Each category button is resolved against its own layout number; note that
+            // peripherals use 3 and the bus button uses 4, so the order here does not follow the
+            // numbering.
+            TestHelpers.Resolve((ItemLayout)1, ref systemButton);
+            TestHelpers.Resolve((ItemLayout)2, ref storageButton);
+            TestHelpers.Resolve((ItemLayout)4, ref busButton);
+            TestHelpers.Resolve((ItemLayout)3, ref peripheralButton);
+            TestHelpers.Resolve((ItemLayout)5, ref sensorButton);
+            TestHelpers.Resolve((ItemLayout)6, ref customButton);
+            if (TestHelpers.AdvancedMode)
+            {
+                advancedTestingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
+                advancedTestingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
+                advancedScriptingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedScripting;
+                advancedScriptingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedScriptingButtonText;
+                // The load-groups button is only shown in advanced mode and only when a hardware
+                // profile class other than zero is active; otherwise it keeps its designer
+                // visibility.
+                if (HardwareProfiles.ActiveClass != 0)
+                {
+                    loadGroupsButton.Visible = true;
+                }
+            }
+            else
+            {
+                advancedTestingButton.Visible = false;
+                advancedScriptingButton.Visible = false;
+            }
+            summaryReportsButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SummaryReports;
+            summaryReportsButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SummaryReportsButtonText;
+            categoryLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SelectByCategoryDeviderTitle);
+            systemButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_SYSTEM_AdvancedWindows;
+            systemButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemDiagButtonText;
+            systemButton.Icon = Velvirel.Rennoria.Properties.Resources.workstation;
+            storageButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_STORAGE_MEDIA_AdvancedWindows;
+            storageButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageButtonText;
+            busButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_COMMS_AdvancedWindows;
+            busButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_BusButtonText;
+            peripheralButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_PERIPHERALS_AdvancedWindows;
+            peripheralButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_PeripheralButtonText;
+            sensorButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_SENSORS_AdvancedWindows;
+            sensorButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SensorButtonText;
+            customButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_CUSTOM_AdvancedWindows;
+            customButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_CustomButtonText;
+            loadGroupsButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_LoadGroups;
+            loadGroupsButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_LoadGroupsText;
+            runScriptItemButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_RunScriptItem;
+            runScriptItemButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_RunScriptItemText;
+            // The setting is compared case-insensitively as text, so only a value reading "false"
+            // hides the reports button; any other value, including an empty one, leaves it
+            // visible.
+            if (Velvirel.Rennoria.Properties.Settings.Default.ShowReportOnHome.ToLower() == "false")
+            {
+                summaryReportsButton.Visible = false;
+            }
+            // The UEFI button is configured and resolved only when UEFI is supported; otherwise it
+            // is hidden and never resolved.
+            if (Velvirel.WinExtras.CORE.CoreFunctions.CORE_UEFI_IsUEFISupported())
+            {
+                uefiButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_UEFI_AdvancedWindows;
+                uefiButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_UEFI_ButtonText;
+                TestHelpers.Resolve((ItemLayout)7, ref uefiButton);
+            }
+            else
+            {
+                uefiButton.Visible = false;
+            }
+            // Layout runs after every visibility decision above, so hidden buttons are already
+            // settled when the buttons are arranged.
+            LayoutButtons();
+            Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS cORE_CFG_SETTINGS = default(Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS);
+            // The settings struct starts zeroed and is filled by reference; the result is not read
+            // in this constructor.
+            Velvirel.WinExtras.CORE.CoreFunctions.CORE_GetCfgSettings(ref cORE_CFG_SETTINGS);
+            CheckIotFolders();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

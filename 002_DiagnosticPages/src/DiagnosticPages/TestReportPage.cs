@@ -1,0 +1,285 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using ComponentOwl.BetterListView;
+using Velvirel.Rennoria;
+using Velvirel.Windows.Forms.Navigation;
+using Velvirel.WinExtras.CORE;
+using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
+
+namespace DiagnosticPages;
+
+[PageTitle(402, 1, false)]
+internal partial class TestReportPage : UserControl
+{
+    public struct TestRowData
+    {
+        public short GroupId;
+
+        public short DeviceId;
+
+        public short TestId;
+
+        public DateTime StartTime;
+
+        public string Duration;
+
+        public string Description;
+
+        public CoreFunctions.CORE_RESULT_TYPE Result;
+
+        public string StatusText;
+
+        public string ErrorCode;
+
+        public string ExtraInfo;
+
+        public Color ForeColor;
+
+        public Color BackColor;
+
+        public TestRowData(CoreFunctions.CORE_NODE group, CoreFunctions.CORE_NODE dev, CoreFunctions.CORE_NODE test, CoreFunctions.CORE_TEST_RESULT_STRUCT result, string sInfo)
+        {
+            GroupId = group.GroupID;
+            DeviceId = dev.DeviceID;
+            TestId = test.TestID;
+            StartTime = result.StartTime.AddSeconds(-1.0);
+            TimeSpan timeSpan = result.EndTime.Subtract(result.StartTime);
+            if (timeSpan != TimeSpan.Zero)
+            {
+                Duration = string.Format("{0}h {1}m {2}s", (int)timeSpan.TotalHours, timeSpan.Minutes, timeSpan.Seconds);
+            }
+            else
+            {
+                Duration = "Not run";
+            }
+            if (!string.IsNullOrEmpty(sInfo))
+            {
+                Description = group.pName + " - " + dev.pName + " - " + sInfo;
+            }
+            else
+            {
+                Description = group.pName + " - " + dev.pName + " [Test " + test.pName;
+            }
+            Result = result.Result;
+            ErrorCode = "";
+            ExtraInfo = result.ExtraInfo;
+            BackColor = Color.Black;
+            ForeColor = Color.White;
+            StatusText = "";
+            switch (Result)
+            {
+                case CoreFunctions.CORE_RESULT_TYPE.CRT_FAILED:
+                    StatusText = CoreStrings.GetString(StringIDs.SID_Failed);
+                    ErrorCode = result.ErrorCode;
+                    ForeColor = Color.Firebrick;
+                    BackColor = Color.White;
+                    break;
+
+                case CoreFunctions.CORE_RESULT_TYPE.CRT_PASSED:
+                    StatusText = CoreStrings.GetString(StringIDs.SID_Passed);
+                    ForeColor = Color.LightGreen;
+                    break;
+
+                case CoreFunctions.CORE_RESULT_TYPE.CRT_UNTESTABLE:
+                    StatusText = CoreStrings.GetString(StringIDs.SID_Untestable);
+                    ErrorCode = result.ErrorCode;
+                    ForeColor = Color.LightGray;
+                    break;
+
+                case CoreFunctions.CORE_RESULT_TYPE.CRT_SKIPPED:
+                    StatusText = CoreStrings.GetString(StringIDs.SID_Skipped);
+                    ForeColor = Color.LightGray;
+                    break;
+
+                case CoreFunctions.CORE_RESULT_TYPE.CRT_ABORTED:
+                    StatusText = CoreStrings.GetString(StringIDs.SID_Aborted);
+                    ForeColor = Color.LightGray;
+                    break;
+            }
+        }
+    }
+
+    private enum ReportViewMode
+    {
+        Compact = 1,
+        Standard = 2,
+        Detailed = 3,
+        Expanded = 4
+    }
+
+    private short selectedGroupId;
+
+    private short selectedDeviceId;
+
+    private short selectedTestId;
+
+    private short selectedIndex;
+
+    private static DateTime sessionStart;
+
+    private List<TestRowData> rows = new List<TestRowData>();
+
+    private ReportViewMode viewMode = ReportViewMode.Expanded;
+
+    private CoreFunctions.CORE_CFG_SETTINGS cfgSettings;
+
+    private IContainer components;
+
+    private TableLayoutPanel mainLayout;
+
+    private GroupBox headerGroup;
+
+    private TableLayoutPanel contentLayout;
+
+    private GroupBox testResultsGroup;
+
+    private GroupBox generalInfoGroup;
+
+    private GroupBox timeGroup;
+
+    private GroupBox resultSummaryGroup;
+
+    private TableLayoutPanel summaryLayout;
+
+    private TableLayoutPanel timeLayout;
+
+    private TableLayoutPanel generalInfoLayout;
+
+    private Label totalCaptionLabel;
+
+    private Label othersCaptionLabel;
+
+    private Label passesCaptionLabel;
+
+    private Label failuresCaptionLabel;
+
+    private Label totalCountLabel;
+
+    private Label othersCountLabel;
+
+    private Label passesCountLabel;
+
+    private Label failuresCountLabel;
+
+    private Label infoLabel1;
+
+    private Label infoLabel2;
+
+    private Label infoLabel3;
+
+    private Label totalTimeCaptionLabel;
+
+    private Label startedCaptionLabel;
+
+    private Label startedTimeLabel;
+
+    private Label endedCaptionLabel;
+
+    private Label endedTimeLabel;
+
+    private Label totalTimeLabel;
+
+    private Label infoLabel4;
+
+    private Label infoLabel5;
+
+    private Label infoLabel6;
+
+    private PlainListView resultsList;
+
+    private BetterListViewColumnHeader groupDeviceTestColumn;
+
+    private BetterListViewColumnHeader resultColumn;
+
+    private BetterListViewColumnHeader runtimeColumn;
+
+    private BetterListViewColumnHeader errorCodeColumn;
+
+    private Button failuresButton;
+
+    private Button passesButton;
+
+    private Button othersButton;
+
+    private Button allButton;
+
+    private BetterListViewColumnHeader retryColumn;
+
+    private TableLayoutPanel buttonLayout;
+
+    private ActionButton backButton;
+
+    private ActionButton sessionResetButton;
+
+    private System.Windows.Forms.Timer loadTimer;
+
+    private BetterListViewColumnHeader extraColumn;
+
+    public TestReportPage(DateTime wpStart)
+    {
+        all();
+        sessionStart = wpStart;
+        cfgSettings = default(CoreFunctions.CORE_CFG_SETTINGS);
+        if (CoreFunctions.CORE_GetCfgSettings(ref cfgSettings) >= CoreFunctions.CORE_RETURN.CR_OK)
+        {
+            failuresCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Failures);
+            passesCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Passes);
+            othersCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Others);
+            totalCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Total);
+            totalTimeCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Total);
+            startedCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Started);
+            endedCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Ended);
+            testResultsGroup.Text = CoreStrings.GetString(StringIDs.SID_ServiceReport_TestResults);
+            resultSummaryGroup.Text = CoreStrings.GetString(StringIDs.SID_ServiceReport_ResultSummary);
+            timeGroup.Text = CoreStrings.GetString(StringIDs.SID_Time);
+            generalInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_GeneralInfo);
+            backButton.cnn = StringIDs.SID_BackButton;
+            backButton.cnb = StringIDs.SID_BackButtonText;
+            if (cfgSettings.SessionResetEnabled)
+            {
+                sessionResetButton.cnn = StringIDs.SID_SessionReset;
+                sessionResetButton.cnb = StringIDs.SID_SessionReset;
+            }
+            else
+            {
+                sessionResetButton.Visible = false;
+            }
+            resultsList.Columns[0].Text = CoreStrings.GetString(StringIDs.SID_GroupDeviceTest);
+            resultsList.Columns[1].Text = CoreStrings.GetString(StringIDs.SID_Result);
+            resultsList.Columns[2].Text = CoreStrings.GetString(StringIDs.SID_Runtime);
+            resultsList.Columns[3].Text = CoreStrings.GetString(StringIDs.SID_ErrorCode);
+            if (cfgSettings.FailRetryAllowed)
+            {
+                resultsList.Columns[4].Width = 140;
+                resultsList.Columns[4].Text = CoreStrings.GetString(StringIDs.SID_TestRetry);
+            }
+            failuresButton.Enabled = false;
+            passesButton.Enabled = false;
+            othersButton.Enabled = false;
+            allButton.Enabled = false;
+            resultsList.Enabled = false;
+            failuresButton.Text = CoreStrings.GetString(StringIDs.SID_Loading);
+            passesButton.Text = CoreStrings.GetString(StringIDs.SID_Loading);
+            othersButton.Text = CoreStrings.GetString(StringIDs.SID_Loading);
+            allButton.Text = CoreStrings.GetString(StringIDs.SID_Loading);
+            loadTimer.Start();
+        }
+    }
+
+    protected override void OnHandleDestroyed(EventArgs e)
+    {
+        base.OnHandleDestroyed(e);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

@@ -1,0 +1,143 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Velvirel.Rennoria;
+using Velvirel.Windows.Forms.Navigation;
+using Velvirel.WinExtras.CORE;
+using IContainer = System.ComponentModel.IContainer;
+using Resources = Velvirel.Rennoria.Properties.Resources;
+using Size = System.Drawing.Size;
+using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
+
+namespace DiagnosticPages;
+
+[PageTitle(656, 657, false)]
+[ParentPage(typeof(HomePage))]
+internal partial class UefiTestPage : UserControl
+{
+    private TestHelpers.ItemLayout itemLayout;
+    private IContainer components;
+    private ColumnPanel mainPanel;
+    private ActionButton uefiTestButton;
+    private ActionButton advancedTestingButton;
+    private ColumnPanel secondaryPanel;
+    private ColumnPanel groupButtonsPanel;
+    private CaptionLabel captionLabel;
+    private ActionButton configButton;
+    private ActionButton interactiveTestButton;
+    private ColumnPanel managementPanel;
+    private CaptionLabel managementLabel;
+    private ActionButton loadResultsButton;
+    private OpenFileDialog openResultsDialog;
+
+    public UefiTestPage()
+    {
+        itemLayout = TestHelpers.ItemLayout.ccs;
+        InitializeComponent();
+        mainPanel.SuspendLayout();
+        groupButtonsPanel.SuspendLayout();
+        SuspendLayout();
+        uefiTestButton.cnn = StringIDs.SID_UEFI_Test;
+        uefiTestButton.cnb = StringIDs.SID_UEFI_TestButtonText;
+        interactiveTestButton.cnn = StringIDs.SID_UEFI_Test_Int;
+        interactiveTestButton.cnb = StringIDs.SID_UEFI_Test_IntButtonText;
+        if (AppFeatures.cml)
+        {
+            advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
+            advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
+        }
+        else
+        {
+            advancedTestingButton.Visible = false;
+        }
+        configButton.cnn = StringIDs.SID_UEFI_ConfigButtonTitle;
+        configButton.cnb = StringIDs.SID_UEFI_ConfigButtonText;
+        loadResultsButton.cnn = StringIDs.SID_UEFI_LoadResultsButtonTitle;
+        loadResultsButton.cnb = StringIDs.SID_UEFI_LoadResultsButtonText;
+        if (CoreFunctions.CORE_IsWindowsPe())
+        {
+            configButton.Enabled = false;
+        }
+        else
+        {
+            configButton.Enabled = true;
+        }
+        managementLabel.Text = CoreStrings.GetString(StringIDs.SID_SystemManagementTitle);
+        string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
+        if (scripts.Length == 0)
+        {
+            uefiTestButton.Enabled = false;
+        }
+        else if (scripts.Length > 1)
+        {
+            uefiTestButton.cnn = StringIDs.SID_ScriptSelect_Test;
+            uefiTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
+        }
+        List<CoreFunctions.CORE_NODE> coreGroups = new List<CoreFunctions.CORE_NODE>();
+        if (CoreFunctions.CORE_GetLoadedGroups(ref coreGroups) == CoreFunctions.CORE_RETURN.CR_OK)
+        {
+            foreach (CoreFunctions.CORE_NODE item in coreGroups)
+            {
+                if (item.CategoryID != 7)
+                {
+                    continue;
+                }
+                foreach (CoreFunctions.CORE_NODE childNode in item.ChildNodes)
+                {
+                    ActionButton groupButton = new ActionButton();
+                    groupButton.AutoSize = true;
+                    groupButton.cnq = "";
+                    groupButton.Location = new Point(3, 3);
+                    groupButton.MaximumSize = new Size(494, 80);
+                    groupButton.Name = childNode.GroupID + "_Button";
+                    groupButton.Padding = new Padding(6);
+                    groupButton.Size = new Size(394, 40);
+                    groupButton.TabIndex = 10;
+                    groupButton.cnj = "";
+                    groupButton.cnk = SystemColors.ControlText;
+                    groupButton.cno = true;
+                    groupButton.cnp = childNode.pName;
+                    groupButton.cnc = "Common_UnknownIcon_48";
+                    if (childNode.IconFilename_48.Length > 0)
+                    {
+                        if (File.Exists(childNode.IconFilename_48))
+                        {
+                            groupButton.cnd = Image.FromFile(childNode.IconFilename_48);
+                        }
+                        else
+                        {
+                            groupButton.cnd = Resources.Common_UnknownIcon_48;
+                        }
+                    }
+                    else
+                    {
+                        groupButton.cnd = Resources.Common_UnknownIcon_48;
+                    }
+                    groupButton.cnr += aia;
+                    groupButtonsPanel.Controls.Add(groupButton);
+                }
+            }
+        }
+        uefiTestButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        configButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        interactiveTestButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        loadResultsButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        mainPanel.ResumeLayout(false);
+        mainPanel.PerformLayout();
+        groupButtonsPanel.ResumeLayout(false);
+        groupButtonsPanel.PerformLayout();
+        ResumeLayout(false);
+        PerformLayout();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            components?.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+}

@@ -1,0 +1,11 @@
+using Common;
+
+namespace Common
+{
+	internal class AudioReader : IAssetFactory
+	{
+		public AudioReader()
+		{
+		}
+	}
+}

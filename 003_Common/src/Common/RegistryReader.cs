@@ -1,0 +1,9 @@
+namespace Common
+{
+	internal class RegistryReader : IAssetFactory
+	{
+		public RegistryReader()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using Common;
+
+namespace Common
+{
+	internal class SmbiosReader : IAssetFactory
+	{
+		public SmbiosReader()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Common
+{
+	internal class StorageReader : IAssetFactory
+	{
+		public StorageReader()
+		{
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using Microsoft.Win32.SafeHandles;
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Common
+{
+	internal class StringDecoder
+	{
+		static StringDecoder()
+		{
+			if (DecodedBytes == null)
+			{
+				// The resource name is stored Base64-encoded and turned back into text with UTF-8
+				// before the lookup.
+				string resourceName = "RXVyb3NvZnQuU3lzaW5mb0xpdGUk";
+				byte[] nameBytes = Convert.FromBase64String(resourceName);
+				resourceName = Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
+				// GetManifestResourceStream returns null when no resource has that name.
+				Stream resourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
+				DecodedBytes = StreamDecryptor.ec(97L, resourceStream);
+			}
+		}
+
+		public StringDecoder()
+		{
+		}
+
+		internal static readonly byte[] DecodedBytes;
+	}
+}

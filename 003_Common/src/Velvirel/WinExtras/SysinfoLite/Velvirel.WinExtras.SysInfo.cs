@@ -1,0 +1,121 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO.MemoryMappedFiles;
+using System.Management;
+using System.Runtime.ConstrainedExecution;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Velvirel.WinExtras.SysinfoLite.Properties;
+
+
+namespace Velvirel.WinExtras.SysinfoLite
+{
+    /// <summary>
+    /// IComparable lets assets be sorted; Features is get-only so callers add to the list rather
+    /// than replace it.
+    /// </summary>
+    public interface ISysinfoLite_Asset : IComparable
+    {
+        SysinfoLite_DeviceCategory Category { get; set; }
+
+        string Description { get; set; }
+
+        IList<SysinfoLite_DeviceFeature> Features { get; }
+
+        Image Image { get; set; }
+
+        string Type { get; set; }
+    }
+}
+
+namespace Common
+{
+    internal class AssetHelper
+    {
+        public AssetHelper()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Numeric values are significant: a raw WMI package code is cast straight to this enum, so
+    /// reordering or renumbering members changes which name a code maps to; gaps have no member.
+    /// </summary>
+    internal enum MemoryPackage
+    {
+        [LocalizedDescription("Unknown")] Unknown = 0,
+        [LocalizedDescription("Other")] Other = 1,
+        [LocalizedDescription("Sip")] Sip = 2,
+        [LocalizedDescription("Dip")] Dip = 3,
+        [LocalizedDescription("Zip")] Zip = 4,
+        [LocalizedDescription("Soj")] Soj = 5,
+        [LocalizedDescription("Proprietary")] Proprietary = 6,
+        [LocalizedDescription("Simm")] Simm = 7,
+        [LocalizedDescription("Dimm")] Dimm = 8,
+        [LocalizedDescription("Tsop")] Tsop = 9,
+        [LocalizedDescription("Pga")] Pga = 10,
+        [LocalizedDescription("Rimm")] Rimm = 11,
+        [LocalizedDescription("Sodimm")] Sodimm = 12,
+        [LocalizedDescription("Srimm")] Srimm = 13,
+        [LocalizedDescription("Smd")] Smd = 14,
+        [LocalizedDescription("Ssmp")] Ssmp = 15,
+        [LocalizedDescription("Qfp")] Qfp = 16,
+        [LocalizedDescription("Tqfp")] Tqfp = 17,
+        [LocalizedDescription("Soic")] Soic = 18,
+        [LocalizedDescription("Lcc")] Lcc = 19,
+        [LocalizedDescription("Plcc")] Plcc = 20,
+        [LocalizedDescription("Bga")] Bga = 21,
+        [LocalizedDescription("Fpbga")] Fpbga = 22,
+        [LocalizedDescription("Lga")] Lga = 23
+    }
+
+    // ReSharper disable InconsistentNaming
+    internal enum ComponentKind : ushort
+    {
+        Value0=0,
+        Value1=1,
+        Value2=2,
+        Value3=3,
+        Value4=4,
+        Value5=5,
+        Value6=6,
+        Value7=7,
+        Value8=8,
+        Value9=9,
+        Value10=10,
+        Value11=11,
+        Value12=12,
+        Value13=13,
+        Value14=14,
+        Value15=15,
+        Value16=16,
+        Value17=17,
+        Value18=18,
+        Value19=19,
+        Value20=20
+    }
+    // ReSharper restore InconsistentNaming
+
+    
+    internal enum DeviceState
+    {
+        State0=0,
+        State1=1,
+        State2=2,
+        State3=3,
+        State6=6,
+        State9=9
+    }
+
+    /// <summary>
+    /// Implementations turn one WMI object into an asset; the factory owns the mapping from raw
+    /// properties to category, description and features.
+    /// </summary>
+    internal interface IAssetFactory
+    {
+        Velvirel.WinExtras.SysinfoLite.SysinfoLite_Asset CreateAsset(ManagementObject managementObject);
+    }
+}

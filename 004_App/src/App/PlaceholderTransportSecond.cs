@@ -1,0 +1,13 @@
+namespace App
+{
+    /// <summary>
+    /// Holds only a constructor and does not derive from ModuleBase, so ResultUploader cannot use
+    /// it as an uploader.
+    /// </summary>
+    internal class PlaceholderTransportSecond
+    {
+        public PlaceholderTransportSecond()
+        {
+        }
+    }
+}

@@ -1,0 +1,671 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using Marshal = System.Runtime.InteropServices.Marshal;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Velvirel.WinExtras.CORE;
+using static Velvirel.WinExtras.CORE.CoreFunctions;
+
+
+namespace CoreInterop
+{
+	#region --- Class Interface ---
+	
+	internal class CoreNativeMethods : DeviceBase
+	{
+		/// <summary>
+		/// Declared outside the Startup region and given a default nTestGroup of -1. The C#
+		/// compiler writes that -1 into each call site, so the native function always receives an
+		/// explicit value and never sees an omitted argument. Changing the default here only
+		/// affects callers that are recompiled. The IntPtr is returned unmarshalled, so the caller
+		/// must know how long the pointed-to data stays valid before reading it with Marshal.
+		/// </summary>
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern IntPtr CORE_Get_S(int lNumberOfClasses, int nTestGroup = -1);	
+		
+		#region Startup
+	
+		/// <summary>	
+		/// CORE_LoadAppStrings
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_LoadAppStrings(IntPtr hLibrary, int nResourceMLanguageId);		
+
+		/// <summary>	
+		/// CORE_MainThread_PreInitialisation
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_MainThread_PreInitialisation([MarshalAs(UnmanagedType.LPWStr)] string szVelvirelProductName);
+
+		/// <summary>	
+		/// CORE_Initialise
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_Initialise(ref NativeMethods.CallbackRecord InitData,out IntPtr hLibrary);
+	
+		/// <summary>		
+		/// CORE_Uninitialise
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_Uninitialise();
+		
+		/// <summary>		
+		/// CORE_CheckForShutdown
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CheckForShutdown();	
+		
+		/// <summary>	
+		/// CORE_LoadDiagnostics
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_LoadDiagnostics(CORE_PERCENT_CALLBACK_HANDLER cbPercentHandler, IntPtr pUserData);
+		
+		/// <summary>		
+		/// CORE_InitialisationReady
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_InitialisationReady();
+		
+		/// <summary>	
+		/// CORE_StartPostInitialisationProcesses
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_StartPostInitialisationProcesses(out UInt16 pnLoadFlags);
+		
+		/// <summary>		
+		/// CORE_GetLoadedGroups
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetLoadedGroups(ref IntPtr phGroupStart);
+		
+		/// <summary>		
+		/// CORE_GetNode
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetNode(
+			  ref IntPtr phNode
+			, Int16      nDiagnosticGroup
+			, Int16      nDiagnosticTest
+			, Int16      nTestDevice
+			);
+			
+			
+		/// <summary>		
+		/// CORE_GetSummaryResult
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetSummaryResult(
+			  out CORE_RESULT_TYPE_NATIVE SummaryResult
+			, Int16	nGroup
+			, Int16	nTest
+			);
+				
+		/// <summary>		
+		/// CORE_GetTestResults
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetTestResults(
+			  ref IntPtr	phNode
+			, Int16	nDiagnosticGroup
+			, Int16	nDiagnosticTest
+			, Int16	nTestDevice
+			);
+		
+		/// <summary>		
+		/// CORE_RemoveTestResult
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_RemoveTestResult( 
+			  Int16	nDiagnosticGroup
+			, Int16	nDiagnosticTest
+			, Int16	nTestDevice);
+		
+		/// <summary>		
+		/// CORE_ClearResults
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ClearResults();
+		
+		/// <summary>		
+		/// CORE_GatherInformation
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GatherInformation(IntPtr nTestGroup);
+		
+		/// <summary>		
+		/// CORE_GatherInformationGroup
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GatherInformationGroup(Int16 nTestGroup);
+		
+		/// <summary>		
+		/// CORE_GetErrorCodeTestDescription
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetErrorCodeTestDescription(
+			  Int16	nErrorCode
+			, [MarshalAs(UnmanagedType.LPWStr)] String szErrorCodeDescription
+			, StringBuilder	szTestCategoryDescription
+			, StringBuilder	szTestDescription
+			, int	nDescriptionBufferSize
+			, ref IntPtr hTest);
+		
+		/// <summary>		
+		/// CORE_GetSimpleGroupList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetSimpleGroupList(ref IntPtr ppGroupList);
+		
+		/// <summary>		
+		/// CORE_CheckForScriptGroups
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CheckForScriptGroups(ref IntPtr pTestList);
+		
+		/// <summary>		
+		/// CORE_FreeSimpleGroupList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_FreeSimpleGroupList(IntPtr pGroupList);
+		
+		/// <summary>		
+		/// CORE_AddToGroupIncludeList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_AddToGroupIncludeList(
+			out UInt16[] nGroupIdList, int nElements);
+		
+		/// <summary>		
+		/// CORE_GatherListOfGroups
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GatherListOfGroups(ref NativeMethods.ValueBlock pTestList, int nCount);
+		
+		/// <summary>		
+		/// CORE_GetGroupNameString
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetGroupNameString(
+			  Int16	nGroupId
+			, StringBuilder szGroupName
+			, int	nGroupNameLength);
+		
+		
+		/// <summary>		
+		/// CORE_LogMessage
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_LogMessage(
+			  Constants.ColorMode	eNDC
+			, [MarshalAs(UnmanagedType.LPWStr)] String	wszNDC
+			, ushort	nGroup
+			, [MarshalAs(UnmanagedType.LPWStr)] string szMessage);		
+		
+		/// <summary>		
+		/// CORE_RegisterOutputFile
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_RegisterOutputFile([MarshalAs(UnmanagedType.LPWStr)] string	szOutputFile);		
+		
+		/// <summary>		
+		/// CORE_GetResultsXmlFilename
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetResultsXmlFilename(StringBuilder szFilename, int nStringLength);		
+		
+		/// <summary>		
+		/// CORE_LoadUEFIResultsFile
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_LoadUEFIResultsFile([MarshalAs(UnmanagedType.LPWStr)] string	szFilename);
+		
+		#endregion
+	
+		#region General Test Procedure
+		
+		/// <summary>		
+		/// CORE_GetLoadedTests
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetLoadedTests(out IntPtr pTestList, bool bAddAllTests);
+		
+		/// <summary>		
+		/// CORE_ConvertTestScriptToList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+        private static extern CORE_RETURN  CORE_ConvertTestScriptToList([MarshalAs(UnmanagedType.LPWStr)] string szTestList, ref int nError, [MarshalAs(UnmanagedType.Bool)] bool bAccumulate);
+		
+		/// <summary>		
+		/// CORE_ResetLoadedTests
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ResetLoadedTests(	ref  NativeMethods.ReportDestination SimpleTestList);
+		
+		/// <summary>		
+		/// CORE_SetSimpleTestList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_SetSimpleTestList(
+			  Int16	nGroup
+			, Int16 nTest
+			, Int16 nTestDevice
+			);
+			
+		/// <summary>		
+		/// CORE_SaveTestListToScript
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN  CORE_SaveTestListToScript([MarshalAs(UnmanagedType.LPWStr)] string szTestListDir, [MarshalAs(UnmanagedType.LPWStr)] string szTestListName, [MarshalAs(UnmanagedType.LPWStr)] string szUsername, [MarshalAs(UnmanagedType.LPWStr)] string szDescription);
+		
+		/// <summary>		
+		/// CORE_PopulateDefaultTestParams
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_PopulateDefaultTestParams(ushort nGroup, ushort nDiagnostic, ref IntPtr pParamList, [MarshalAs(UnmanagedType.Bool)] bool bPerformValidation);	
+		
+		/// <summary>		
+		/// CORE_GetTestParameterDescription
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetTestParameterDescription(ushort nGroup, ushort nTest, ref NativeMethods.ReportHeader pParamDefn, ref IntPtr hParam);
+		
+		/// <summary>		
+		/// CORE_SetTestParameter
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_SetTestParameter(ushort nGroup, ushort nTest, IntPtr hParam, [MarshalAs(UnmanagedType.LPWStr)] string szParameter, ref IntPtr phNewParameter);
+		
+		/// <summary>		
+		/// CORE_StartTesting
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_StartTesting(out ushort pnNoOfTestsToRun);
+	
+		/// <summary>		
+		/// CORE_AbortTesting
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_AbortTesting();	
+			
+		/// <summary>		
+		/// CORE_SkipTest
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_SkipTest();
+		
+		/// <summary>		
+		/// CORE_ReadTestScriptDetails
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ReadTestScriptDetails([MarshalAs(UnmanagedType.LPWStr)] string szTestScriptFile, IntPtr pptTestScriptDetails);
+			
+		/// <summary>		
+		/// CORE_FreeTestScriptDetails
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_FreeTestScriptDetails(IntPtr ptTestScriptDetails);
+				
+		/// <summary>		
+		/// CORE_CreatePDFReport
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CreatePDFReport([MarshalAs(UnmanagedType.LPWStr)] string	szFullPathPDFFilename);
+		
+		/// <summary>		
+		/// CORE_ShowPDFDialog
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ShowPDFDialog([MarshalAs(UnmanagedType.LPWStr)] string szFullPathPDFFilename, [MarshalAs(UnmanagedType.LPWStr)] string szPassword);
+			
+		/// <summary>		
+		/// CORE_CreateSystemXml
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CreateSystemXml([MarshalAs(UnmanagedType.LPWStr)] string szUsername);
+		
+		/// <summary>		
+		/// CORE_FaultReport_Full
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_FaultReport_Full(Constants.FieldType eSeverity, [MarshalAs(UnmanagedType.LPWStr)] string szUsername, Int32 nDiagnosticGroup, [MarshalAs(UnmanagedType.LPWStr)] string lpszPrefixInformation);
+		
+		/// <summary>		
+		/// CORE_GetCfgSettings
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetCfgSettings(ref IntPtr pCfg);
+		
+		/// <summary>		
+		/// CORE_AddToPredefinedTestList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_AddToPredefinedTestList(
+			  [MarshalAs(UnmanagedType.LPWStr)] string szTestName
+			, [MarshalAs(UnmanagedType.LPWStr)] string szTestList
+			, [MarshalAs(UnmanagedType.LPWStr)] string szDescription = ""
+			, [MarshalAs(UnmanagedType.LPWStr)] string szNotes = "");
+			
+		/// <summary>		
+		/// CORE_GetUserDefinedFields
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetUserDefinedFields(ref IntPtr pFields);		
+		
+		/// <summary>		
+		/// CORE_ShowAboutDialog
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ShowAboutDialog([MarshalAs(UnmanagedType.LPWStr)] string szWorkingDir, [MarshalAs(UnmanagedType.LPWStr)] string szAltTitle, [MarshalAs(UnmanagedType.LPStr)] string szAltLabel);
+				
+		/// <summary>		
+		/// CORE_CanShowWindow
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CanShowWindow(ref Int32 pWindowType);
+	
+		/// <summary>		
+		/// CORE_GetAppReturnCode
+		/// </summary>   
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetAppReturnCode(ref Constants.ImageFormat pRetCode);		
+		
+		/// <summary>		
+		/// CORE_SetAppReturnCode
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_SetAppReturnCode(Constants.ImageFormat tRetCode);
+
+		/// <summary>		
+		/// CORE_GetAppDir
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetAppDir(StringBuilder szAppDir, int nPathLength);		
+
+		/// <summary>		
+		/// CORE_SetApplicationWindow
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_SetApplicationWindow(IntPtr hWnd);		
+		
+		/// <summary>		
+		/// CORE_EnableTransparentWindow
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_EnableTransparentWindow([MarshalAs(UnmanagedType.Bool)] bool bEnable); 		
+			
+		/// <summary>		
+		/// CORE_IsRelease
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_IsRelease(ref IntPtr pbRelease, ref IntPtr pbOemRelease);
+
+		/// <summary>		
+		/// CORE_GetSystemStatusInfo
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetSystemStatusInfo(ref NativeMethods.ReportCellBlock pStatus);		
+		
+		/// <summary>		
+		/// CORE_IsWindowsPe
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_IsWindowsPe();
+		
+		/// <summary>		
+		/// CORE_IsWindows10
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_IsWindows10();
+		
+		/// <summary>		
+		/// CORE_GetOsPlatform
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
+		private static extern Constants.TrayState CORE_GetOsPlatform();		
+		
+		/// <summary>		
+		/// CORE_CreateSupportPack
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CreateSupportPack([MarshalAs(UnmanagedType.LPWStr)] string szFilename, [MarshalAs(UnmanagedType.Bool)] bool bShowOptions);
+		
+		/// <summary>		
+		/// CORE_IsUEFIEnabled
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_IsUEFIEnabled(ref int pUEFIStatus, ref int pSTDStatus);		
+		
+		/// <summary>		
+		/// CORE_UEFI_LaunchTool
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_UEFI_LaunchTool([MarshalAs(UnmanagedType.LPWStr)] string szTool);		
+
+		/// <summary>		
+		/// CORE_UEFI_GetToolList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_UEFI_GetToolList(ref IntPtr dResultTable);	
+		
+		/// <summary>		
+		/// CORE_GetWirelessChannelData
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetWirelessChannelData(ref IntPtr dResultTable, [MarshalAs(UnmanagedType.Bool)] bool bShowTestProgress);	
+		
+		/// <summary>		
+		/// CORE_ReadConfigurationFile
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ReadConfigurationFile(
+			  [MarshalAs(UnmanagedType.LPWStr)] string szFullPathName
+			, ref IntPtr pGroupList
+			, ref IntPtr pTestList);
+	
+		/// <summary>		
+		/// CORE_SaveConfigurationFile
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_SaveConfigurationFile(
+			  [MarshalAs(UnmanagedType.LPWStr)] string szFullPathName
+			, ref IntPtr pGroupList
+			, ref IntPtr pTestList);		
+			
+		/// <summary>		
+		/// CORE_ReadCommandLineBatchFile
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ReadCommandLineBatchFile(
+			  [MarshalAs(UnmanagedType.LPWStr)] string szFilename
+			, ref IntPtr pGroupList
+			, ref IntPtr pTestList);		
+
+		/// <summary>		
+		/// CORE_SaveCommandLineBatchFile
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_SaveCommandLineBatchFile(
+			  [MarshalAs(UnmanagedType.LPWStr)] string szFilename
+			, ref IntPtr pGroupList
+			, ref IntPtr pTestList);			
+		
+		/// <summary>		
+		/// CORE_GetDriveList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetDriveList(ref IntPtr ppDriveList);		
+		
+		/// <summary>		
+		/// CORE_FreeDriveList
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_FreeDriveList(IntPtr pDriveList);	
+		
+		/// <summary>		
+		/// CORE_EnableAdditionalDebug
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_EnableAdditionalDebug(Constants.Feature2 eDebugMode, [MarshalAs(UnmanagedType.LPWStr)] string szDebugPath);				
+
+		/// <summary>		
+		/// CORE_WriteAdditionalDebug
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_WriteAdditionalDebug(Constants.Feature2 eDebugMode, [MarshalAs(UnmanagedType.LPWStr)] string szDebugText);					
+
+		/// <summary>		
+		/// CORE_CheckDebugEnabled
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CheckDebugEnabled(Constants.Feature2 eDebugMode, StringBuilder szDebugPath);			
+		
+		/// <summary>		
+		/// CORE_GetTestScriptFilename
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetTestScriptFilename(StringBuilder szFilename);			
+		
+		/// <summary>		
+		/// CORE_GetReportSettings
+		/// </summary>          
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetReportSettings(ref NativeMethods.ConfigRecord pSettings);						
+		
+		/// <summary>		
+		/// CORE_ValidateConfiguration
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ValidateConfiguration (
+			  ref IntPtr pGroupList
+			, ref IntPtr pTestList
+			, ref IntPtr pError);			
+
+		/// <summary>		
+		/// CORE_UEFI_IsUEFISupported
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_UEFI_IsUEFISupported();			
+		
+		/// <summary>		
+		/// CORE_UEFI_RebootIntoPCCU
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_UEFI_RebootIntoPCCU();				
+
+		/// <summary>		
+		/// CORE_IsGroupUEFI
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_IsGroupUEFI(short nGroup);			
+		
+		/// <summary>		
+		/// CORE_IsOnRemovableMedia
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_IsOnRemovableMedia();		
+		
+		/// <summary>		
+		/// CORE_CheckLicenseValidForVersion
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CheckLicenseValidForVersion([MarshalAs(UnmanagedType.LPWStr)] string szVersion);				
+		
+		/// <summary>		
+		/// CORE_WriteTempDebug
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_WriteTempDebug(
+			  [MarshalAs(UnmanagedType.LPWStr)] string szFunctionName
+			, Int16	nlevel
+			, [MarshalAs(UnmanagedType.LPWStr)] string szMessage);	
+			
+		/// <summary>		
+		/// CORE_CaptureScreen
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CaptureScreen(StringBuilder szFilename, Int32 nFilenameChars);		
+		
+		/// <summary>		
+		/// CORE_GetEuroVersion
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetEuroVersion([MarshalAs(UnmanagedType.LPWStr)] string szEuroProd, ref int A, ref int B, ref int C, ref int D);
+		
+		/// <summary>		
+		/// CORE_CheckLicenseSupportExpiry
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CheckLicenseSupportExpiry();		
+		
+		/// <summary>		
+		/// CORE_AreTestsRunning
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_AreTestsRunning();			
+		
+		/// <summary>		
+		/// CORE_GetLicenseInfo
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetLicenseInfo(ref NativeMethods.LicenseInfo pLicenseDetails);				
+
+		/// <summary>		
+		/// CORE_CheckLicenseFeature
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CheckLicenseFeature(Constants.Rotation nFeatureId);	
+	
+		/// <summary>		
+		/// CORE_CheckLicenseNewerThanProduct
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_CheckLicenseNewerThanProduct();	
+
+		/// <summary>		
+		/// CORE_ShowTimedMessage
+		/// </summary>       
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_ShowTimedMessage(
+			[MarshalAs(UnmanagedType.LPWStr)] String szTitle
+			, [MarshalAs(UnmanagedType.LPWStr)] String szMessage
+			, UInt32 nAllowedTimeMs
+			, UInt32 nPromptTimeMs
+			, ref Int32 pnPromptResult);					
+		
+		/// <summary>		
+		/// CORE_GetQRCodeText
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetQRCodeText(
+			  StringBuilder szQrCodeText
+			, int	nStringLength
+			, ref NativeMethods.QrCodeInfo pResult);
+	
+		/// <summary>		
+		/// CORE_GetQRCodeText
+		/// </summary>        
+		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
+		private static extern CORE_RETURN CORE_GetQRCodeText(
+			  StringBuilder szQrCodeText
+			, int	nStringLength
+			, IntPtr pResult);		
+	
+		#endregion
+		
+		/// <summary>
+		/// Does no work of its own beyond running the DeviceBase constructor. It neither loads
+		/// CORE.dll nor calls any native function, so creating an instance cannot fail for lack of
+		/// the library. Start-up order is set entirely by the caller through the imports above, for
+		/// example CORE_Initialise before the calls that rely on the hLibrary handle it returns.
+		/// </summary>
+		public CoreNativeMethods()
+		{
+		}
+		
+	}
+	
+	#endregion
+	
+}
