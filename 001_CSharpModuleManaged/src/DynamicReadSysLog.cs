@@ -40,6 +40,14 @@ namespace CSharpModule_Managed
             IntPtr result
             )
         {
+            // Where the runtime has no event log reader (Mono), the reading method can't be
+            // compiled; that answers false, as a missing log does.
+            try { return ReadMemDiagResult(days, result); }
+            catch (TypeLoadException) { return false; }
+        }
+
+        private bool ReadMemDiagResult(uint days, IntPtr result)
+        {
             EventLogReader mdReader;
             // The window ends now and starts the given number of whole days earlier, in local
             // time.
@@ -115,6 +123,13 @@ namespace CSharpModule_Managed
             string queryString,
             IntPtr result,
             int eventId)
+        {
+            // As in ReadMemDiagResultSystemLog: no event log reader in the runtime answers false.
+            try { return ReadGPUWarnings(queryString, result, eventId); }
+            catch (TypeLoadException) { return false; }
+        }
+
+        private bool ReadGPUWarnings(string queryString, IntPtr result, int eventId)
         {
             // This starts true, so a query with no matching events returns true and leaves result
             // unwritten.
