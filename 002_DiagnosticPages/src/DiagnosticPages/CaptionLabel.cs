@@ -183,6 +183,11 @@ namespace DiagnosticPages
             base.OnPaint(e);
         }
 
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);

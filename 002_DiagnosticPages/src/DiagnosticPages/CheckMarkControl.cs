@@ -538,6 +538,23 @@ namespace DiagnosticPages
             get { return m_Description; }
             set { m_Description = value; }
         }
+
+        // The pages name the same properties in other ways; each name forwards to one member.
+        public StringIDs ButtonTextId { get => DescriptionId; set => DescriptionId = value; }
+        public StringIDs cnn { get => TitleId; set => TitleId = value; }
+        public StringIDs cnb { get => DescriptionId; set => DescriptionId = value; }
+        public Image Icon { get => MainImage; set => MainImage = value; }
+        public Image cnd { get => MainImage; set => MainImage = value; }
+        public string FooterText { get => ExtraText; set => ExtraText = value; }
+        public string cnj { get => ExtraText; set => ExtraText = value; }
+        public Color TextColor { get => TitleColor; set => TitleColor = value; }
+        public Color cnk { get => TitleColor; set => TitleColor = value; }
+        public bool UseCustomTitle { get => UseCustomStrings; set => UseCustomStrings = value; }
+        public bool cno { get => UseCustomStrings; set => UseCustomStrings = value; }
+        public string ButtonText { get => TagText; set => TagText = value; }
+        public string cnc { get => TagText; set => TagText = value; }
+        public string cnp { get => TitleText; set => TitleText = value; }
+        public string cnq { get => DescriptionText; set => DescriptionText = value; }
         #endregion
 
         #region Public Methods
@@ -616,6 +633,36 @@ namespace DiagnosticPages
         {
             add { TaskItemClick = (EventHandler)System.Delegate.Combine(TaskItemClick, value); }
             remove { TaskItemClick = (EventHandler)System.Delegate.Remove(TaskItemClick, value); }
+        }
+
+        public event EventHandler ButtonClick { add => TaskClicked += value; remove => TaskClicked -= value; }
+        public event EventHandler cnr { add => TaskClicked += value; remove => TaskClicked -= value; }
+
+        /// <summary>
+        /// Raises TaskClicked.
+        /// </summary>
+        protected virtual void OnTaskItemClick(EventArgs e)
+        {
+            TaskItemClick?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// The text shown for a caption: the custom text when custom strings are on or no string
+        /// ID is set, else the translated string of the ID.
+        /// </summary>
+        private string GetCustomDescript(string custom, StringIDs id)
+        {
+            if (m_UseCustomStrings || id == StringIDs.SID_Invalid)
+                return custom;
+            return CoreStrings.GetString(id);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.Name = "ActionButton";
+            this.Size = new System.Drawing.Size(300, 48);
+            this.ResumeLayout(false);
         }
 
         /// <summary>

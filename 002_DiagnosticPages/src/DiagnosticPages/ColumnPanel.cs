@@ -77,6 +77,20 @@ namespace DiagnosticPages
             return layoutEngine.ComputeLayout(this, proposedSize);
         }
 
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
+        /// <summary>
+        /// Children hidden while the panel was hidden are laid out again once it shows.
+        /// </summary>
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            PerformLayout();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

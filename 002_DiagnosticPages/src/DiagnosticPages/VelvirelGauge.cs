@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace DiagnosticPages
+{
+    /// <summary>
+    /// A dashboard gauge: its range and the levels at which a reading warns and alerts.
+    /// </summary>
+    internal class VelvirelGauge : Control
+    {
+        public float MaxValue { get; set; }
+        public float MinValue { get; set; }
+        public float WarnValue { get; set; }
+        public float AlertValue { get; set; }
+    }
+}
