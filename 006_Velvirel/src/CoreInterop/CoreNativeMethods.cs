@@ -654,6 +654,102 @@ namespace CoreInterop
 	
 		#endregion
 		
+		#region DeviceBase entry points
+		protected override nint Native_Get_S(int id, int option) => CORE_Get_S(id, option);
+		protected override CORE_RETURN Native_LoadAppStrings(nint strings, int count) => CORE_LoadAppStrings(strings, count);
+		protected override CORE_RETURN Native_MainThread_PreInitialisation(string value) => CORE_MainThread_PreInitialisation(value);
+		protected override CORE_RETURN Native_Initialise(ref NativeMethods.CallbackRecord callbacks, out nint handle) => CORE_Initialise(ref callbacks, out handle);
+		protected override CORE_RETURN Native_Uninitialise() => CORE_Uninitialise();
+		protected override CORE_RETURN Native_CheckForShutdown() => CORE_CheckForShutdown();
+		protected override CORE_RETURN Native_LoadDiagnostics(CORE_PERCENT_CALLBACK_HANDLER callback, nint context) => CORE_LoadDiagnostics(callback, context);
+		protected override CORE_RETURN Native_InitialisationReady() => CORE_InitialisationReady();
+		protected override CORE_RETURN Native_StartPostInitialisationProcesses(out ushort result) => CORE_StartPostInitialisationProcesses(out result);
+		protected override CORE_RETURN Native_GetLoadedGroups(ref nint groups) => CORE_GetLoadedGroups(ref groups);
+		protected override CORE_RETURN Native_GetNode(ref nint node, short group, short test, short index) => CORE_GetNode(ref node, group, test, index);
+		protected override CORE_RETURN Native_GetSummaryResult(out CORE_RESULT_TYPE_NATIVE result, short group, short test) => CORE_GetSummaryResult(out result, group, test);
+		protected override CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short index) => CORE_GetTestResults(ref results, group, test, index);
+		protected override CORE_RETURN Native_RemoveTestResult(short group, short test, short index) => CORE_RemoveTestResult(group, test, index);
+		protected override CORE_RETURN Native_ClearResults() => CORE_ClearResults();
+		protected override CORE_RETURN Native_GatherInformation(nint context) => CORE_GatherInformation(context);
+		protected override CORE_RETURN Native_GatherInformationGroup(short group) => CORE_GatherInformationGroup(group);
+		protected override CORE_RETURN Native_GetErrorCodeTestDescription(short group, string errorCode, StringBuilder testName, StringBuilder description, int bufferSize, ref nint details) => CORE_GetErrorCodeTestDescription(group, errorCode, testName, description, bufferSize, ref details);
+		protected override CORE_RETURN Native_GetSimpleGroupList(ref nint groupList) => CORE_GetSimpleGroupList(ref groupList);
+		protected override CORE_RETURN Native_CheckForScriptGroups(ref nint groupList) => CORE_CheckForScriptGroups(ref groupList);
+		protected override CORE_RETURN Native_FreeSimpleGroupList(nint groupList) => CORE_FreeSimpleGroupList(groupList);
+		protected override CORE_RETURN Native_AddToGroupIncludeList(out ushort[] groups, int count) => CORE_AddToGroupIncludeList(out groups, count);
+		protected override CORE_RETURN Native_GatherListOfGroups(ref NativeMethods.ValueBlock groups, int count) => CORE_GatherListOfGroups(ref groups, count);
+		protected override CORE_RETURN Native_GetGroupNameString(short group, StringBuilder name, int bufferSize) => CORE_GetGroupNameString(group, name, bufferSize);
+		protected override CORE_RETURN Native_LogMessage(Constants.ColorMode level, string source, ushort line, string message) => CORE_LogMessage(level, source, line, message);
+		protected override CORE_RETURN Native_RegisterOutputFile(string fileName) => CORE_RegisterOutputFile(fileName);
+		protected override CORE_RETURN Native_GetResultsXmlFilename(StringBuilder fileName, int bufferSize) => CORE_GetResultsXmlFilename(fileName, bufferSize);
+		protected override CORE_RETURN Native_LoadUEFIResultsFile(string fileName) => CORE_LoadUEFIResultsFile(fileName);
+		protected override CORE_RETURN Native_GetLoadedTests(out nint tests, bool flag) => CORE_GetLoadedTests(out tests, flag);
+		protected override CORE_RETURN Native_ConvertTestScriptToList(string scriptFile, ref int count, bool flag) => CORE_ConvertTestScriptToList(scriptFile, ref count, flag);
+		protected override CORE_RETURN Native_ResetLoadedTests(ref NativeMethods.ReportDestination destination) => CORE_ResetLoadedTests(ref destination);
+		protected override CORE_RETURN Native_SetSimpleTestList(short group, short test, short state) => CORE_SetSimpleTestList(group, test, state);
+		protected override CORE_RETURN Native_SaveTestListToScript(string fileName, string name, string description, string extra) => CORE_SaveTestListToScript(fileName, name, description, extra);
+		protected override CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool flag) => CORE_PopulateDefaultTestParams(group, test, ref parameters, flag);
+		protected override CORE_RETURN Native_GetTestParameterDescription(ushort group, ushort test, ref NativeMethods.ReportHeader header, ref nint description) => CORE_GetTestParameterDescription(group, test, ref header, ref description);
+		protected override CORE_RETURN Native_SetTestParameter(ushort group, ushort test, nint parameter, string value, ref nint error) => CORE_SetTestParameter(group, test, parameter, value, ref error);
+		protected override CORE_RETURN Native_StartTesting(out ushort result) => CORE_StartTesting(out result);
+		protected override CORE_RETURN Native_AbortTesting() => CORE_AbortTesting();
+		protected override CORE_RETURN Native_SkipTest() => CORE_SkipTest();
+		protected override CORE_RETURN Native_ReadTestScriptDetails(string scriptFile, nint details) => CORE_ReadTestScriptDetails(scriptFile, details);
+		protected override CORE_RETURN Native_FreeTestScriptDetails(nint details) => CORE_FreeTestScriptDetails(details);
+		protected override CORE_RETURN Native_CreatePDFReport(string fileName) => CORE_CreatePDFReport(fileName);
+		protected override CORE_RETURN Native_ShowPDFDialog(string fileName, string title) => CORE_ShowPDFDialog(fileName, title);
+		protected override CORE_RETURN Native_CreateSystemXml(string fileName) => CORE_CreateSystemXml(fileName);
+		protected override CORE_RETURN Native_FaultReport_Full(Constants.FieldType type, string source, int code, string message) => CORE_FaultReport_Full(type, source, code, message);
+		protected override CORE_RETURN Native_GetCfgSettings(ref nint settings) => CORE_GetCfgSettings(ref settings);
+		protected override CORE_RETURN Native_AddToPredefinedTestList(string name, string scriptFile, string description, string extra) => CORE_AddToPredefinedTestList(name, scriptFile, description, extra);
+		protected override CORE_RETURN Native_GetUserDefinedFields(ref nint fields) => CORE_GetUserDefinedFields(ref fields);
+		protected override CORE_RETURN Native_ShowAboutDialog(string title, string version, string extra) => CORE_ShowAboutDialog(title, version, extra);
+		protected override CORE_RETURN Native_CanShowWindow(ref int canShow) => CORE_CanShowWindow(ref canShow);
+		protected override CORE_RETURN Native_GetAppReturnCode(ref Constants.ImageFormat returnCode) => CORE_GetAppReturnCode(ref returnCode);
+		protected override CORE_RETURN Native_SetAppReturnCode(Constants.ImageFormat returnCode) => CORE_SetAppReturnCode(returnCode);
+		protected override CORE_RETURN Native_GetAppDir(StringBuilder directory, int bufferSize) => CORE_GetAppDir(directory, bufferSize);
+		protected override CORE_RETURN Native_SetApplicationWindow(nint windowHandle) => CORE_SetApplicationWindow(windowHandle);
+		protected override CORE_RETURN Native_EnableTransparentWindow(bool enable) => CORE_EnableTransparentWindow(enable);
+		protected override CORE_RETURN Native_IsRelease(ref nint first, ref nint second) => CORE_IsRelease(ref first, ref second);
+		protected override CORE_RETURN Native_GetSystemStatusInfo(ref NativeMethods.ReportCellBlock statusInfo) => CORE_GetSystemStatusInfo(ref statusInfo);
+		protected override CORE_RETURN Native_IsWindowsPe() => CORE_IsWindowsPe();
+		protected override CORE_RETURN Native_IsWindows10() => CORE_IsWindows10();
+		protected override Constants.TrayState Native_GetOsPlatform() => CORE_GetOsPlatform();
+		protected override CORE_RETURN Native_CreateSupportPack(string fileName, bool flag) => CORE_CreateSupportPack(fileName, flag);
+		protected override CORE_RETURN Native_IsUEFIEnabled(ref int enabled, ref int secureBoot) => CORE_IsUEFIEnabled(ref enabled, ref secureBoot);
+		protected override CORE_RETURN Native_UEFI_LaunchTool(string toolName) => CORE_UEFI_LaunchTool(toolName);
+		protected override CORE_RETURN Native_UEFI_GetToolList(ref nint toolList) => CORE_UEFI_GetToolList(ref toolList);
+		protected override CORE_RETURN Native_GetWirelessChannelData(ref nint channelData, bool flag) => CORE_GetWirelessChannelData(ref channelData, flag);
+		protected override CORE_RETURN Native_ReadConfigurationFile(string fileName, ref nint settings, ref nint errors) => CORE_ReadConfigurationFile(fileName, ref settings, ref errors);
+		protected override CORE_RETURN Native_SaveConfigurationFile(string fileName, ref nint settings, ref nint errors) => CORE_SaveConfigurationFile(fileName, ref settings, ref errors);
+		protected override CORE_RETURN Native_ReadCommandLineBatchFile(string fileName, ref nint settings, ref nint errors) => CORE_ReadCommandLineBatchFile(fileName, ref settings, ref errors);
+		protected override CORE_RETURN Native_SaveCommandLineBatchFile(string fileName, ref nint settings, ref nint errors) => CORE_SaveCommandLineBatchFile(fileName, ref settings, ref errors);
+		protected override CORE_RETURN Native_GetDriveList(ref nint driveList) => CORE_GetDriveList(ref driveList);
+		protected override CORE_RETURN Native_FreeDriveList(nint driveList) => CORE_FreeDriveList(driveList);
+		protected override CORE_RETURN Native_EnableAdditionalDebug(Constants.Feature2 feature, string fileName) => CORE_EnableAdditionalDebug(feature, fileName);
+		protected override CORE_RETURN Native_WriteAdditionalDebug(Constants.Feature2 feature, string message) => CORE_WriteAdditionalDebug(feature, message);
+		protected override CORE_RETURN Native_CheckDebugEnabled(Constants.Feature2 feature, StringBuilder fileName) => CORE_CheckDebugEnabled(feature, fileName);
+		protected override CORE_RETURN Native_GetTestScriptFilename(StringBuilder fileName) => CORE_GetTestScriptFilename(fileName);
+		protected override CORE_RETURN Native_GetReportSettings(ref NativeMethods.ConfigRecord settings) => CORE_GetReportSettings(ref settings);
+		protected override CORE_RETURN Native_ValidateConfiguration(ref nint settings, ref nint commandLine, ref nint errors) => CORE_ValidateConfiguration(ref settings, ref commandLine, ref errors);
+		protected override CORE_RETURN Native_UEFI_IsUEFISupported() => CORE_UEFI_IsUEFISupported();
+		protected override CORE_RETURN Native_UEFI_RebootIntoPCCU() => CORE_UEFI_RebootIntoPCCU();
+		protected override CORE_RETURN Native_IsGroupUEFI(short group) => CORE_IsGroupUEFI(group);
+		protected override CORE_RETURN Native_IsOnRemovableMedia() => CORE_IsOnRemovableMedia();
+		protected override CORE_RETURN Native_CheckLicenseValidForVersion(string version) => CORE_CheckLicenseValidForVersion(version);
+		protected override CORE_RETURN Native_WriteTempDebug(string source, short line, string message) => CORE_WriteTempDebug(source, line, message);
+		protected override CORE_RETURN Native_CaptureScreen(StringBuilder fileName, int bufferSize) => CORE_CaptureScreen(fileName, bufferSize);
+		protected override CORE_RETURN Native_GetEuroVersion(string fileName, ref int major, ref int minor, ref int build, ref int revision) => CORE_GetEuroVersion(fileName, ref major, ref minor, ref build, ref revision);
+		protected override CORE_RETURN Native_CheckLicenseSupportExpiry() => CORE_CheckLicenseSupportExpiry();
+		protected override CORE_RETURN Native_AreTestsRunning() => CORE_AreTestsRunning();
+		protected override CORE_RETURN Native_GetLicenseInfo(ref NativeMethods.LicenseInfo licenseInfo) => CORE_GetLicenseInfo(ref licenseInfo);
+		protected override CORE_RETURN Native_CheckLicenseFeature(Constants.Rotation feature) => CORE_CheckLicenseFeature(feature);
+		protected override CORE_RETURN Native_CheckLicenseNewerThanProduct() => CORE_CheckLicenseNewerThanProduct();
+		protected override CORE_RETURN Native_ShowTimedMessage(string title, string message, uint timeout, uint flags, ref int result) => CORE_ShowTimedMessage(title, message, timeout, flags, ref result);
+		protected override CORE_RETURN Native_GetQRCodeText(StringBuilder text, int bufferSize, ref NativeMethods.QrCodeInfo qrCodeInfo) => CORE_GetQRCodeText(text, bufferSize, ref qrCodeInfo);
+		protected override CORE_RETURN Native_GetQRCodeText(StringBuilder text, int bufferSize, nint qrCodeInfo) => CORE_GetQRCodeText(text, bufferSize, qrCodeInfo);
+		#endregion
+		
 		/// <summary>
 		/// Does no work of its own beyond running the DeviceBase constructor. It neither loads
 		/// CORE.dll nor calls any native function, so creating an instance cannot fail for lack of

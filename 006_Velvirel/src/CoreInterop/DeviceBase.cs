@@ -1,0 +1,1084 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.InteropServices;
+using System.Text;
+using static Velvirel.WinExtras.CORE.CoreFunctions;
+
+namespace CoreInterop
+{
+    /// <summary>
+    /// One engine build (CoreNative for x64, CoreNativeMethods for ARM64). Each device binds the
+    /// Native_* entry points to its own DLL; the CORE_* calls here turn the CoreFunctions types into
+    /// the NativeMethods structs and back, once for both devices. Lists from the engine are walked
+    /// through their next pointers and stay the engine's memory (only the drive, simple group and
+    /// script detail lists have a free call); lists built here are freed when the call returns.
+    /// </summary>
+    internal abstract class DeviceBase
+    {
+        /// <summary>Length of every text buffer handed to the engine (MAX_PATH).</summary>
+        protected const int BufferLength = 260;
+
+        #region Engine entry points
+
+        protected abstract nint Native_Get_S(int id, int option);
+        protected abstract CORE_RETURN Native_LoadAppStrings(nint strings, int count);
+        protected abstract CORE_RETURN Native_MainThread_PreInitialisation(string value);
+        protected abstract CORE_RETURN Native_Initialise(ref NativeMethods.CallbackRecord callbacks, out nint handle);
+        protected abstract CORE_RETURN Native_Uninitialise();
+        protected abstract CORE_RETURN Native_CheckForShutdown();
+        protected abstract CORE_RETURN Native_LoadDiagnostics(CORE_PERCENT_CALLBACK_HANDLER callback, nint context);
+        protected abstract CORE_RETURN Native_InitialisationReady();
+        protected abstract CORE_RETURN Native_StartPostInitialisationProcesses(out ushort result);
+        protected abstract CORE_RETURN Native_GetLoadedGroups(ref nint groups);
+        protected abstract CORE_RETURN Native_GetNode(ref nint node, short group, short test, short index);
+        protected abstract CORE_RETURN Native_GetSummaryResult(out CORE_RESULT_TYPE_NATIVE result, short group, short test);
+        protected abstract CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short index);
+        protected abstract CORE_RETURN Native_RemoveTestResult(short group, short test, short index);
+        protected abstract CORE_RETURN Native_ClearResults();
+        protected abstract CORE_RETURN Native_GatherInformation(nint context);
+        protected abstract CORE_RETURN Native_GatherInformationGroup(short group);
+        protected abstract CORE_RETURN Native_GetErrorCodeTestDescription(short group, string errorCode, StringBuilder testName, StringBuilder description, int bufferSize, ref nint details);
+        protected abstract CORE_RETURN Native_GetSimpleGroupList(ref nint groupList);
+        protected abstract CORE_RETURN Native_CheckForScriptGroups(ref nint groupList);
+        protected abstract CORE_RETURN Native_FreeSimpleGroupList(nint groupList);
+        protected abstract CORE_RETURN Native_AddToGroupIncludeList(out ushort[] groups, int count);
+        protected abstract CORE_RETURN Native_GatherListOfGroups(ref NativeMethods.ValueBlock groups, int count);
+        protected abstract CORE_RETURN Native_GetGroupNameString(short group, StringBuilder name, int bufferSize);
+        protected abstract CORE_RETURN Native_LogMessage(Constants.ColorMode level, string source, ushort line, string message);
+        protected abstract CORE_RETURN Native_RegisterOutputFile(string fileName);
+        protected abstract CORE_RETURN Native_GetResultsXmlFilename(StringBuilder fileName, int bufferSize);
+        protected abstract CORE_RETURN Native_LoadUEFIResultsFile(string fileName);
+        protected abstract CORE_RETURN Native_GetLoadedTests(out nint tests, bool flag);
+        protected abstract CORE_RETURN Native_ConvertTestScriptToList(string scriptFile, ref int count, bool flag);
+        protected abstract CORE_RETURN Native_ResetLoadedTests(ref NativeMethods.ReportDestination destination);
+        protected abstract CORE_RETURN Native_SetSimpleTestList(short group, short test, short state);
+        protected abstract CORE_RETURN Native_SaveTestListToScript(string fileName, string name, string description, string extra);
+        protected abstract CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool flag);
+        protected abstract CORE_RETURN Native_GetTestParameterDescription(ushort group, ushort test, ref NativeMethods.ReportHeader header, ref nint description);
+        protected abstract CORE_RETURN Native_SetTestParameter(ushort group, ushort test, nint parameter, string value, ref nint error);
+        protected abstract CORE_RETURN Native_StartTesting(out ushort result);
+        protected abstract CORE_RETURN Native_AbortTesting();
+        protected abstract CORE_RETURN Native_SkipTest();
+        protected abstract CORE_RETURN Native_ReadTestScriptDetails(string scriptFile, nint details);
+        protected abstract CORE_RETURN Native_FreeTestScriptDetails(nint details);
+        protected abstract CORE_RETURN Native_CreatePDFReport(string fileName);
+        protected abstract CORE_RETURN Native_ShowPDFDialog(string fileName, string title);
+        protected abstract CORE_RETURN Native_CreateSystemXml(string fileName);
+        protected abstract CORE_RETURN Native_FaultReport_Full(Constants.FieldType type, string source, int code, string message);
+        protected abstract CORE_RETURN Native_GetCfgSettings(ref nint settings);
+        protected abstract CORE_RETURN Native_AddToPredefinedTestList(string name, string scriptFile, string description, string extra);
+        protected abstract CORE_RETURN Native_GetUserDefinedFields(ref nint fields);
+        protected abstract CORE_RETURN Native_ShowAboutDialog(string title, string version, string extra);
+        protected abstract CORE_RETURN Native_CanShowWindow(ref int canShow);
+        protected abstract CORE_RETURN Native_GetAppReturnCode(ref Constants.ImageFormat returnCode);
+        protected abstract CORE_RETURN Native_SetAppReturnCode(Constants.ImageFormat returnCode);
+        protected abstract CORE_RETURN Native_GetAppDir(StringBuilder directory, int bufferSize);
+        protected abstract CORE_RETURN Native_SetApplicationWindow(nint windowHandle);
+        protected abstract CORE_RETURN Native_EnableTransparentWindow(bool enable);
+        protected abstract CORE_RETURN Native_IsRelease(ref nint first, ref nint second);
+        protected abstract CORE_RETURN Native_GetSystemStatusInfo(ref NativeMethods.ReportCellBlock statusInfo);
+        protected abstract CORE_RETURN Native_IsWindowsPe();
+        protected abstract CORE_RETURN Native_IsWindows10();
+        protected abstract Constants.TrayState Native_GetOsPlatform();
+        protected abstract CORE_RETURN Native_CreateSupportPack(string fileName, bool flag);
+        protected abstract CORE_RETURN Native_IsUEFIEnabled(ref int enabled, ref int secureBoot);
+        protected abstract CORE_RETURN Native_UEFI_LaunchTool(string toolName);
+        protected abstract CORE_RETURN Native_UEFI_GetToolList(ref nint toolList);
+        protected abstract CORE_RETURN Native_GetWirelessChannelData(ref nint channelData, bool flag);
+        protected abstract CORE_RETURN Native_ReadConfigurationFile(string fileName, ref nint settings, ref nint errors);
+        protected abstract CORE_RETURN Native_SaveConfigurationFile(string fileName, ref nint settings, ref nint errors);
+        protected abstract CORE_RETURN Native_ReadCommandLineBatchFile(string fileName, ref nint settings, ref nint errors);
+        protected abstract CORE_RETURN Native_SaveCommandLineBatchFile(string fileName, ref nint settings, ref nint errors);
+        protected abstract CORE_RETURN Native_GetDriveList(ref nint driveList);
+        protected abstract CORE_RETURN Native_FreeDriveList(nint driveList);
+        protected abstract CORE_RETURN Native_EnableAdditionalDebug(Constants.Feature2 feature, string fileName);
+        protected abstract CORE_RETURN Native_WriteAdditionalDebug(Constants.Feature2 feature, string message);
+        protected abstract CORE_RETURN Native_CheckDebugEnabled(Constants.Feature2 feature, StringBuilder fileName);
+        protected abstract CORE_RETURN Native_GetTestScriptFilename(StringBuilder fileName);
+        protected abstract CORE_RETURN Native_GetReportSettings(ref NativeMethods.ConfigRecord settings);
+        protected abstract CORE_RETURN Native_ValidateConfiguration(ref nint settings, ref nint commandLine, ref nint errors);
+        protected abstract CORE_RETURN Native_UEFI_IsUEFISupported();
+        protected abstract CORE_RETURN Native_UEFI_RebootIntoPCCU();
+        protected abstract CORE_RETURN Native_IsGroupUEFI(short group);
+        protected abstract CORE_RETURN Native_IsOnRemovableMedia();
+        protected abstract CORE_RETURN Native_CheckLicenseValidForVersion(string version);
+        protected abstract CORE_RETURN Native_WriteTempDebug(string source, short line, string message);
+        protected abstract CORE_RETURN Native_CaptureScreen(StringBuilder fileName, int bufferSize);
+        protected abstract CORE_RETURN Native_GetEuroVersion(string fileName, ref int major, ref int minor, ref int build, ref int revision);
+        protected abstract CORE_RETURN Native_CheckLicenseSupportExpiry();
+        protected abstract CORE_RETURN Native_AreTestsRunning();
+        protected abstract CORE_RETURN Native_GetLicenseInfo(ref NativeMethods.LicenseInfo licenseInfo);
+        protected abstract CORE_RETURN Native_CheckLicenseFeature(Constants.Rotation feature);
+        protected abstract CORE_RETURN Native_CheckLicenseNewerThanProduct();
+        protected abstract CORE_RETURN Native_ShowTimedMessage(string title, string message, uint timeout, uint flags, ref int result);
+        protected abstract CORE_RETURN Native_GetQRCodeText(StringBuilder text, int bufferSize, ref NativeMethods.QrCodeInfo qrCodeInfo);
+        protected abstract CORE_RETURN Native_GetQRCodeText(StringBuilder text, int bufferSize, nint qrCodeInfo);
+
+        #endregion Engine entry points
+
+        #region Conversion helpers
+
+        /// <summary>Entry points that answer a yes/no give it as a BOOL: TRUE (1) reads as yes, FALSE or an error code as no.</summary>
+        internal static bool IsTrue(CORE_RETURN ret) => ret > CORE_RETURN.CORE_NO_ERROR;
+
+        /// <summary>Entry points that do a job report success as CORE_NO_ERROR.</summary>
+        internal static bool Succeeded(CORE_RETURN ret) => ret == CORE_RETURN.CORE_NO_ERROR;
+
+        internal static string ReadString(nint text) => text == IntPtr.Zero ? null : Marshal.PtrToStringUni(text);
+
+        /// <summary>Walks an engine list from its head through the next pointer of each node.</summary>
+        internal static List<TManaged> ReadList<TNative, TManaged>(nint head, Func<TNative, nint> next, Func<TNative, TManaged> convert)
+        {
+            List<TManaged> list = new List<TManaged>();
+            for (nint node = head; node != IntPtr.Zero;)
+            {
+                TNative item = Marshal.PtrToStructure<TNative>(node);
+                list.Add(convert(item));
+                node = next(item);
+            }
+            return list;
+        }
+
+        internal static DateTime ReadTime(long fileTime) => fileTime <= 0 ? DateTime.MinValue : DateTime.FromFileTime(fileTime);
+
+        internal static long WriteTime(DateTime time) => time <= DateTime.FromFileTime(0) ? 0 : time.ToFileTime();
+
+        /// <summary>
+        /// Native memory built for one call. Every block (and the strings its struct owns) is freed
+        /// on Dispose, after the engine has returned.
+        /// </summary>
+        internal sealed class NativeBlocks : IDisposable
+        {
+            private readonly List<KeyValuePair<nint, Type>> blocks = new List<KeyValuePair<nint, Type>>();
+
+            internal nint Add<T>(T value)
+            {
+                nint block = Marshal.AllocHGlobal(Marshal.SizeOf<T>());
+                Marshal.StructureToPtr(value, block, false);
+                blocks.Add(new KeyValuePair<nint, Type>(block, typeof(T)));
+                return block;
+            }
+
+            internal nint Add(string text)
+            {
+                if (text == null)
+                    return IntPtr.Zero;
+                nint block = Marshal.StringToHGlobalUni(text);
+                blocks.Add(new KeyValuePair<nint, Type>(block, null));
+                return block;
+            }
+
+            /// <summary>Builds a native list from the last item back, so each node points at the next.</summary>
+            internal nint List<TManaged, TNative>(IList<TManaged> items, Func<TManaged, nint, TNative> convert)
+            {
+                nint next = IntPtr.Zero;
+                for (int index = (items?.Count ?? 0) - 1; index >= 0; index--)
+                {
+                    next = Add(convert(items[index], next));
+                }
+                return next;
+            }
+
+            public void Dispose()
+            {
+                foreach (KeyValuePair<nint, Type> block in blocks)
+                {
+                    if (block.Value != null)
+                        Marshal.DestroyStructure(block.Key, block.Value);
+                    Marshal.FreeHGlobal(block.Key);
+                }
+                blocks.Clear();
+            }
+        }
+
+        internal static CORE_NODE ReadNode(NativeMethods.DocumentInfo node)
+        {
+            CORE_NODE result = new CORE_NODE();
+            result.CategoryID = node.Left;
+            result.GroupID = node.Top;
+            result.DeviceID = node.Right;
+            result.TestID = node.Bottom;
+            result.NodeType = (CORE_NODE_TYPE)node.Mode;
+            result.pName = node.Name;
+            result.SysState = (CORE_NODE_SYSINFO_TYPES)node.Kind;
+            result.IconFilename_48 = node.Path;
+            result.IconFilename_32 = node.Folder;
+            result.AdditionalNeeds = new CORE_NODE_NEEDS { Advanced = node.Callback.IsEnabled, Interactive = node.Callback.IsVisible, Media = node.Callback.IsLocked, Hardware = node.Callback.IsDirty, Beta = node.Callback.IsSaved, Hidden = node.Callback.IsReady };
+            result.Device_Type = (CORE_DEVICE_TYPE)node.Option;
+            result.SubdeviceList = ReadList<NativeMethods.StatusInfo, CORE_SUBDEVICE>(node.Handle1, s => s.Handle2,
+                s => new CORE_SUBDEVICE { SubdeviceID = s.Code, pName = s.Message, AttributeList = ReadAttributes(s.Handle1) });
+            result.AttributeList = ReadAttributes(node.Handle2);
+            result.pAppUse = node.Handle3;
+            result.DocumentationText = ReadTexts(node.Handle4);
+            result.ChildNodes = ReadList<NativeMethods.DocumentInfo, CORE_NODE>(node.Handle5, n => n.Handle6, ReadNode);
+            return result;
+        }
+
+        internal static NativeMethods.DocumentInfo WriteNode(CORE_NODE node)
+        {
+            NativeMethods.DocumentInfo result = new NativeMethods.DocumentInfo();
+            result.Left = node.CategoryID;
+            result.Top = node.GroupID;
+            result.Right = node.DeviceID;
+            result.Bottom = node.TestID;
+            result.Mode = (Constants.PaperSource)node.NodeType;
+            result.Name = node.pName;
+            result.Kind = (Constants.PageFormat)node.SysState;
+            result.Path = node.IconFilename_48;
+            result.Folder = node.IconFilename_32;
+            result.Callback = new NativeMethods.DocumentFlags { IsEnabled = node.AdditionalNeeds.Advanced, IsVisible = node.AdditionalNeeds.Interactive, IsLocked = node.AdditionalNeeds.Media, IsDirty = node.AdditionalNeeds.Hardware, IsSaved = node.AdditionalNeeds.Beta, IsReady = node.AdditionalNeeds.Hidden };
+            result.Option = (Constants.Orientation)node.Device_Type;
+            result.Handle3 = node.pAppUse;
+            return result;
+        }
+
+        internal static List<CORE_ATTRIBUTE> ReadAttributes(nint head)
+        {
+            return ReadList<NativeMethods.WindowInfo, CORE_ATTRIBUTE>(head, a => a.Handle,
+                a => new CORE_ATTRIBUTE { TagID = a.Id, pName = a.Title, pValue = a.ClassName, Advanced = a.Left != 0, Identifier = a.Top != 0 });
+        }
+
+        internal static List<CORE_DESCRIPT_TEXT> ReadTexts(nint head)
+        {
+            return ReadList<NativeMethods.MessageInfo, CORE_DESCRIPT_TEXT>(head, t => t.Handle, t => new CORE_DESCRIPT_TEXT((CORE_DESCRIPT_TEXT_TYPE)t.Kind, t.Text));
+        }
+
+        internal static List<CORE_SIMPLE_GROUP_LIST> ReadSimpleGroups(nint head)
+        {
+            return ReadList<NativeMethods.ItemState, CORE_SIMPLE_GROUP_LIST>(head, g => g.Handle,
+                g => new CORE_SIMPLE_GROUP_LIST { GroupID = g.Flags, GroupLoaded = g.IsEnabled, GroupGathered = g.IsVisible });
+        }
+
+        internal static List<CORE_TESTLIST_PARAM> ReadParams(nint head)
+        {
+            return ReadList<NativeMethods.ReportHeader, CORE_TESTLIST_PARAM>(head, p => p.Handle,
+                p => new CORE_TESTLIST_PARAM { ParamID = p.Count, ParamName = p.Path, ParamValue = p.Folder, Min = p.Name, Max = p.Extension, ParamType = (CORE_PARAM_TYPE)p.Format, Hidden = p.IsEnabled });
+        }
+
+        internal static List<CORE_SYSTEM_INFO_TEMPERATURE> ReadTemperatures(nint head)
+        {
+            return ReadList<NativeMethods.ReportGroup, CORE_SYSTEM_INFO_TEMPERATURE>(head, s => s.Handle,
+                s => new CORE_SYSTEM_INFO_TEMPERATURE { Temperature = s.Level, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+        }
+
+        internal static List<CORE_SYSTEM_INFO_SPEED> ReadSpeeds(nint head)
+        {
+            return ReadList<NativeMethods.ReportColumn, CORE_SYSTEM_INFO_SPEED>(head, s => s.Handle,
+                s => new CORE_SYSTEM_INFO_SPEED { Speed = s.Index, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+        }
+
+        internal static List<CORE_SYSTEM_INFO_VOLTAGE> ReadVoltages(nint head)
+        {
+            return ReadList<NativeMethods.ReportParameter, CORE_SYSTEM_INFO_VOLTAGE>(head, s => s.Handle,
+                s => new CORE_SYSTEM_INFO_VOLTAGE { Voltage = s.Rank, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+        }
+
+        internal static List<CORE_SYSTEM_INFO_POWER> ReadPowers(nint head)
+        {
+            return ReadList<NativeMethods.ReportFilter, CORE_SYSTEM_INFO_POWER>(head, s => s.Handle,
+                s => new CORE_SYSTEM_INFO_POWER { Power = s.Rank, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+        }
+
+        internal static List<CORE_CONFIG_FILE_CATEGORIES> ReadCategories(nint head)
+        {
+            return ReadList<NativeMethods.DataSource, CORE_CONFIG_FILE_CATEGORIES>(head, c => c.Handle2, c => new CORE_CONFIG_FILE_CATEGORIES
+            {
+                Id = c.Id,
+                ImageFilename = c.Name,
+                Name = c.Path,
+                Description = c.Description,
+                Options = ReadList<NativeMethods.ExportOptions, CORE_CONFIG_FILE_OPTIONS>(c.Handle1, o => o.Parent, o => new CORE_CONFIG_FILE_OPTIONS
+                {
+                    Id = o.Format,
+                    Name = o.Path,
+                    Description = o.Template,
+                    Type = (CORE_CONFIG_FILE_OPTION_TYPE)o.Mode,
+                    PresentInConfig = o.IsEnabled,
+                    Value = ReadOptionValue((CORE_CONFIG_FILE_OPTION_TYPE)o.Mode, o.Handle),
+                    EnumList = ReadList<NativeMethods.LogEntry, CORE_CONFIG_FILE_ENUMS>(o.Owner, e => e.Handle,
+                        e => new CORE_CONFIG_FILE_ENUMS { EnumID = e.Code, Name = e.Message, Description = e.Details }),
+                }),
+            });
+        }
+
+        /// <summary>A script list and the user-defined fields come as lists; every other option value as text.</summary>
+        internal static object ReadOptionValue(CORE_CONFIG_FILE_OPTION_TYPE type, nint value)
+        {
+            switch (type)
+            {
+                case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_SCRIPT_LIST:
+                    return ReadList<NativeMethods.PathSet, CORE_CONFIG_PREDEFINED_TEST_VALUE>(value, s => s.Handle,
+                        s => new CORE_CONFIG_PREDEFINED_TEST_VALUE { ScriptFilename = s.PathA, Name = s.PathB, Description = s.PathC, Duration = s.PathD });
+                case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_USERDEFINE_FIELD:
+                    return ReadList<NativeMethods.ReportSettings, CORE_CONFIG_USERDEFINED_FIELD_TYPE>(value, f => f.Handle,
+                        f => new CORE_CONFIG_USERDEFINED_FIELD_TYPE { ID = f.Flags, Name = f.Caption, Value = f.Path, Mask = f.Prefix, MaskExample = f.Suffix, Locked = f.IsEnabled });
+                default:
+                    return ReadString(value);
+            }
+        }
+
+        internal static nint WriteCategories(NativeBlocks blocks, List<CORE_CONFIG_FILE_CATEGORIES> categories)
+        {
+            return blocks.List(categories, (c, next) => new NativeMethods.DataSource
+            {
+                Id = c.Id,
+                Name = c.ImageFilename,
+                Path = c.Name,
+                Description = c.Description,
+                Handle1 = blocks.List(c.Options, (o, nextOption) => new NativeMethods.ExportOptions
+                {
+                    Format = o.Id,
+                    Path = o.Name,
+                    Template = o.Description,
+                    Mode = (Constants.ErrorCategory)o.Type,
+                    Handle = WriteOptionValue(blocks, o.Type, o.Value),
+                    IsEnabled = o.PresentInConfig,
+                    Owner = blocks.List(o.EnumList, (e, nextEnum) => new NativeMethods.LogEntry { Code = e.EnumID, Message = e.Name, Details = e.Description, Handle = nextEnum }),
+                    Parent = nextOption,
+                }),
+                Handle2 = next,
+            });
+        }
+
+        internal static nint WriteOptionValue(NativeBlocks blocks, CORE_CONFIG_FILE_OPTION_TYPE type, object value)
+        {
+            switch (type)
+            {
+                case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_SCRIPT_LIST:
+                    return blocks.List(value as List<CORE_CONFIG_PREDEFINED_TEST_VALUE>, (s, next) => new NativeMethods.PathSet { PathA = s.ScriptFilename, PathB = s.Name, PathC = s.Description, PathD = s.Duration, Handle = next });
+                case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_USERDEFINE_FIELD:
+                    return blocks.List(value as List<CORE_CONFIG_USERDEFINED_FIELD_TYPE>, (f, next) => new NativeMethods.ReportSettings { Flags = f.ID, Caption = f.Name, Path = f.Value, Prefix = f.Mask, Suffix = f.MaskExample, IsEnabled = f.Locked, Handle = next });
+                default:
+                    return blocks.Add(Convert.ToString(value, CultureInfo.InvariantCulture));
+            }
+        }
+
+        internal static List<CORE_COMMAND_LINE_OPTIONS> ReadCommandOptions(nint head)
+        {
+            return ReadList<NativeMethods.PrintOptions, CORE_COMMAND_LINE_OPTIONS>(head, o => o.Handle,
+                o => new CORE_COMMAND_LINE_OPTIONS { Id = o.Copies, Name = o.Printer, Description = o.Paper, Type = (CORE_COMMAND_LINE_OPTION_TYPE)o.Orientation, PresentInCommand = o.IsColor, Value = o.Range });
+        }
+
+        internal static nint WriteCommandOptions(NativeBlocks blocks, List<CORE_COMMAND_LINE_OPTIONS> options)
+        {
+            return blocks.List(options, (o, next) => new NativeMethods.PrintOptions { Copies = o.Id, Printer = o.Name, Paper = o.Description, Orientation = (Constants.CutterMode)o.Type, IsColor = o.PresentInCommand, Range = o.Value, Handle = next });
+        }
+
+        internal static CORE_TEST_LIST ReadTestList(NativeMethods.ReportDestination list)
+        {
+            return new CORE_TEST_LIST
+            {
+                Mode = (CORE_CONFIG_MODE)list.Mode,
+                ModeCount = list.Count,
+                StopOnFail = list.IsEnabled,
+                SkipAbortsAreFails = list.IsVisible,
+                NotAvailAreFails = list.IsLocked,
+                Groups = ReadList<NativeMethods.ItemInfo, CORE_TESTLIST_GROUP>(list.Handle, g => g.Handle2, g => new CORE_TESTLIST_GROUP
+                {
+                    ReferenceID = g.Id,
+                    Group = g.Flags,
+                    DummyGroup = g.IsEnabled,
+                    Devices = ReadList<NativeMethods.ItemSummary, CORE_TESTLIST_DEVICE>(g.Handle1, d => d.Handle2, d => new CORE_TESTLIST_DEVICE
+                    {
+                        Device = d.Flags,
+                        SkipOnFail = d.IsEnabled,
+                        Tests = ReadList<NativeMethods.SmallRecord, CORE_TESTLIST_TEST>(d.Handle1, t => t.Handle2,
+                            t => new CORE_TESTLIST_TEST { Test = t.Flags, TestNameOverride = t.Name, pParams = ReadParams(t.Handle1) }),
+                    }),
+                }),
+            };
+        }
+
+        internal static NativeMethods.ReportDestination WriteTestList(NativeBlocks blocks, CORE_TEST_LIST list)
+        {
+            return new NativeMethods.ReportDestination
+            {
+                Mode = (Constants.DuplexMode)list.Mode,
+                Count = list.ModeCount,
+                IsEnabled = list.StopOnFail,
+                IsVisible = list.SkipAbortsAreFails,
+                IsLocked = list.NotAvailAreFails,
+                Handle = blocks.List(list.Groups, (g, nextGroup) => new NativeMethods.ItemInfo
+                {
+                    Id = g.ReferenceID,
+                    Flags = g.Group,
+                    IsEnabled = g.DummyGroup,
+                    Handle1 = blocks.List(g.Devices, (d, nextDevice) => new NativeMethods.ItemSummary
+                    {
+                        Flags = d.Device,
+                        IsEnabled = d.SkipOnFail,
+                        Handle1 = blocks.List(d.Tests, (t, nextTest) => new NativeMethods.SmallRecord
+                        {
+                            Flags = t.Test,
+                            Name = t.TestNameOverride,
+                            Handle1 = blocks.List(t.pParams, (p, nextParam) => new NativeMethods.ReportHeader { Count = p.ParamID, Path = p.ParamName, Folder = p.ParamValue, Name = p.Min, Extension = p.Max, Format = (Constants.ResultCode)p.ParamType, IsEnabled = p.Hidden, Handle = nextParam }),
+                            Handle2 = nextTest,
+                        }),
+                        Handle2 = nextDevice,
+                    }),
+                    Handle2 = nextGroup,
+                }),
+            };
+        }
+
+        /// <summary>The engine's log and fault calls also take a source name and line; this layer gives its assembly name and 0.</summary>
+        private static string LogSource => typeof(DeviceBase).Assembly.GetName().Name;
+
+        #endregion Conversion helpers
+
+        #region CoreFunctions calls
+
+        public string CORE_Get_S(int StrID, int AppID) => ReadString(Native_Get_S(StrID, AppID));
+
+        public CORE_RETURN CORE_LoadAppStrings(IntPtr StringList, int AppID) => Native_LoadAppStrings(StringList, AppID);
+
+        public CORE_RETURN CORE_MainThread_PreInitialisation(string PPU_Url) => Native_MainThread_PreInitialisation(PPU_Url);
+
+        public CORE_RETURN CORE_Initialise(ref CORE_INIT_PARAMS pParams, out IntPtr ppError)
+        {
+            NativeMethods.CallbackRecord record = new NativeMethods.CallbackRecord
+            {
+                Id = pParams.KeyNumber,
+                Title = pParams.pKeyString,
+                Caption = pParams.pDefaultLicense,
+                Handle = pParams.MainWnd,
+                Description = pParams.DefaultTitle,
+                Help = pParams.DefaultFileTitle,
+                TestCallback = pParams.fpTestMessageCallback,
+                ReportCallback = pParams.fpReportCallback,
+                LoadCallback = pParams.fpStringLoadCallback,
+                Level = pParams.ApplicationID,
+                IsEnabled = pParams.HideGatherProgress,
+                Path = pParams.CfgFileOverride,
+                Folder = pParams.LicenseVersion,
+                Name = pParams.ApplicationXmlText,
+            };
+            return Native_Initialise(ref record, out ppError);
+        }
+
+        public CORE_RETURN CORE_Uninitialise() => Native_Uninitialise();
+
+        public bool CORE_CheckForShutdown() => IsTrue(Native_CheckForShutdown());
+
+        public CORE_RETURN CORE_LoadDiagnostics(CORE_PERCENT_CALLBACK_HANDLER fpPercentCallback, List<CORE_SIMPLE_GROUP_LIST> GroupList)
+        {
+            using (NativeBlocks blocks = new NativeBlocks())
+            {
+                nint groups = blocks.List(GroupList, (g, next) => new NativeMethods.ItemState { Flags = (ushort)g.GroupID, IsEnabled = g.GroupLoaded, IsVisible = g.GroupGathered, Handle = next });
+                return Native_LoadDiagnostics(fpPercentCallback, groups);
+            }
+        }
+
+        public CORE_RETURN CORE_InitialisationReady() => Native_InitialisationReady();
+
+        public CORE_RETURN CORE_StartPostInitialisationProcesses(out ushort TestCount) => Native_StartPostInitialisationProcesses(out TestCount);
+
+        public CORE_RETURN CORE_GetLoadedGroups(ref List<CORE_NODE> ppReturn)
+        {
+            nint groups = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetLoadedGroups(ref groups);
+            ppReturn = ReadList<NativeMethods.DocumentInfo, CORE_NODE>(groups, n => n.Handle6, ReadNode);
+            return ret;
+        }
+
+        /// <summary>The engine takes the test before the device (group, test, device).</summary>
+        public CORE_RETURN CORE_GetNode(ref CORE_NODE ppReturnNode, short GroupID, short DeviceID, short TestID)
+        {
+            nint node = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetNode(ref node, GroupID, TestID, DeviceID);
+            if (node != IntPtr.Zero)
+                ppReturnNode = ReadNode(Marshal.PtrToStructure<NativeMethods.DocumentInfo>(node));
+            return ret;
+        }
+
+        public CORE_RETURN CORE_GetSummaryResult(ref CORE_RESULT_TYPE pSummaryResult, short GroupID, short DeviceID)
+        {
+            CORE_RETURN ret = Native_GetSummaryResult(out CORE_RESULT_TYPE_NATIVE result, GroupID, DeviceID);
+            pSummaryResult = (CORE_RESULT_TYPE)result;
+            return ret;
+        }
+
+        public CORE_RETURN CORE_GetTestResults(ref List<CORE_TEST_RESULT_STRUCT> TestResults, short GroupID, short DeviceID, short TestID)
+        {
+            nint results = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetTestResults(ref results, GroupID, TestID, DeviceID);
+            TestResults = ReadList<NativeMethods.ResultRecord, CORE_TEST_RESULT_STRUCT>(results, r => r.Handle, r => new CORE_TEST_RESULT_STRUCT
+            {
+                Result = (CORE_RESULT_TYPE)r.ResultType,
+                EndTimeString = r.Title,
+                ErrorCode = r.Code,
+                ExtraInfo = r.Message,
+                TestNameOverride = r.Details,
+                StartTime = ReadTime(r.Started),
+                EndTime = ReadTime(r.Finished),
+            });
+            return ret;
+        }
+
+        public CORE_RETURN CORE_RemoveTestResult(short GroupID, short DeviceID, short TestID) => Native_RemoveTestResult(GroupID, TestID, DeviceID);
+
+        public CORE_RETURN CORE_ClearResult() => Native_ClearResults();
+
+        public CORE_RETURN CORE_GatherInformation(CORE_NODE pNode)
+        {
+            using (NativeBlocks blocks = new NativeBlocks())
+            {
+                return Native_GatherInformation(blocks.Add(WriteNode(pNode)));
+            }
+        }
+
+        public CORE_RETURN CORE_GatherInformationGroup(short GroupID) => Native_GatherInformationGroup(GroupID);
+
+        public CORE_RETURN CORE_GatherInformation() => Native_GatherInformation(IntPtr.Zero);
+
+        public CORE_RETURN CORE_GetGroupNameString(short Group, ref string grpStr)
+        {
+            StringBuilder name = new StringBuilder(BufferLength);
+            CORE_RETURN ret = Native_GetGroupNameString(Group, name, BufferLength);
+            grpStr = name.ToString();
+            return ret;
+        }
+
+        /// <summary>The engine fills an array it allocates; the list is replaced by the IDs it gives back.</summary>
+        public CORE_RETURN CORE_AddToGroupIncludeList(ref List<short> GroupList)
+        {
+            CORE_RETURN ret = Native_AddToGroupIncludeList(out ushort[] groups, GroupList?.Count ?? 0);
+            if (groups != null)
+                GroupList = new List<short>(Array.ConvertAll(groups, g => (short)g));
+            return ret;
+        }
+
+        /// <summary>The engine fills a block of 41 IDs; the unused ones stay 0.</summary>
+        public CORE_RETURN CORE_GatherListOfGroups(ref List<short> GroupList)
+        {
+            NativeMethods.ValueBlock block = new NativeMethods.ValueBlock();
+            int count = Marshal.SizeOf<NativeMethods.ValueBlock>() / sizeof(ushort);
+            CORE_RETURN ret = Native_GatherListOfGroups(ref block, count);
+            GroupList = new List<short>();
+            nint buffer = Marshal.AllocHGlobal(Marshal.SizeOf<NativeMethods.ValueBlock>());
+            try
+            {
+                Marshal.StructureToPtr(block, buffer, false);
+                for (int index = 0; index < count; index++)
+                {
+                    short group = Marshal.ReadInt16(buffer, index * sizeof(ushort));
+                    if (group != 0)
+                        GroupList.Add(group);
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buffer);
+            }
+            return ret;
+        }
+
+        public CORE_RETURN CORE_GetErrorCodeTestDescription(short GroupID, string pErrorCode, ref string pTestDescription, ref string pExtraDescription, ref List<CORE_TROUBLESHOOTING> pTroubleshootingList)
+        {
+            StringBuilder testName = new StringBuilder(BufferLength);
+            StringBuilder description = new StringBuilder(BufferLength);
+            nint details = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetErrorCodeTestDescription(GroupID, pErrorCode, testName, description, BufferLength, ref details);
+            pTestDescription = testName.ToString();
+            pExtraDescription = description.ToString();
+            pTroubleshootingList = ReadList<NativeMethods.Counts, CORE_TROUBLESHOOTING>(details, t => t.Handle2,
+                t => new CORE_TROUBLESHOOTING { CORE_Ids = t.Count, Description = ReadTexts(t.Handle1) });
+            return ret;
+        }
+
+        public CORE_RETURN CORE_GetSimpleGroupList(ref List<CORE_SIMPLE_GROUP_LIST> pGroupList)
+        {
+            nint groups = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetSimpleGroupList(ref groups);
+            pGroupList = ReadSimpleGroups(groups);
+            if (groups != IntPtr.Zero)
+                Native_FreeSimpleGroupList(groups);
+            return ret;
+        }
+
+        public CORE_RETURN CORE_CheckForScriptGroups(ref List<CORE_SIMPLE_GROUP_LIST> pGroupList)
+        {
+            nint groups = IntPtr.Zero;
+            CORE_RETURN ret = Native_CheckForScriptGroups(ref groups);
+            pGroupList = ReadSimpleGroups(groups);
+            if (groups != IntPtr.Zero)
+                Native_FreeSimpleGroupList(groups);
+            return ret;
+        }
+
+        public CORE_RETURN CORE_LogMessage(CORE_MESSAGE_TYPE MessageType, string pMessage) => Native_LogMessage((Constants.ColorMode)MessageType, LogSource, 0, pMessage);
+
+        public CORE_RETURN CORE_RegisterOutputFile(string Filename) => Native_RegisterOutputFile(Filename);
+
+        public CORE_RETURN CORE_GetResultsXmlFilename(ref string Filename)
+        {
+            StringBuilder name = new StringBuilder(BufferLength);
+            CORE_RETURN ret = Native_GetResultsXmlFilename(name, BufferLength);
+            Filename = name.ToString();
+            return ret;
+        }
+
+        /// <summary>The engine takes one filter flag (add all tests): it is TRUE unless the list is cut to this machine's devices. IncludeHidden has no native counterpart.</summary>
+        public CORE_RETURN CORE_GetLoadedTests(ref CORE_TEST_LIST pListOfTests, bool DevicesForCurrentMachine, bool IncludeHidden)
+        {
+            CORE_RETURN ret = Native_GetLoadedTests(out nint tests, !DevicesForCurrentMachine);
+            if (tests != IntPtr.Zero)
+                pListOfTests = ReadTestList(Marshal.PtrToStructure<NativeMethods.ReportDestination>(tests));
+            return ret;
+        }
+
+        public CORE_RETURN CORE_ConvertTestScriptToList(string TestScriptPath, ref bool IsUnique, bool ShowError)
+        {
+            int unique = IsUnique ? 1 : 0;
+            CORE_RETURN ret = Native_ConvertTestScriptToList(TestScriptPath, ref unique, ShowError);
+            IsUnique = unique != 0;
+            return ret;
+        }
+
+        public CORE_RETURN CORE_ResetLoadedTests(CORE_TEST_LIST ListOfTests)
+        {
+            using (NativeBlocks blocks = new NativeBlocks())
+            {
+                NativeMethods.ReportDestination list = WriteTestList(blocks, ListOfTests);
+                return Native_ResetLoadedTests(ref list);
+            }
+        }
+
+        public CORE_RETURN CORE_SetSimpleTestList(short Group, short Device, short Test) => Native_SetSimpleTestList(Group, Test, Device);
+
+        public CORE_RETURN CORE_SaveTestListToScript(string pTestScript, string pInfoName, string pInfoDescription, string pInfoDuration) => Native_SaveTestListToScript(pTestScript, pInfoName, pInfoDescription, pInfoDuration);
+
+        public CORE_RETURN CORE_PopulateDefaultTestParams(ref List<CORE_TESTLIST_PARAM> ParamsList, ushort Group, ushort Test)
+        {
+            nint parameters = IntPtr.Zero;
+            CORE_RETURN ret = Native_PopulateDefaultTestParams(Group, Test, ref parameters, false);
+            ParamsList = ReadParams(parameters);
+            return ret;
+        }
+
+        public CORE_RETURN CORE_GetTestParameterDescription(ushort Group, ushort Test, ushort ParamID, ref List<CORE_DESCRIPT_TEXT> pDescriptionList)
+        {
+            NativeMethods.ReportHeader header = new NativeMethods.ReportHeader { Count = ParamID };
+            nint description = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetTestParameterDescription(Group, Test, ref header, ref description);
+            pDescriptionList = ReadTexts(description);
+            return ret;
+        }
+
+        public CORE_RETURN CORE_SetTestParameter(ushort Group, ushort Test, IntPtr pNode, string pProposed, ref string Error)
+        {
+            nint error = IntPtr.Zero;
+            CORE_RETURN ret = Native_SetTestParameter(Group, Test, pNode, pProposed, ref error);
+            Error = ReadString(error);
+            return ret;
+        }
+
+        public CORE_RETURN CORE_StartTesting(out ushort pTestCount) => Native_StartTesting(out pTestCount);
+
+        public CORE_RETURN CORE_AbortTesting() => Native_AbortTesting();
+
+        public CORE_RETURN CORE_SkipTest() => Native_SkipTest();
+
+        /// <summary>The engine fills a block given to it and frees what it put there with CORE_FreeTestScriptDetails.</summary>
+        public CORE_RETURN CORE_ReadTestScriptDetails(string pTestScript, ref CORE_TESTSCRIPT_INFO pScriptDetails)
+        {
+            int size = Marshal.SizeOf<NativeMethods.FourStrings>();
+            nint details = Marshal.AllocHGlobal(size);
+            try
+            {
+                for (int offset = 0; offset < size; offset++)
+                    Marshal.WriteByte(details, offset, 0);
+                CORE_RETURN ret = Native_ReadTestScriptDetails(pTestScript, details);
+                NativeMethods.FourStrings script = Marshal.PtrToStructure<NativeMethods.FourStrings>(details);
+                pScriptDetails.ScriptFilename = script.First;
+                pScriptDetails.pScriptName = script.Second;
+                pScriptDetails.pScriptDescription = script.Third;
+                pScriptDetails.pScriptTime = script.Fourth;
+                pScriptDetails.GroupList = new List<short>();
+                for (int index = 0; script.Handle != IntPtr.Zero && index < script.Count; index++)
+                    pScriptDetails.GroupList.Add(Marshal.ReadInt16(script.Handle, index * sizeof(short)));
+                Native_FreeTestScriptDetails(details);
+                return ret;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(details);
+            }
+        }
+
+        public CORE_RETURN CORE_CreatePDFReport(string pFilename) => Native_CreatePDFReport(pFilename);
+
+        public CORE_RETURN CORE_ShowPDFDialog(string pFilename, string pTitle) => Native_ShowPDFDialog(pFilename, pTitle);
+
+        public CORE_RETURN CORE_CreateSystemXml(string pFilename) => Native_CreateSystemXml(pFilename);
+
+        /// <summary>Goes to CORE_FaultReport_Full, with this layer as the source and 0 as the code.</summary>
+        public CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY pScriptDetails, string pFunctionError) => Native_FaultReport_Full((Constants.FieldType)pScriptDetails, LogSource, 0, pFunctionError);
+
+        public CORE_RETURN CORE_GetCfgSettings(ref CORE_CFG_SETTINGS pCfg)
+        {
+            nint settings = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetCfgSettings(ref settings);
+            if (settings == IntPtr.Zero)
+                return ret;
+            NativeMethods.LargeConfig cfg = Marshal.PtrToStructure<NativeMethods.LargeConfig>(settings);
+            pCfg.OutDir = cfg.Path;
+            pCfg.AppTitle = cfg.Folder;
+            pCfg.ReportTitle = cfg.Name;
+            pCfg.ReportType = cfg.Count;
+            pCfg.CustomLicense = cfg.IsEnabled;
+            pCfg.CreateOutputFile = cfg.IsVisible;
+            pCfg.hApplicationIcon = cfg.Handle1;
+            pCfg.UEFIResultsFile = cfg.Label;
+            pCfg.Interactive = cfg.IsSet;
+            pCfg.PredefinedTestList = ReadList<NativeMethods.ReportRecord, CORE_PREDEFINED_TESTS>(cfg.Owner, t => t.Handle,
+                t => new CORE_PREDEFINED_TESTS { ScriptPath = t.Header, Description = t.Title, Title = t.Subtitle, Time = t.Footer });
+            pCfg.StopScript = (CORE_STOPSCRIPT_TYPE)cfg.StorageMode;
+            pCfg.AutorunScript = cfg.IsReadOnly;
+            pCfg.MarketingIntroMessage = cfg.IsHidden;
+            pCfg.FailRetryAllowed = cfg.IsTemp;
+            pCfg.OperatorTpf = (CORE_TPF)cfg.Source;
+            pCfg.SessionResetEnabled = cfg.IsLocked;
+            pCfg.SessionRestore = cfg.IsSaved;
+            pCfg.GatherGrpInfoB4Test = cfg.IsDirty;
+            pCfg.SystemScorePath = cfg.Comment;
+            pCfg.UEFIRestart = cfg.Flag1;
+            pCfg.UEFITestResume = cfg.Flag2;
+            pCfg.SubDevice_Show = cfg.Flag3;
+            pCfg.SubDevice_Flat = cfg.Flag4;
+            pCfg.Enable_Dump = cfg.Flag5;
+            pCfg.DisableDebug = cfg.Flag6;
+            pCfg.AppDefinedOptions = ReadList<NativeMethods.ConfigPair, CORE_CFG_SETTINGS_APP_DEF>(cfg.Handle2, o => o.Handle,
+                o => new CORE_CFG_SETTINGS_APP_DEF { AppDefinedName = o.First, AppDefinedValue = o.Second });
+            return ret;
+        }
+
+        /// <summary>The engine takes the name before the script file.</summary>
+        public CORE_RETURN CORE_AddToPredefinedTestList(string Filename, string Name, string Description) => Native_AddToPredefinedTestList(Name, Filename, Description, "");
+
+        public CORE_RETURN CORE_GetUserDefinedFields(ref List<CORE_USER_DEFINED_FIELDS> ppUser)
+        {
+            nint fields = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetUserDefinedFields(ref fields);
+            ppUser = ReadList<NativeMethods.NamePair, CORE_USER_DEFINED_FIELDS>(fields, f => f.Handle, f => new CORE_USER_DEFINED_FIELDS { pName = f.First, pContent = f.Second });
+            return ret;
+        }
+
+        public CORE_RETURN CORE_ShowAboutDialog(string pMarketingMessage, string pUserGuide, string pBuildDate) => Native_ShowAboutDialog(pMarketingMessage, pUserGuide, pBuildDate);
+
+        public CORE_RETURN CORE_CanShowWindow(ref int Timeout) => Native_CanShowWindow(ref Timeout);
+
+        public CORE_RETURN CORE_GetAppReturnCode(ref CORE_APP_RETURN pAppReturn)
+        {
+            Constants.ImageFormat code = (Constants.ImageFormat)pAppReturn;
+            CORE_RETURN ret = Native_GetAppReturnCode(ref code);
+            pAppReturn = (CORE_APP_RETURN)code;
+            return ret;
+        }
+
+        public CORE_RETURN CORE_SetAppReturnCode(CORE_APP_RETURN AppReturn) => Native_SetAppReturnCode((Constants.ImageFormat)AppReturn);
+
+        public CORE_RETURN CORE_GetAppDir(ref string AppDir)
+        {
+            StringBuilder directory = new StringBuilder(BufferLength);
+            CORE_RETURN ret = Native_GetAppDir(directory, BufferLength);
+            AppDir = directory.ToString();
+            return ret;
+        }
+
+        public CORE_RETURN CORE_SetApplicationWindow(IntPtr Hwnd) => Native_SetApplicationWindow(Hwnd);
+
+        public CORE_RETURN CORE_EnableTransparentWindow(bool Enable) => Native_EnableTransparentWindow(Enable);
+
+        public CORE_RETURN CORE_IsRelease(ref string ReleaseName, ref string ReleaseText)
+        {
+            nint name = IntPtr.Zero, text = IntPtr.Zero;
+            CORE_RETURN ret = Native_IsRelease(ref name, ref text);
+            ReleaseName = ReadString(name);
+            ReleaseText = ReadString(text);
+            return ret;
+        }
+
+        public CORE_RETURN CORE_GetSystemStatusInfo(ref CORE_SYSTEM_INFO pInfo)
+        {
+            NativeMethods.ReportCellBlock info = new NativeMethods.ReportCellBlock();
+            CORE_RETURN ret = Native_GetSystemStatusInfo(ref info);
+            pInfo.DriveInfo = ReadList<NativeMethods.ReportPage, CORE_SYSTEM_INFO_DRIVE>(info.Slot1, d => d.Context, d => new CORE_SYSTEM_INFO_DRIVE
+            {
+                GroupID = d.Width,
+                DeviceID = d.Height,
+                Name = d.Title,
+                Temperatures = ReadTemperatures(d.Handle),
+                TotalSize = d.ByteCount,
+                TotalUsedSize = d.ByteOffset,
+                TotalUnallocated = d.ByteLimit,
+                Partitions = ReadList<NativeMethods.TextRecord, CORE_SYSTEM_INFO_PARTITION>(d.Buffer, p => p.Handle,
+                    p => new CORE_SYSTEM_INFO_PARTITION { Name = p.Title, Identifier = p.Subtitle, Type = p.Body, Letter = p.Marker, Size = p.Size1, UsedSize = p.Size2 }),
+            });
+            pInfo.CoreInfo = ReadList<NativeMethods.ReportGeometry, CORE_SYSTEM_INFO_CORE>(info.Slot2, c => c.Owner,
+                c => new CORE_SYSTEM_INFO_CORE { Temperature = c.Left, Usage = c.Top, Speed = c.Flags });
+            pInfo.GraphicInfo = ReadList<NativeMethods.ReportBinding, CORE_SYSTEM_INFO_GRAPHIC>(info.Slot3, g => g.Cookie,
+                g => new CORE_SYSTEM_INFO_GRAPHIC { Temperatures = ReadTemperatures(g.Source), FanSpeeds = ReadSpeeds(g.Target), ClockSpeeds = ReadSpeeds(g.Parent), Name = g.Name });
+            pInfo.Motherboard_Temperatures = ReadTemperatures(info.Slot4);
+            pInfo.Motherboard_Fans = ReadSpeeds(info.Slot5);
+            pInfo.Motherboard_Voltages = ReadVoltages(info.Slot6);
+            pInfo.Motherboard_Powers = ReadPowers(info.Slot7);
+            pInfo.Processor_Fans = ReadSpeeds(info.Slot8);
+            pInfo.Processor_Voltages = ReadVoltages(info.Slot9);
+            pInfo.Processor_Powers = ReadPowers(info.Slot10);
+            pInfo.Processor_Temperatures = ReadTemperatures(info.Slot11);
+            pInfo.Other_Fans = ReadSpeeds(info.Slot12);
+            pInfo.Other_Clocks = ReadSpeeds(info.Slot13);
+            pInfo.Other_Voltages = ReadVoltages(info.Slot14);
+            pInfo.Other_Powers = ReadPowers(info.Slot15);
+            pInfo.Other_Temperatures = ReadTemperatures(info.Slot16);
+            pInfo.Other_Utilisations = ReadList<NativeMethods.ReportSortKey, CORE_SYSTEM_INFO_UTILISATION>(info.Slot17, u => u.Handle,
+                u => new CORE_SYSTEM_INFO_UTILISATION { Usage = u.Order, Name = u.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)u.Kind });
+            pInfo.MemoryUsage = info.Tag;
+            return ret;
+        }
+
+        public bool CORE_IsWindowsPe() => IsTrue(Native_IsWindowsPe());
+
+        public bool CORE_IsWindows10() => IsTrue(Native_IsWindows10());
+
+        public CORE_OS_PLATFORM CORE_GetOsPlatform() => (CORE_OS_PLATFORM)Native_GetOsPlatform();
+
+        public bool CORE_CreateSupportPack(ref string SaveFilename, bool AllowSaveAs) => Succeeded(Native_CreateSupportPack(SaveFilename, AllowSaveAs));
+
+        public bool CORE_IsUEFIEnabled(ref bool SecureBootSupport, ref bool SecureBootEnabled)
+        {
+            int support = SecureBootSupport ? 1 : 0, enabled = SecureBootEnabled ? 1 : 0;
+            bool uefi = IsTrue(Native_IsUEFIEnabled(ref support, ref enabled));
+            SecureBootSupport = support != 0;
+            SecureBootEnabled = enabled != 0;
+            return uefi;
+        }
+
+        public bool CORE_UEFI_LaunchTool(string ToolName) => Succeeded(Native_UEFI_LaunchTool(ToolName));
+
+        public bool CORE_UEFI_GetToolList(ref List<CORE_UEFI_TOOL> pToolList)
+        {
+            nint tools = IntPtr.Zero;
+            CORE_RETURN ret = Native_UEFI_GetToolList(ref tools);
+            pToolList = ReadList<NativeMethods.FilePathPair, CORE_UEFI_TOOL>(tools, t => t.Handle, t => new CORE_UEFI_TOOL { ToolName = t.FirstPath, ToolIcon = t.SecondPath });
+            return Succeeded(ret);
+        }
+
+        public CORE_RETURN CORE_GetWirelessChannelData(ref List<CORE_WIRELESS_DATA_STRUCT> pAdapters, bool Refresh)
+        {
+            nint adapters = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetWirelessChannelData(ref adapters, Refresh);
+            pAdapters = ReadList<NativeMethods.StringPair, CORE_WIRELESS_DATA_STRUCT>(adapters, a => a.Owner, a => new CORE_WIRELESS_DATA_STRUCT
+            {
+                AdapterName = a.First,
+                GUID = a.Second,
+                AccessPoints = ReadList<NativeMethods.ReportOutput, CORE_WIRELESS_ACCESSPOINT_STRUCT>(a.Token, p => p.Reserved, p => new CORE_WIRELESS_ACCESSPOINT_STRUCT
+                {
+                    AccessPointName = p.FileName,
+                    SecurityEnabled = p.IsEnabled,
+                    SecurityAuthentication = (CORE_WIRELESS_ACCESSPOINT_AUTHENT)p.Mode,
+                    Channels = ReadList<NativeMethods.LicenseInfo2, CORE_WIRELESS_CHANNELSIGNAL_STRUCT>(p.Handle, c => c.Handle,
+                        c => new CORE_WIRELESS_CHANNELSIGNAL_STRUCT { MacAddress = c.Label, Channel = c.Version, AddHoc = c.IsValid, SignalStrengthPercent = c.Build, SignalStrengthValue = c.Flags }),
+                }),
+            });
+            return ret;
+        }
+
+        public bool CORE_GetDriveList(ref List<CORE_DRIVE_LIST> pDriveList)
+        {
+            nint drives = IntPtr.Zero;
+            CORE_RETURN ret = Native_GetDriveList(ref drives);
+            pDriveList = ReadList<NativeMethods.FileInfoRecord, CORE_DRIVE_LIST>(drives, d => d.Handle, d => new CORE_DRIVE_LIST
+            {
+                PhysDriveName = d.Path,
+                DriveName = d.Name,
+                DriveModel = d.Folder,
+                DriveSerial = d.Extension,
+                DriveSize = d.Size,
+                InRaid = d.IsReadOnly,
+                InRaidVolume = d.IsHidden,
+                DriveType = (CORE_DRIVE_TYPE)d.Kind,
+            });
+            if (drives != IntPtr.Zero)
+                Native_FreeDriveList(drives);
+            return Succeeded(ret);
+        }
+
+        public CORE_RETURN CORE_ReadConfigurationFile(string Filename, ref List<CORE_CONFIG_FILE_CATEGORIES> ConfigCategories, ref string ErrorString)
+        {
+            nint settings = IntPtr.Zero, errors = IntPtr.Zero;
+            CORE_RETURN ret = Native_ReadConfigurationFile(Filename, ref settings, ref errors);
+            ConfigCategories = ReadCategories(settings);
+            ErrorString = ReadString(errors) ?? ErrorString;
+            return ret;
+        }
+
+        /// <summary>The engine also gives an error text here; CoreFunctions has no place for it.</summary>
+        public CORE_RETURN CORE_SaveConfigurationFile(string Filename, ref List<CORE_CONFIG_FILE_CATEGORIES> ConfigCategories)
+        {
+            using (NativeBlocks blocks = new NativeBlocks())
+            {
+                nint settings = WriteCategories(blocks, ConfigCategories), errors = IntPtr.Zero;
+                return Native_SaveConfigurationFile(Filename, ref settings, ref errors);
+            }
+        }
+
+        public CORE_RETURN CORE_ReadCommandLineBatchFile(string Filename, ref List<CORE_COMMAND_LINE_OPTIONS> CommandOptions, ref string ErrorString)
+        {
+            nint options = IntPtr.Zero, errors = IntPtr.Zero;
+            CORE_RETURN ret = Native_ReadCommandLineBatchFile(Filename, ref options, ref errors);
+            CommandOptions = ReadCommandOptions(options);
+            ErrorString = ReadString(errors) ?? ErrorString;
+            return ret;
+        }
+
+        public CORE_RETURN CORE_SaveCommandLineBatchFile(string Filename, ref List<CORE_COMMAND_LINE_OPTIONS> Options, ref string ErrorString)
+        {
+            using (NativeBlocks blocks = new NativeBlocks())
+            {
+                nint options = WriteCommandOptions(blocks, Options), errors = IntPtr.Zero;
+                CORE_RETURN ret = Native_SaveCommandLineBatchFile(Filename, ref options, ref errors);
+                ErrorString = ReadString(errors) ?? ErrorString;
+                return ret;
+            }
+        }
+
+        public CORE_RETURN CORE_ValidateConfiguration(ref List<CORE_CONFIG_FILE_CATEGORIES> ConfigCategories, ref List<CORE_COMMAND_LINE_OPTIONS> CommandOptions, ref string ErrorString)
+        {
+            using (NativeBlocks blocks = new NativeBlocks())
+            {
+                nint settings = WriteCategories(blocks, ConfigCategories), options = WriteCommandOptions(blocks, CommandOptions), errors = IntPtr.Zero;
+                CORE_RETURN ret = Native_ValidateConfiguration(ref settings, ref options, ref errors);
+                ErrorString = ReadString(errors) ?? ErrorString;
+                return ret;
+            }
+        }
+
+        public CORE_RETURN CORE_EnableAdditionalDebug(CORE_ADDITIONAL_DEBUG_TYPE DebugType, string FilenameOverride) => Native_EnableAdditionalDebug((Constants.Feature2)DebugType, FilenameOverride);
+
+        public CORE_RETURN CORE_WriteAdditionalDebug(CORE_ADDITIONAL_DEBUG_TYPE DebugType, string OutputText) => Native_WriteAdditionalDebug((Constants.Feature2)DebugType, OutputText);
+
+        public bool CORE_CheckDebugEnabled(CORE_ADDITIONAL_DEBUG_TYPE DebugType, ref string Filename)
+        {
+            StringBuilder name = new StringBuilder(BufferLength);
+            bool enabled = IsTrue(Native_CheckDebugEnabled((Constants.Feature2)DebugType, name));
+            Filename = name.ToString();
+            return enabled;
+        }
+
+        public CORE_RETURN CORE_GetTestScriptFilename(ref string Filename)
+        {
+            StringBuilder name = new StringBuilder(BufferLength);
+            CORE_RETURN ret = Native_GetTestScriptFilename(name);
+            Filename = name.ToString();
+            return ret;
+        }
+
+        public CORE_RETURN CORE_GetReportSettings(ref CORE_REPORT_SETTINGS ReportSettings)
+        {
+            NativeMethods.ConfigRecord settings = new NativeMethods.ConfigRecord();
+            CORE_RETURN ret = Native_GetReportSettings(ref settings);
+            ReportSettings.ReportType = settings.Version;
+            ReportSettings.OutputDirectory = settings.Key;
+            ReportSettings.ReportFilename = settings.Value;
+            ReportSettings.ScoreFilename = settings.Alias;
+            ReportSettings.ReportTitle = settings.Notes;
+            return ret;
+        }
+
+        public bool CORE_UEFI_IsUEFISupported() => IsTrue(Native_UEFI_IsUEFISupported());
+
+        public bool CORE_IsGroupUEFI(short GroupID) => IsTrue(Native_IsGroupUEFI(GroupID));
+
+        public CORE_RETURN CORE_UEFI_RebootIntoPCCU() => Native_UEFI_RebootIntoPCCU();
+
+        public bool CORE_IsOnRemovableMedia() => IsTrue(Native_IsOnRemovableMedia());
+
+        public bool CORE_CheckLicenseValidForVersion(string VersionToCheck) => IsTrue(Native_CheckLicenseValidForVersion(VersionToCheck));
+
+        public bool CORE_WriteTempDebug(string SourceFile, short SourceLine, string DebugMessage) => Succeeded(Native_WriteTempDebug(SourceFile, SourceLine, DebugMessage));
+
+        public bool CORE_CheckLicenseSupportExpiry() => IsTrue(Native_CheckLicenseSupportExpiry());
+
+        public bool CORE_CaptureScreen(ref string Filename)
+        {
+            StringBuilder name = new StringBuilder(Filename ?? string.Empty, BufferLength);
+            bool captured = Succeeded(Native_CaptureScreen(name, BufferLength));
+            Filename = name.ToString();
+            return captured;
+        }
+
+        /// <summary>The engine takes build before revision.</summary>
+        public bool CORE_GetEuroVersion(string TargetFile, ref int Major, ref int Minor, ref int Revision, ref int Build) => Succeeded(Native_GetEuroVersion(TargetFile, ref Major, ref Minor, ref Build, ref Revision));
+
+        public bool CORE_AreTestsRunning() => IsTrue(Native_AreTestsRunning());
+
+        public bool CORE_GetQRCodeText(ref string RetText, CORE_QRCODE_RESULT_DATA QRResultData)
+        {
+            NativeMethods.QrCodeInfo info = new NativeMethods.QrCodeInfo
+            {
+                Value1 = QRResultData.Group,
+                Value2 = QRResultData.Device,
+                Value3 = QRResultData.Test,
+                ResultType = QRResultData.Result,
+                Stamp1 = WriteTime(QRResultData.StartTime),
+                Stamp2 = WriteTime(QRResultData.EndTime),
+                Text1 = QRResultData.ErrorCode,
+                Text2 = QRResultData.ExtraInfo,
+            };
+            StringBuilder text = new StringBuilder(4 * BufferLength);
+            bool made = Succeeded(Native_GetQRCodeText(text, text.Capacity, ref info));
+            RetText = text.ToString();
+            return made;
+        }
+
+        /// <summary>No export of its own: asked through CORE_GetQRCodeText with no result data and no buffer, which answers whether the feature is there.</summary>
+        public bool CORE_CheckQRCode() => Succeeded(Native_GetQRCodeText(null, 0, IntPtr.Zero));
+
+        public bool CORE_GetLicenseInfo(ref CORE_LICENSE_ENTRY pLicenseInfo)
+        {
+            NativeMethods.LicenseInfo info = new NativeMethods.LicenseInfo();
+            if (!Succeeded(Native_GetLicenseInfo(ref info)))
+                return false;
+            pLicenseInfo.ProductVersion = info.Text1;
+            pLicenseInfo.CompanyName = info.Text2;
+            pLicenseInfo.ActivationName = info.Text3;
+            pLicenseInfo.ExpiryDay = info.Value1;
+            pLicenseInfo.ExpiryMonth = info.Value2;
+            pLicenseInfo.ExpiryYear = info.Value3;
+            pLicenseInfo.ExpiryType = info.ExpiryType;
+            pLicenseInfo.LicenseType = info.LicenseType;
+            pLicenseInfo.UsbLocked = info.Flag1;
+            pLicenseInfo.BiosLocked = info.Flag2;
+            pLicenseInfo.HddLocked = info.Flag3;
+            pLicenseInfo.UsbSerialLocked = info.Flag4;
+            pLicenseInfo.UsbSerial = info.Data;
+            pLicenseInfo.Location_Building = info.Text4;
+            pLicenseInfo.Location_Street = info.Text5;
+            pLicenseInfo.Location_City = info.Text6;
+            pLicenseInfo.Location_County = info.Text7;
+            pLicenseInfo.Location_Postcode = info.Text8;
+            pLicenseInfo.Location_Country = info.Text9;
+            pLicenseInfo.DownloadPath = info.Text10;
+            return true;
+        }
+
+        public bool CORE_CheckLicenseFeature(CORE_LICENSED_FEATURES Feature) => IsTrue(Native_CheckLicenseFeature((Constants.Rotation)Feature));
+
+        public bool CORE_CheckLicenseNewerThanProduct() => IsTrue(Native_CheckLicenseNewerThanProduct());
+
+        /// <summary>The engine takes the title first, then the message, the time out and the message type; it answers the button through its last argument.</summary>
+        public CORE_TIMED_DLG_RESULT CORE_ShowTimedMessage(string Message, string Title, uint MsgType, int Timeout)
+        {
+            int result = (int)CORE_TIMED_DLG_RESULT.TIMEOUT;
+            Native_ShowTimedMessage(Title, Message, (uint)Timeout, MsgType, ref result);
+            return (CORE_TIMED_DLG_RESULT)result;
+        }
+
+        public CORE_RETURN CORE_LoadUEFIResultsFile(string FileName) => Native_LoadUEFIResultsFile(FileName);
+
+        #endregion CoreFunctions calls
+    }
+}
