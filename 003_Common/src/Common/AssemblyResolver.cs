@@ -25,5 +25,29 @@ namespace Common
 		}
 
 		private static readonly Assembly loadedAssembly;
+
+		/// <summary>
+		/// The name of the assembly to load: this assembly's own full name.
+		/// </summary>
+		private static string ct(Assembly assembly)
+		{
+			return assembly.FullName;
+		}
+
+		/// <summary>
+		/// An assembly asked for under the loaded assembly's name is answered with it.
+		/// </summary>
+		private static Assembly ct(object sender, ResolveEventArgs args)
+		{
+			return (loadedAssembly != null && args.Name == loadedAssembly.FullName) ? loadedAssembly : null;
+		}
+
+		/// <summary>
+		/// A resource that could not be found is looked up in the loaded assembly.
+		/// </summary>
+		private static Assembly cu(object sender, ResolveEventArgs args)
+		{
+			return loadedAssembly;
+		}
 	}
 }

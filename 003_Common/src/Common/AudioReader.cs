@@ -1,4 +1,8 @@
 using Common;
+using System.Management;
+using Velvirel.WinExtras.SysinfoLite;
+using Velvirel.WinExtras.SysinfoLite.Properties;
+using SID = Common.StringTable.StringIDs;
 
 namespace Common
 {
@@ -6,6 +10,17 @@ namespace Common
 	{
 		public AudioReader()
 		{
+		}
+
+		/// <summary>
+		/// One Win32_SoundDevice: name, maker and product.
+		/// </summary>
+		public SysinfoLite_Asset CreateAsset(ManagementObject managementObject)
+		{
+			SysinfoLite_Asset asset = AssetHelper.Create(DeviceCategories.AudioCategory, StringTable.cr(SID.SID_AudioInterfaceHeading), AssetHelper.Text(managementObject, "Name"), Resources.SpeakerIcon);
+			AssetHelper.Add(asset, SID.SID_ManufacturerName, AssetHelper.Maker(managementObject, "Manufacturer"));
+			AssetHelper.Add(asset, SID.SID_ProductName, AssetHelper.Text(managementObject, "ProductName"));
+			return asset;
 		}
 	}
 }

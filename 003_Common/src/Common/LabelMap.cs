@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Common
 {
-	internal class LabelMap : IAssetFactory
+	internal class LabelMap
 	{
 		/// <summary>
 		/// Several entries map a key to itself, so the map gives the same result as leaving those
@@ -94,6 +94,16 @@ namespace Common
 
 		public LabelMap()
 		{
+		}
+
+		/// <summary>
+		/// The label the map gives for a label read from a device; a label with no entry comes back
+		/// unchanged.
+		/// </summary>
+		public string Map(string label)
+		{
+			string mapped;
+			return this.labels.TryGetValue(label, out mapped) ? mapped : label;
 		}
 	}
 }

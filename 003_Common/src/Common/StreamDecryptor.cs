@@ -31,5 +31,14 @@ namespace Common
 		private static readonly MemoryStream secondBuffer = null;
 
 		private static readonly byte byteValue;
+
+		/// <summary>
+		/// Would decrypt the string blob read from the stream with the key. The blob is not in the
+		/// sources (the stream is null), so nothing is read or decoded and the result is empty.
+		/// </summary>
+		internal static byte[] ec(long key, Stream stream)
+		{
+			return new byte[0];
+		}
 	}
 }

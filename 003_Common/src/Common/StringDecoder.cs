@@ -31,5 +31,15 @@ namespace Common
 		}
 
 		internal static readonly byte[] DecodedBytes;
+
+		/// <summary>
+		/// The hidden text at an offset of the blob. The blob is not in the sources and nothing is
+		/// decoded: the answer is "#" and the offset in decimal, distinct per offset and safe as a
+		/// format string or dictionary key.
+		/// </summary>
+		internal static string dh(int offset)
+		{
+			return "#" + offset;
+		}
 	}
 }

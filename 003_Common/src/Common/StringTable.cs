@@ -1,9 +1,76 @@
+using System;
+using System.Runtime.InteropServices;
+using Velvirel.WinExtras.CORE;
+
 namespace Common
 {
 	internal class StringTable
 	{
 		public StringTable()
 		{
+		}
+
+		/// <summary>
+		/// The text for an id: from the engine once it holds the table, from the local table
+		/// before that or while the engine shuts down. An id with no entry gives "".
+		/// </summary>
+		public static string cr(StringTable.StringIDs id)
+		{
+			string text = "";
+			if (!stringsLoaded || CoreFunctions.CORE_CheckForShutdown())
+			{
+				for (int i = 0; i < strings.Length; i++)
+				{
+					if (strings[i].Id == id)
+					{
+						text = strings[i].Text;
+						break;
+					}
+				}
+			}
+			else
+			{
+				text = CoreFunctions.CORE_Get_S((int)id, appId);
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// Hands the main table to the engine under the application id (-1 keeps the default).
+		/// Returns true once the engine holds it; a failed load is tried again on the next call.
+		/// </summary>
+		public static bool cr(int appIdOverride)
+		{
+			if (!stringsLoaded)
+			{
+				if (appIdOverride != -1)
+				{
+					appId = appIdOverride;
+				}
+				// The engine owns the list buffer after this call.
+				if (CoreFunctions.CORE_LoadAppStrings(BuildStringList(), appId) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
+				{
+					stringsLoaded = true;
+				}
+			}
+			return stringsLoaded;
+		}
+
+		/// <summary>
+		/// The main table as a native list of id/text pairs, closed by the 0xFFFF terminator.
+		/// </summary>
+		private static IntPtr BuildStringList()
+		{
+			int size = Marshal.SizeOf(typeof(CoreFunctions.CORE_STRING_ID_LIST_NATIVE));
+			IntPtr list = Marshal.AllocHGlobal(size * (strings.Length + 1));
+			CoreFunctions.CORE_STRING_ID_LIST_NATIVE item = new CoreFunctions.CORE_STRING_ID_LIST_NATIVE();
+			for (int i = 0; i <= strings.Length; i++)
+			{
+				item.StringID = (i < strings.Length) ? (uint)strings[i].Id : 0xFFFF;
+				item.pString = (i < strings.Length) ? strings[i].Text : "";
+				Marshal.StructureToPtr(item, new IntPtr(list.ToInt64() + (long)i * size), false);
+			}
+			return list;
 		}
 
 		/// <summary>

@@ -57,11 +57,10 @@ namespace Velvirel.WinExtras.SysinfoLite
 			}
 			PrefixEntry[] array = null;
 			int num = -1;
-			if (format != null)
+			// An empty or all-space format falls through like any other.
+			if (!string.IsNullOrWhiteSpace(format))
 			{
 				format = format.Trim();
-				// An empty or all-space format has no first character here and throws
-				// IndexOutOfRangeException.
 				switch (format[0])
 				{
 				case 'b':

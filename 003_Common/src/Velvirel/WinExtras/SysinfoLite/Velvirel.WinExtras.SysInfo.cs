@@ -38,6 +38,81 @@ namespace Common
         public AssetHelper()
         {
         }
+
+        /// <summary>
+        /// Makers' names read from devices pass through this map.
+        /// </summary>
+        private static readonly LabelMap makers = new LabelMap();
+
+        /// <summary>
+        /// A new asset with its category, type heading, description and icon.
+        /// </summary>
+        public static Velvirel.WinExtras.SysinfoLite.SysinfoLite_Asset Create(Velvirel.WinExtras.SysinfoLite.SysinfoLite_DeviceCategory category, string type, string description, Image image)
+        {
+            Velvirel.WinExtras.SysinfoLite.SysinfoLite_Asset asset = new Velvirel.WinExtras.SysinfoLite.SysinfoLite_Asset();
+            asset.Category = category;
+            asset.Type = type;
+            asset.Description = description;
+            asset.Image = image;
+            return asset;
+        }
+
+        /// <summary>
+        /// A property's value as trimmed text; a null value gives "".
+        /// </summary>
+        public static string Text(ManagementObject managementObject, string property)
+        {
+            object value = managementObject[property];
+            return (value == null) ? string.Empty : value.ToString().Trim();
+        }
+
+        /// <summary>
+        /// A maker's name, through the label map.
+        /// </summary>
+        public static string Maker(ManagementObject managementObject, string property)
+        {
+            return makers.Map(Text(managementObject, property));
+        }
+
+        /// <summary>
+        /// Adds the feature under its StringTable label; an empty value adds nothing.
+        /// </summary>
+        public static void Add(Velvirel.WinExtras.SysinfoLite.SysinfoLite_Asset asset, StringTable.StringIDs label, string value)
+        {
+            if (value.Length > 0)
+            {
+                asset.AddFeature(StringTable.cr(label), value);
+            }
+        }
+
+        /// <summary>
+        /// Adds a numeric property, scaled and filled into a StringTable pattern through NumberFormatter;
+        /// a null value adds nothing.
+        /// </summary>
+        public static void Add(Velvirel.WinExtras.SysinfoLite.SysinfoLite_Asset asset, StringTable.StringIDs label, StringTable.StringIDs pattern, ManagementObject managementObject, string property, decimal scale = 1)
+        {
+            object value = managementObject[property];
+            if (value != null)
+            {
+                Add(asset, label, Format(pattern, Convert.ToDecimal(value) * scale));
+            }
+        }
+
+        /// <summary>
+        /// A StringTable pattern filled through NumberFormatter, so "b" and "d" formats take prefixes.
+        /// </summary>
+        public static string Format(StringTable.StringIDs pattern, params object[] args)
+        {
+            return string.Format(new Velvirel.WinExtras.SysinfoLite.NumberFormatter(), StringTable.cr(pattern), args);
+        }
+
+        /// <summary>
+        /// The Yes or No text for a boolean property.
+        /// </summary>
+        public static string YesNo(ManagementObject managementObject, string property)
+        {
+            return StringTable.cr(true.Equals(managementObject[property]) ? StringTable.StringIDs.SID_Yes : StringTable.StringIDs.SID_No);
+        }
     }
 
     /// <summary>
