@@ -56,10 +56,9 @@ namespace Velvirel.Windows.Forms.Navigation
 
         public void Dispose()
         {
-            foreach (Control itemPage in this)
-            {
-                itemPage.Dispose();
-            }
+            // Forward pages are kept as types, not controls, so there is nothing to dispose; the
+            // journal is emptied.
+            ClearForwardPages();
         }
 
         public IEnumerator GetEnumerator()

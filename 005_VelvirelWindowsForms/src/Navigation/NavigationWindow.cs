@@ -169,7 +169,7 @@ namespace Velvirel.Windows.Forms.Navigation {
       // the target type.
       if (m_NavMan.homePage != null) {
         if (m_NavMan.LimitNavigation != null) {
-          if (m_NavMan.LimitNavigation(m_NavMan.homePage.GetType(), true) == true) {
+          if (m_NavMan.LimitNavigation(m_NavMan.homePage, true) == true) {
             m_NavMan.Navigate(m_NavMan.homePage, false);
           }
         } else {
@@ -246,18 +246,18 @@ namespace Velvirel.Windows.Forms.Navigation {
         // There are three outcomes. A pre-release build keeps the red designer colour; a release
         // build is shown in black; any other status hides the label and its separator, and
         // formatButtons then leaves their width out.
-        if (CoreFunctions.CORE_RETURN.CORE_RELEASED_PRERELEASE == releaseStatus) {
+        if (CoreFunctions.CORE_RETURN.CORE_PRERELEASE == releaseStatus) {
           // This is a pre-release build
           toolStripLabel1.ToolTipText = toolTipMessage;
-          toolStripLabel1.Text = NavigationManager.StringCallback(NavigationManager.StringIds.PreRelease) + message + Strings.GetString(Strings.Keys.BracketClosing) + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + Strings.GetString(Strings.Keys.BracketClosing);
+          toolStripLabel1.Text = NavigationManager.StringCallback(NavigationManager.StringIds.PreRelease) + message + Strings.GetString(Strings.Keys.BracketOpening) + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + Strings.GetString(Strings.Keys.BracketClosing);
           toolStripSeparator2.Visible = true;
           toolStripLabel1.Visible = true;
           ShowReleaseStatus = true;
-        } else if (CoreFunctions.CORE_RETURN.CORE_SUCCESS == releaseStatus) {
+        } else if (CoreFunctions.CORE_RETURN.CORE_NO_ERROR == releaseStatus) {
           // This is a release build
           if (message.Length > 0) {
             toolStripLabel1.ToolTipText = toolTipMessage;
-            toolStripLabel1.Text = message + Strings.GetString(Strings.Keys.BracketClosing) + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + Strings.GetString(Strings.Keys.BracketClosing);
+            toolStripLabel1.Text = message + Strings.GetString(Strings.Keys.BracketOpening) + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + Strings.GetString(Strings.Keys.BracketClosing);
             toolStripLabel1.ForeColor = Color.Black;
             toolStripSeparator2.Visible = true;
             toolStripLabel1.Visible = true;
@@ -290,12 +290,12 @@ namespace Velvirel.Windows.Forms.Navigation {
             this.toolStripStatusLabel1.Text += Strings.GetString(Strings.Keys.LicenseCompanyNamePrefix) + licenseEntry.CompanyName + Strings.GetString(Strings.Keys.LicenseCompanyNameSuffix);
           this.toolStripStatusLabel1.Text += NavigationManager.StringCallback(NavigationManager.StringIds.PoweredBy);
           switch (licenseEntry.ExpiryType) {
-            case CoreFunctions.CORE_LICEXPIRY_TYPE.CORE_LICEXPIRY_TYPE_SUPPORT:
+            case CoreFunctions.CORE_LICEXPIRY_TYPE.CORE_LICEXPIRE_SUPPORT:
             this.toolStripStatusLabel2.Text = NavigationManager.StringCallback(NavigationManager.StringIds.SupportExpires) + string.Format(Strings.GetString(Strings.Keys.LicenseExpiryFormat), licenseEntry.ExpiryDay, licenseEntry.ExpiryMonth, licenseEntry.ExpiryYear);
             break;
 
-            case CoreFunctions.CORE_LICEXPIRY_TYPE.CORE_LICEXPIRY_TYPE_HARD:
-            case CoreFunctions.CORE_LICEXPIRY_TYPE.CORE_LICEXPIRY_TYPE_SOFT:
+            case CoreFunctions.CORE_LICEXPIRY_TYPE.CORE_LICEXPIRE_DATE:
+            case CoreFunctions.CORE_LICEXPIRY_TYPE.CORE_LICEXPIRE_ROLLING:
             this.toolStripStatusLabel2.Text = NavigationManager.StringCallback(NavigationManager.StringIds.Expires) + string.Format(Strings.GetString(Strings.Keys.LicenseExpiryFormat), licenseEntry.ExpiryDay, licenseEntry.ExpiryMonth, licenseEntry.ExpiryYear);
             break;
           }
@@ -309,7 +309,7 @@ namespace Velvirel.Windows.Forms.Navigation {
         }
         // UEFI Looks Check
         if (CoreFunctions.CORE_UEFI_IsUEFISupported()) {
-          if (CoreFunctions.CORE_CheckLicenseFeature(CoreFunctions.CORE_LICENSED_FEATURES.CORE_LICENSED_FEATURES_UEFI) == true) {
+          if (CoreFunctions.CORE_CheckLicenseFeature(CoreFunctions.CORE_LICENSED_FEATURES.CORE_LIC_FEATURE_UEFI) == true) {
             this.isUefiSupported = true;
             this.UefiLink.Visible = true;
             this.UefiLink.Enabled = true;
@@ -566,7 +566,7 @@ namespace Velvirel.Windows.Forms.Navigation {
     private void UefiLink_Click(object sender, System.EventArgs e) {
       if (m_NavMan.uefiPage != null) {
         if (m_NavMan.LimitNavigation != null) {
-          if (m_NavMan.LimitNavigation(m_NavMan.uefiPage.GetType(), true) == true) {
+          if (m_NavMan.LimitNavigation(m_NavMan.uefiPage, true) == true) {
             m_NavMan.Navigate(m_NavMan.uefiPage, false);
           }
         } else {

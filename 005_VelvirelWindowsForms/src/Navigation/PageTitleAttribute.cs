@@ -29,6 +29,15 @@ namespace Velvirel.Windows.Forms.Navigation
             this.AppendApplicationName = AppendApplication;
         }
 
+        /// <summary>
+        /// Takes string ids given as enum values (such as an application's string id enum); int ids
+        /// still bind to the constructor above.
+        /// </summary>
+        public PageTitleAttribute(object fullTitleString, object condensedTitleString, bool AppendApplication = false)
+            : this(Convert.ToInt32(fullTitleString), Convert.ToInt32(condensedTitleString), AppendApplication)
+        {
+        }
+
         public string CondensedTitle
         {
             get { return NavigationManager.StringCallback.Invoke(this.condensedTitleID); }
