@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using static DiagnosticPages.TestHelpers;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace DiagnosticPages
@@ -229,6 +230,339 @@ namespace DiagnosticPages
             base.ResumeLayout(false);
             base.PerformLayout();
         }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.testPanel = new DiagnosticPages.ColumnPanel();
+            this.testButton = new DiagnosticPages.TestButton();
+            this.advancedTestButton = new DiagnosticPages.TestButton();
+            this.storageMediaButton = new DiagnosticPages.TestButton();
+            this.optionsLabel = new DiagnosticPages.TextLabel();
+            this.optionsPanel = new DiagnosticPages.ColumnPanel();
+            this.hardDriveButton = new DiagnosticPages.TestButton();
+            this.opticalButton = new DiagnosticPages.TestButton();
+            this.ssdButton = new DiagnosticPages.TestButton();
+            this.removableButton = new DiagnosticPages.TestButton();
+            this.raidButton = new DiagnosticPages.TestButton();
+            this.nvmeButton = new DiagnosticPages.TestButton();
+            this.devicesLabel = new DiagnosticPages.TextLabel();
+            this.devicesPanel = new DiagnosticPages.ColumnPanel();
+            this.hardDriveDeviceButton = new DiagnosticPages.TestButton();
+            this.opticalDeviceButton = new DiagnosticPages.TestButton();
+            this.ssdDeviceButton = new DiagnosticPages.TestButton();
+            this.removableDeviceButton = new DiagnosticPages.TestButton();
+            this.raidDeviceButton = new DiagnosticPages.TestButton();
+            this.nvmeDeviceButton = new DiagnosticPages.TestButton();
+            this.managementLabel = new DiagnosticPages.TextLabel();
+            this.managementPanel = new DiagnosticPages.ColumnPanel();
+            this.diskManagementButton = new DiagnosticPages.TestButton();
+            this.diskCleanupButton = new DiagnosticPages.TestButton();
+            this.resourceMonitorButton = new DiagnosticPages.TestButton();
+            this.performanceMonitorButton = new DiagnosticPages.TestButton();
+            this.systemInfoButton = new DiagnosticPages.TestButton();
+            this.systemPropertiesButton = new DiagnosticPages.TestButton();
+            this.noPeLabel = new System.Windows.Forms.Label();
+            this.testPanel.SuspendLayout();
+            this.optionsPanel.SuspendLayout();
+            this.devicesPanel.SuspendLayout();
+            this.managementPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // testPanel
+            // 
+            this.testPanel.AutoSize = true;
+            this.testPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.testPanel.Controls.Add(this.testButton);
+            this.testPanel.Controls.Add(this.advancedTestButton);
+            this.testPanel.Controls.Add(this.storageMediaButton);
+            this.testPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.testPanel.Location = new System.Drawing.Point(0, 0);
+            this.testPanel.Name = "testPanel";
+            this.testPanel.Size = new System.Drawing.Size(800, 108);
+            this.testPanel.TabIndex = 0;
+            // 
+            // testButton
+            // 
+            this.testButton.AutoSize = true;
+            this.testButton.Location = new System.Drawing.Point(3, 3);
+            this.testButton.Name = "testButton";
+            this.testButton.Size = new System.Drawing.Size(314, 48);
+            this.testButton.TabIndex = 0;
+            // 
+            // advancedTestButton
+            // 
+            this.advancedTestButton.AutoSize = true;
+            this.advancedTestButton.Location = new System.Drawing.Point(323, 3);
+            this.advancedTestButton.Name = "advancedTestButton";
+            this.advancedTestButton.Size = new System.Drawing.Size(314, 48);
+            this.advancedTestButton.TabIndex = 1;
+            // 
+            // storageMediaButton
+            // 
+            this.storageMediaButton.AutoSize = true;
+            this.storageMediaButton.Location = new System.Drawing.Point(3, 57);
+            this.storageMediaButton.Name = "storageMediaButton";
+            this.storageMediaButton.Size = new System.Drawing.Size(314, 48);
+            this.storageMediaButton.TabIndex = 2;
+            // 
+            // optionsLabel
+            // 
+            this.optionsLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.optionsLabel.Location = new System.Drawing.Point(0, 108);
+            this.optionsLabel.Name = "optionsLabel";
+            this.optionsLabel.Size = new System.Drawing.Size(800, 30);
+            this.optionsLabel.TabIndex = 1;
+            // 
+            // optionsPanel
+            // 
+            this.optionsPanel.AutoSize = true;
+            this.optionsPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.optionsPanel.Controls.Add(this.hardDriveButton);
+            this.optionsPanel.Controls.Add(this.opticalButton);
+            this.optionsPanel.Controls.Add(this.ssdButton);
+            this.optionsPanel.Controls.Add(this.removableButton);
+            this.optionsPanel.Controls.Add(this.raidButton);
+            this.optionsPanel.Controls.Add(this.nvmeButton);
+            this.optionsPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.optionsPanel.Location = new System.Drawing.Point(0, 138);
+            this.optionsPanel.Name = "optionsPanel";
+            this.optionsPanel.Size = new System.Drawing.Size(800, 162);
+            this.optionsPanel.TabIndex = 2;
+            // 
+            // hardDriveButton
+            // 
+            this.hardDriveButton.AutoSize = true;
+            this.hardDriveButton.Location = new System.Drawing.Point(3, 3);
+            this.hardDriveButton.Name = "hardDriveButton";
+            this.hardDriveButton.Size = new System.Drawing.Size(314, 48);
+            this.hardDriveButton.TabIndex = 0;
+            // 
+            // opticalButton
+            // 
+            this.opticalButton.AutoSize = true;
+            this.opticalButton.Location = new System.Drawing.Point(323, 3);
+            this.opticalButton.Name = "opticalButton";
+            this.opticalButton.Size = new System.Drawing.Size(314, 48);
+            this.opticalButton.TabIndex = 1;
+            // 
+            // ssdButton
+            // 
+            this.ssdButton.AutoSize = true;
+            this.ssdButton.Location = new System.Drawing.Point(3, 57);
+            this.ssdButton.Name = "ssdButton";
+            this.ssdButton.Size = new System.Drawing.Size(314, 48);
+            this.ssdButton.TabIndex = 2;
+            // 
+            // removableButton
+            // 
+            this.removableButton.AutoSize = true;
+            this.removableButton.Location = new System.Drawing.Point(323, 57);
+            this.removableButton.Name = "removableButton";
+            this.removableButton.Size = new System.Drawing.Size(314, 48);
+            this.removableButton.TabIndex = 3;
+            // 
+            // raidButton
+            // 
+            this.raidButton.AutoSize = true;
+            this.raidButton.Location = new System.Drawing.Point(3, 111);
+            this.raidButton.Name = "raidButton";
+            this.raidButton.Size = new System.Drawing.Size(314, 48);
+            this.raidButton.TabIndex = 4;
+            // 
+            // nvmeButton
+            // 
+            this.nvmeButton.AutoSize = true;
+            this.nvmeButton.Location = new System.Drawing.Point(323, 111);
+            this.nvmeButton.Name = "nvmeButton";
+            this.nvmeButton.Size = new System.Drawing.Size(314, 48);
+            this.nvmeButton.TabIndex = 5;
+            // 
+            // devicesLabel
+            // 
+            this.devicesLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.devicesLabel.Location = new System.Drawing.Point(0, 300);
+            this.devicesLabel.Name = "devicesLabel";
+            this.devicesLabel.Size = new System.Drawing.Size(800, 30);
+            this.devicesLabel.TabIndex = 3;
+            this.devicesLabel.TranslationId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_RunTestsFor;
+            // 
+            // devicesPanel
+            // 
+            this.devicesPanel.AutoSize = true;
+            this.devicesPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.devicesPanel.Controls.Add(this.hardDriveDeviceButton);
+            this.devicesPanel.Controls.Add(this.opticalDeviceButton);
+            this.devicesPanel.Controls.Add(this.ssdDeviceButton);
+            this.devicesPanel.Controls.Add(this.removableDeviceButton);
+            this.devicesPanel.Controls.Add(this.raidDeviceButton);
+            this.devicesPanel.Controls.Add(this.nvmeDeviceButton);
+            this.devicesPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.devicesPanel.Location = new System.Drawing.Point(0, 330);
+            this.devicesPanel.Name = "devicesPanel";
+            this.devicesPanel.Size = new System.Drawing.Size(800, 162);
+            this.devicesPanel.TabIndex = 4;
+            // 
+            // hardDriveDeviceButton
+            // 
+            this.hardDriveDeviceButton.AutoSize = true;
+            this.hardDriveDeviceButton.Location = new System.Drawing.Point(3, 3);
+            this.hardDriveDeviceButton.Name = "hardDriveDeviceButton";
+            this.hardDriveDeviceButton.Size = new System.Drawing.Size(314, 48);
+            this.hardDriveDeviceButton.TabIndex = 0;
+            // 
+            // opticalDeviceButton
+            // 
+            this.opticalDeviceButton.AutoSize = true;
+            this.opticalDeviceButton.Location = new System.Drawing.Point(323, 3);
+            this.opticalDeviceButton.Name = "opticalDeviceButton";
+            this.opticalDeviceButton.Size = new System.Drawing.Size(314, 48);
+            this.opticalDeviceButton.TabIndex = 1;
+            // 
+            // ssdDeviceButton
+            // 
+            this.ssdDeviceButton.AutoSize = true;
+            this.ssdDeviceButton.Location = new System.Drawing.Point(3, 57);
+            this.ssdDeviceButton.Name = "ssdDeviceButton";
+            this.ssdDeviceButton.Size = new System.Drawing.Size(314, 48);
+            this.ssdDeviceButton.TabIndex = 2;
+            // 
+            // removableDeviceButton
+            // 
+            this.removableDeviceButton.AutoSize = true;
+            this.removableDeviceButton.Location = new System.Drawing.Point(323, 57);
+            this.removableDeviceButton.Name = "removableDeviceButton";
+            this.removableDeviceButton.Size = new System.Drawing.Size(314, 48);
+            this.removableDeviceButton.TabIndex = 3;
+            // 
+            // raidDeviceButton
+            // 
+            this.raidDeviceButton.AutoSize = true;
+            this.raidDeviceButton.Location = new System.Drawing.Point(3, 111);
+            this.raidDeviceButton.Name = "raidDeviceButton";
+            this.raidDeviceButton.Size = new System.Drawing.Size(314, 48);
+            this.raidDeviceButton.TabIndex = 4;
+            // 
+            // nvmeDeviceButton
+            // 
+            this.nvmeDeviceButton.AutoSize = true;
+            this.nvmeDeviceButton.Location = new System.Drawing.Point(323, 111);
+            this.nvmeDeviceButton.Name = "nvmeDeviceButton";
+            this.nvmeDeviceButton.Size = new System.Drawing.Size(314, 48);
+            this.nvmeDeviceButton.TabIndex = 5;
+            // 
+            // managementLabel
+            // 
+            this.managementLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.managementLabel.Location = new System.Drawing.Point(0, 492);
+            this.managementLabel.Name = "managementLabel";
+            this.managementLabel.Size = new System.Drawing.Size(800, 30);
+            this.managementLabel.TabIndex = 5;
+            // 
+            // managementPanel
+            // 
+            this.managementPanel.AutoSize = true;
+            this.managementPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.managementPanel.Controls.Add(this.diskManagementButton);
+            this.managementPanel.Controls.Add(this.diskCleanupButton);
+            this.managementPanel.Controls.Add(this.resourceMonitorButton);
+            this.managementPanel.Controls.Add(this.performanceMonitorButton);
+            this.managementPanel.Controls.Add(this.systemInfoButton);
+            this.managementPanel.Controls.Add(this.systemPropertiesButton);
+            this.managementPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.managementPanel.Location = new System.Drawing.Point(0, 522);
+            this.managementPanel.Name = "managementPanel";
+            this.managementPanel.Size = new System.Drawing.Size(800, 162);
+            this.managementPanel.TabIndex = 6;
+            // 
+            // diskManagementButton
+            // 
+            this.diskManagementButton.AutoSize = true;
+            this.diskManagementButton.Location = new System.Drawing.Point(3, 3);
+            this.diskManagementButton.Name = "diskManagementButton";
+            this.diskManagementButton.Size = new System.Drawing.Size(314, 48);
+            this.diskManagementButton.TabIndex = 0;
+            // 
+            // diskCleanupButton
+            // 
+            this.diskCleanupButton.AutoSize = true;
+            this.diskCleanupButton.Location = new System.Drawing.Point(323, 3);
+            this.diskCleanupButton.Name = "diskCleanupButton";
+            this.diskCleanupButton.Size = new System.Drawing.Size(314, 48);
+            this.diskCleanupButton.TabIndex = 1;
+            // 
+            // resourceMonitorButton
+            // 
+            this.resourceMonitorButton.AutoSize = true;
+            this.resourceMonitorButton.Location = new System.Drawing.Point(3, 57);
+            this.resourceMonitorButton.Name = "resourceMonitorButton";
+            this.resourceMonitorButton.Size = new System.Drawing.Size(314, 48);
+            this.resourceMonitorButton.TabIndex = 2;
+            // 
+            // performanceMonitorButton
+            // 
+            this.performanceMonitorButton.AutoSize = true;
+            this.performanceMonitorButton.Location = new System.Drawing.Point(323, 57);
+            this.performanceMonitorButton.Name = "performanceMonitorButton";
+            this.performanceMonitorButton.Size = new System.Drawing.Size(314, 48);
+            this.performanceMonitorButton.TabIndex = 3;
+            // 
+            // systemInfoButton
+            // 
+            this.systemInfoButton.AutoSize = true;
+            this.systemInfoButton.Location = new System.Drawing.Point(3, 111);
+            this.systemInfoButton.Name = "systemInfoButton";
+            this.systemInfoButton.Size = new System.Drawing.Size(314, 48);
+            this.systemInfoButton.TabIndex = 4;
+            // 
+            // systemPropertiesButton
+            // 
+            this.systemPropertiesButton.AutoSize = true;
+            this.systemPropertiesButton.Location = new System.Drawing.Point(323, 111);
+            this.systemPropertiesButton.Name = "systemPropertiesButton";
+            this.systemPropertiesButton.Size = new System.Drawing.Size(314, 48);
+            this.systemPropertiesButton.TabIndex = 5;
+            // 
+            // noPeLabel
+            // 
+            this.noPeLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.noPeLabel.Location = new System.Drawing.Point(0, 684);
+            this.noPeLabel.Name = "noPeLabel";
+            this.noPeLabel.Size = new System.Drawing.Size(800, 20);
+            this.noPeLabel.TabIndex = 7;
+            this.noPeLabel.Visible = false;
+            // 
+            // DiskPage
+            // 
+            this.AutoScroll = true;
+            this.Controls.Add(this.noPeLabel);
+            this.Controls.Add(this.managementPanel);
+            this.Controls.Add(this.managementLabel);
+            this.Controls.Add(this.devicesPanel);
+            this.Controls.Add(this.devicesLabel);
+            this.Controls.Add(this.optionsPanel);
+            this.Controls.Add(this.optionsLabel);
+            this.Controls.Add(this.testPanel);
+            this.Name = "DiskPage";
+            this.Size = new System.Drawing.Size(800, 600);
+            this.testPanel.ResumeLayout(false);
+            this.testPanel.PerformLayout();
+            this.optionsPanel.ResumeLayout(false);
+            this.optionsPanel.PerformLayout();
+            this.devicesPanel.ResumeLayout(false);
+            this.devicesPanel.PerformLayout();
+            this.managementPanel.ResumeLayout(false);
+            this.managementPanel.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
 
         protected override void Dispose(bool disposing)
         {
