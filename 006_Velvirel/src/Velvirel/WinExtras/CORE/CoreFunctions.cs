@@ -1208,11 +1208,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    // A null property value would throw here, since GetHashCode is called on the
-                    // value directly.
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1354,9 +1352,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1416,9 +1414,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1487,9 +1485,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1572,9 +1570,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1656,9 +1654,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1714,9 +1712,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1777,9 +1775,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1853,9 +1851,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -1932,9 +1930,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2003,9 +2001,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2065,9 +2063,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2127,9 +2125,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2209,9 +2207,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2281,9 +2279,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2355,9 +2353,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2504,9 +2502,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2685,9 +2683,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2742,9 +2740,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2809,9 +2807,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2866,9 +2864,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -2955,9 +2953,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3032,9 +3030,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3119,9 +3117,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3181,9 +3179,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3248,9 +3246,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3310,9 +3308,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3372,9 +3370,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3434,9 +3432,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3496,9 +3494,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3558,9 +3556,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3695,9 +3693,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3767,9 +3765,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3835,9 +3833,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3897,9 +3895,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -3954,9 +3952,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -4041,9 +4039,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -4108,9 +4106,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -4185,9 +4183,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -4248,9 +4246,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -4331,9 +4329,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -4411,9 +4409,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
@@ -4484,9 +4482,9 @@ namespace Velvirel.WinExtras.CORE
             {
                 Int32 CalcHash = 0;
 
-                foreach (System.Reflection.PropertyInfo Entry in this.GetType().GetProperties())
+                foreach (System.Reflection.FieldInfo Entry in this.GetType().GetFields())
                 {
-                    CalcHash ^= Entry.GetValue(this, null).GetHashCode();
+                    CalcHash = CalcHash * 31 + (Entry.GetValue(this)?.GetHashCode() ?? 0);
                 }
 
                 return (CalcHash);
