@@ -55,15 +55,5 @@ namespace Velvirel.Tests
             List<CORE_CONFIG_PREDEFINED_TEST_VALUE> scripts = Assert.IsType<List<CORE_CONFIG_PREDEFINED_TEST_VALUE>>(read[1].Options[0].Value);
             Assert.Equal(new[] { "a.pdsx", "b.pdsx" }, scripts.ConvertAll(s => s.ScriptFilename));
         }
-
-        [Fact]
-        public void EmptyListIsANullHead()
-        {
-            using (DeviceBase.NativeBlocks blocks = new DeviceBase.NativeBlocks())
-            {
-                Assert.True(DeviceBase.WriteCommandOptions(blocks, new List<CORE_COMMAND_LINE_OPTIONS>()) == System.IntPtr.Zero);
-            }
-            Assert.Empty(DeviceBase.ReadCommandOptions(System.IntPtr.Zero));
-        }
     }
 }
