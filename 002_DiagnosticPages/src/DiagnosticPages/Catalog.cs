@@ -254,6 +254,60 @@ namespace DiagnosticPages
 			public ushort Number;
 		}
 
+		/// <summary>
+		/// The catalogue being edited, or null when none is loaded.
+		/// </summary>
+		public static Catalog GetInstance()
+		{
+			return instance;
+		}
+
+		public static Catalog GetCurrentGroup() => GetInstance();
+
+		public static Catalog GetTestGeneratorForm() => GetInstance();
+
+		public static void Release()
+		{
+			instance = null;
+		}
+
+		/// <summary>
+		/// Starts a catalogue of the loaded tests, kept or refreshed.
+		/// </summary>
+		public static void LoadTestListFromString(bool keepChanges)
+		{
+			if (instance == null || !keepChanges)
+			{
+				instance = new Catalog();
+			}
+		}
+
+		public Catalog.Group GetSelectedGroup()
+		{
+			return currentGroup;
+		}
+
+		public Catalog.Option GetSelectedOption()
+		{
+			return currentOption;
+		}
+
+		/// <summary>
+		/// Shows the title and the description lines of a group in the panel.
+		/// </summary>
+		public static void ShowDescriptions(FlowLayoutPanel panel, ref List<CoreFunctions.CORE_DESCRIPT_TEXT> descriptions, string title, TestHelpers.ButtonAction tests)
+		{
+			panel.Controls.Clear();
+			panel.Controls.Add(new Label { Text = title, AutoSize = true, Font = new Font(panel.Font, FontStyle.Bold) });
+			if (descriptions != null)
+			{
+				foreach (CoreFunctions.CORE_DESCRIPT_TEXT description in descriptions)
+				{
+					panel.Controls.Add(new Label { Text = description.Text, AutoSize = true });
+				}
+			}
+		}
+
 		public enum SortMode
 		{
 			Unset,

@@ -118,6 +118,14 @@ internal partial class DashboardPage : UserControl
 		extraGauge.AlertValue = 60f;
 	}
 
+	/// <summary>
+	/// Starts the regular refresh of the readings.
+	/// </summary>
+	private void anm()
+	{
+	    refreshTimer.Start();
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing)

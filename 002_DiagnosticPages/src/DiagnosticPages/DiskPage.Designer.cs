@@ -171,11 +171,17 @@ namespace DiagnosticPages
                     diskCleanupButton.Enabled = false;
                 }
                 systemInfoButton.Icon = TestHelpers.Resolve((DeviceFeature)12);
+                systemInfoButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)12);
                 resourceMonitorButton.Icon = TestHelpers.Resolve((DeviceFeature)5);
+                resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)5);
                 performanceMonitorButton.Icon = TestHelpers.Resolve((DeviceFeature)6);
+                performanceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)6);
                 diskManagementButton.Icon = TestHelpers.Resolve((DeviceFeature)11);
+                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)11);
                 diskCleanupButton.Icon = TestHelpers.Resolve((DeviceFeature)15);
+                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)15);
                 systemPropertiesButton.Icon = TestHelpers.Resolve((DeviceFeature)13);
+                systemPropertiesButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)13);
             }
             else
             {

@@ -145,6 +145,26 @@ namespace DiagnosticPages
             parameterListView.Columns[0].Width = parameterListView.DisplayRectangle.Width;
         }
 
+        /// <summary>
+        /// Shows the amount as hours, minutes and seconds.
+        /// </summary>
+        private void ShowDurationState()
+        {
+            isUpdating = true;
+            hoursTextBox.Text = (durationState.Amount / 3600).ToString();
+            minutesTextBox.Text = (durationState.Amount / 60 % 60).ToString();
+            secondsTextBox.Text = (durationState.Amount % 60).ToString();
+            isUpdating = false;
+        }
+
+        /// <summary>
+        /// OK is offered once there is an option with parameters to set.
+        /// </summary>
+        private void UpdateButtons()
+        {
+            okButton.Enabled = Catalog.GetCurrentGroup() != null;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -170,6 +190,26 @@ namespace DiagnosticPages
             /// Position of the parameter this state refers to.
             /// </summary>
             public int Index;
+
+            /// <summary>
+            /// Reads the first nullable parameter: its default value is the amount.
+            /// </summary>
+            public void Load(ref System.Collections.Generic.List<Catalog.Parameter> parameters)
+            {
+                Mode = DurationMode.None;
+                for (int i = 0; i < parameters.Count; i++)
+                {
+                    if (parameters[i].IsNullable)
+                    {
+                        int.TryParse(parameters[i].DefaultValue, out Amount);
+                        Title = parameters[i].Name;
+                        Notes = parameters[i].Hint;
+                        Index = i;
+                        Mode = DurationMode.Duration;
+                        break;
+                    }
+                }
+            }
         }
 
         private enum DurationMode

@@ -77,6 +77,15 @@ namespace DiagnosticPages
 			SetLabelText();
 		}
 
+		/// <summary>
+		/// Captions the action button for the scripts of the layout or category.
+		/// </summary>
+		private void SetLabelText()
+		{
+		    actionButtonInfo.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
+		    actionButtonInfo.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using static DiagnosticPages.TestHelpers;
 
 namespace DiagnosticPages
 {
@@ -91,6 +92,7 @@ namespace DiagnosticPages
             // Zero matching scripts disables the button, exactly one keeps the default title, and
             // more than one switches it to the script-selection title and description.
             string[] array = TestHelpers.Resolve(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            testMyComputerButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
             if (array.Length == 0)
             {
                 testMyComputerButton.Enabled = false;
@@ -115,6 +117,7 @@ namespace DiagnosticPages
                 advancedTestingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
                 advancedScriptingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedScripting;
                 advancedScriptingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedScriptingButtonText;
+                advancedTestingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 // The load-groups button is only shown in advanced mode and only when a hardware
                 // profile class other than zero is active; otherwise it keeps its designer
                 // visibility.
@@ -175,6 +178,24 @@ namespace DiagnosticPages
             // in this constructor.
             Velvirel.WinExtras.CORE.CoreFunctions.CORE_GetCfgSettings(ref cORE_CFG_SETTINGS);
             CheckIotFolders();
+        }
+
+        /// <summary>
+        /// Lays the panels out again now the buttons' visibility is settled.
+        /// </summary>
+        private void LayoutButtons()
+        {
+            mainPanel.PerformLayout();
+            categoryPanel.PerformLayout();
+            bottomPanel.PerformLayout();
+            resultsPanel.PerformLayout();
+        }
+
+        /// <summary>
+        /// Nothing in the sources names IoT folders to check, so there is nothing to do.
+        /// </summary>
+        private void CheckIotFolders()
+        {
         }
 
         protected override void Dispose(bool disposing)

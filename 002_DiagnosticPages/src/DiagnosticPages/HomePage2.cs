@@ -117,7 +117,7 @@ namespace DiagnosticPages
             // With no tools, the label and panel stay hidden.
             if (CORE_UEFI_IsUEFISupported())
             {
-                if (CORE_CheckLicenseFeature(CORE_LICENSED_FEATURES.CORE_LIC_FEATURE_UEFI_TOOLS))
+                if (CORE_CheckLicenseFeature(CORE_LICENSED_FEATURES.CORE_LIC_FEATURE_UEFI_TOOL))
                 {
                     List<CORE_UEFI_TOOL> tools = new List<CORE_UEFI_TOOL>();
                     // The return value is not checked. An empty list alone decides whether the
@@ -183,6 +183,36 @@ namespace DiagnosticPages
             // Delays one second before signalling page-ready, and this blocks the UI thread.
             System.Threading.Thread.Sleep(1000);
             StartupState.NotifyPageReady();
+        }
+
+        /// <summary>
+        /// Fills the machine grids: the operating system, and the machine's class.
+        /// </summary>
+        private void LoadSystemInfo()
+        {
+            sandGridMachineTypes.Columns.Add("Name", CoreStrings.GetString(CoreStrings.StringIDs.SID_Name));
+            sandGridMachineTypes.Columns.Add("Value", CoreStrings.GetString(CoreStrings.StringIDs.SID_Value));
+            sandGridMachineTypes.Rows.Add(CoreStrings.GetString(CoreStrings.StringIDs.SID_SystemInfo), AppFeatures.GetSystemSummary());
+            sandGridMachineDrivers.Columns.Add("Name", CoreStrings.GetString(CoreStrings.StringIDs.SID_Name));
+            sandGridMachineDrivers.Columns.Add("Value", CoreStrings.GetString(CoreStrings.StringIDs.SID_Value));
+        }
+
+        /// <summary>
+        /// Asks the engine to run the UEFI tool the button names (this usually restarts the machine).
+        /// </summary>
+        private void UefiToolButton_Click(object sender, EventArgs e)
+        {
+            CORE_UEFI_LaunchTool(((ActionButton)sender).TitleText);
+        }
+
+        private void buttonDiagnostics_Click(object sender, EventArgs e)
+        {
+            AppFeatures.ms_NavigationManager.Navigate(typeof(HomePage), false);
+        }
+
+        private void buttonHealth_Click(object sender, EventArgs e)
+        {
+            AppFeatures.ms_NavigationManager.Navigate(typeof(DashboardPage), false);
         }
 
         /// <summary>

@@ -65,7 +65,9 @@ namespace DiagnosticPages
 
             // The launch type decides which page is shown first, or whether the window closes at
             // once.
-            StartupState.ThemeLevel launchType = StartupState.CurrentLevel;
+            // The engine starts once the window exists; when it refuses, the window closes as for
+            // an unknown launch type.
+            StartupState.ThemeLevel launchType = Velvirel.Rennoria.Program.BasicInitialise(this.Handle) ? StartupState.CurrentLevel : StartupState.ThemeLevel.LaunchType_Unknown;
 
             switch(launchType)
             {

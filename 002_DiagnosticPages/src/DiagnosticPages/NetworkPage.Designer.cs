@@ -71,14 +71,19 @@ namespace DiagnosticPages
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
             testButton.Icon = TestHelpers.Resolve((DeviceCategory)2210, (ScriptFilter)0);
+            testButton.ClickAction = TestHelpers.GetTestAction(_category, (ScriptFilter)0);
             if (!TestHelpers.IsFeatureAvailable((DeviceFeature)10))
             {
                 networkSharingButton.Enabled = false;
             }
             networkSharingButton.Icon = TestHelpers.Resolve((DeviceFeature)10);
+            networkSharingButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)10);
             internetOptionsButton.Icon = TestHelpers.Resolve((DeviceFeature)18);
+            internetOptionsButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)18);
             firewallButton.Icon = TestHelpers.Resolve((DeviceFeature)17);
+            firewallButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)17);
             networkConnectionsButton.Icon = TestHelpers.Resolve((DeviceFeature)16);
+            networkConnectionsButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)16);
         }
 
         #region Component Designer generated code

@@ -68,6 +68,22 @@ internal partial class ResultDetailsPage : UserControl
         base.OnHandleDestroyed(e);
     }
 
+    /// <summary>
+    /// Adds whether the program runs under Windows PE to the component list.
+    /// </summary>
+    private void ajf()
+    {
+        componentList.Items.Add(new ListViewItem(new[] { "Windows PE", CoreFunctions.CORE_IsWindowsPe().ToString() }));
+    }
+
+    /// <summary>
+    /// Adds the operating system to the component list.
+    /// </summary>
+    private void aje()
+    {
+        componentList.Items.Add(new ListViewItem(new[] { "OS", Environment.OSVersion.VersionString }));
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

@@ -99,6 +99,30 @@ namespace DiagnosticPages
             UpdateButtons();
         }
 
+        /// <summary>
+        /// Lists the groups of the current catalogue as categories.
+        /// </summary>
+        private void PopulateTestListBox()
+        {
+            categoryListView.Items.Clear();
+            Catalog catalog = Catalog.GetCurrentGroup();
+            if (catalog != null)
+            {
+                foreach (Catalog.Section section in catalog.Sections)
+                {
+                    categoryListView.Items.Add(section.Title);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Tests can only be chosen once a category is.
+        /// </summary>
+        private void UpdateButtons()
+        {
+            testsButtonInfo.Enabled = categoryListView.SelectedItems.Count > 0;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -66,12 +66,15 @@ namespace DiagnosticPages
                     testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
                 }
                 testButton.Icon = TestHelpers.Resolve((DeviceCategory)2600, (ScriptFilter)0);
+                testButton.ClickAction = TestHelpers.GetTestAction(_category, (ScriptFilter)0);
                 if (!TestHelpers.IsFeatureAvailable((DeviceFeature)11))
                 {
                     diskManagementButton.Enabled = false;
                 }
                 diskManagementButton.Icon = TestHelpers.Resolve((DeviceFeature)11);
+                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)11);
                 diskCleanupButton.Icon = TestHelpers.Resolve((DeviceFeature)15);
+                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)15);
             }
         }
 

@@ -146,5 +146,282 @@ namespace DiagnosticPages
                 RunAction(this);
             }
         }
+
+        /// <summary>
+        /// Whether the advanced testing buttons are offered: the licence's testing feature.
+        /// </summary>
+        public static bool AdvancedTestingEnabled => CoreFunctions.CORE_CheckLicenseFeature(CoreFunctions.CORE_LICENSED_FEATURES.CORE_LIC_FEATURE_TESTING);
+        public static bool AdvancedMode => AdvancedTestingEnabled;
+        public static bool advancedVisible => AdvancedTestingEnabled;
+        public static bool IsRunningAsAdmin => AdvancedTestingEnabled;
+
+        /// <summary>
+        /// Test scripts are the files matching ScriptMask in ScriptFolder\&lt;category ID&gt;
+        /// (the whole folder for layout -1, all categories).
+        /// </summary>
+        public static string ScriptFolder => Application.StartupPath + "\\Scripts";
+        public static string ScriptMask = "*.pdsx";
+        public static string ScriptSource => ScriptFolder;
+        public static string ScriptDirectory => ScriptFolder;
+        public static string scriptPathType => ScriptFolder;
+        public static string CurrentScriptFilter => ScriptFolder;
+        public static string ic => ScriptFolder;
+        public static string ScriptOptions => ScriptMask;
+        public static string ScriptPattern => ScriptMask;
+        public static string scriptPathMode => ScriptMask;
+        public static string CurrentScriptOptions => ScriptMask;
+        public static string ib => ScriptMask;
+
+        /// <summary>
+        /// The navigation manager the pages move with.
+        /// </summary>
+        public static Velvirel.Windows.Forms.Navigation.NavigationManager transitionManager => AppFeatures.ms_NavigationManager;
+
+        public static string[] GetScripts(int id, string folder, string mask)
+        {
+            string path = id == -1 ? folder : folder + "\\" + id;
+            return Directory.Exists(path) ? Directory.GetFiles(path, mask) : new string[0];
+        }
+
+        public static string[] GetScripts(DeviceCategory category, string folder, string mask) => GetScripts((int)category, folder, mask);
+        public static string[] GetScripts(ItemLayout layout, string folder, string mask) => GetScripts((int)layout, folder, mask);
+        public static string[] FindScripts(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
+        public static string[] DHGetScriptList(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
+        public static string[] DHGetScriptList(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
+        public static string[] ih(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
+        public static string[] ih(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
+        public static string[] Resolve(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
+        public static string[] Resolve(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
+        public static string[] GetTestIDsFromGroupIDs(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
+
+        /// <summary>
+        /// Testing a category, or all categories of a layout.
+        /// </summary>
+        public static ButtonAction GetTestAction(DeviceCategory category, ScriptFilter filter) => new ButtonAction { Category = category, Filter = filter };
+        public static ButtonAction GetTestAction(ItemLayout layout, ScriptFilter filter) => new ButtonAction { Layout = layout, Filter = filter };
+        public static ButtonAction GetTarget(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
+        public static ButtonAction GetTarget(ItemLayout layout, ScriptFilter filter) => GetTestAction(layout, filter);
+        public static ButtonAction DHGetTestPhysicalLoc(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
+        public static ButtonAction DHGetTestPhysicalLoc(ItemLayout layout, ScriptFilter filter) => GetTestAction(layout, filter);
+        public static ButtonAction GetTestIDsFromGroupIDs(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
+        public static ButtonAction GetTestIDsFromGroupIDs(short groupId, ScriptFilter filter) => GetTestAction((DeviceCategory)groupId, filter);
+
+        /// <summary>
+        /// Starting a Windows management tool.
+        /// </summary>
+        public static ButtonAction GetFeatureAction(DeviceFeature feature) => new ButtonAction { Feature = feature };
+        public static ButtonAction GetTarget(DeviceFeature feature) => GetFeatureAction(feature);
+        public static ButtonAction DHGetTestPhysicalLoc(DeviceFeature feature) => GetFeatureAction(feature);
+        public static ButtonAction GetTestIDsFromGroupIDs(DeviceFeature feature) => GetFeatureAction(feature);
+
+        /// <summary>
+        /// Opening a page.
+        /// </summary>
+        public static ButtonAction GetPageAction(Type page) => new ButtonAction { Page = page };
+
+        /// <summary>
+        /// The program each tool runs as, with its arguments; the first word is a file in the
+        /// Windows system folder.
+        /// </summary>
+        private static string[] FeatureCommand(DeviceFeature feature)
+        {
+            switch (feature)
+            {
+                case DeviceFeature.ControlPanel: return new[] { "control.exe", "" };
+                case DeviceFeature.DeviceManager: return new[] { "mmc.exe", "devmgmt.msc" };
+                case DeviceFeature.EventViewer: return new[] { "mmc.exe", "eventvwr.msc" };
+                case DeviceFeature.TaskManager: return new[] { "taskmgr.exe", "" };
+                case DeviceFeature.ComputerManagement: return new[] { "mmc.exe", "compmgmt.msc" };
+                case DeviceFeature.ResourceMonitor: return new[] { "resmon.exe", "" };
+                case DeviceFeature.PerformanceMonitor: return new[] { "perfmon.exe", "" };
+                case DeviceFeature.ActionCenter: return new[] { "control.exe", "/name Microsoft.ActionCenter" };
+                case DeviceFeature.WindowsUpdate: return new[] { "control.exe", "/name Microsoft.WindowsUpdate" };
+                case DeviceFeature.PowerOptions: return new[] { "control.exe", "powercfg.cpl" };
+                case DeviceFeature.NetworkAndSharing: return new[] { "control.exe", "/name Microsoft.NetworkAndSharingCenter" };
+                case DeviceFeature.DiskManagement: return new[] { "mmc.exe", "diskmgmt.msc" };
+                case DeviceFeature.SystemInformation: return new[] { "msinfo32.exe", "" };
+                case DeviceFeature.SystemProperties: return new[] { "control.exe", "sysdm.cpl" };
+                case DeviceFeature.DisplaySettings: return new[] { "control.exe", "desk.cpl" };
+                case DeviceFeature.DiskCleanup: return new[] { "cleanmgr.exe", "" };
+                case DeviceFeature.NetworkConnections: return new[] { "control.exe", "ncpa.cpl" };
+                case DeviceFeature.WindowsFirewall: return new[] { "control.exe", "firewall.cpl" };
+                default: return new[] { "control.exe", "inetcpl.cpl" };
+            }
+        }
+
+        /// <summary>
+        /// A tool is available when its program is in the Windows system folder.
+        /// </summary>
+        public static bool IsFeatureAvailable(DeviceFeature feature)
+        {
+            return File.Exists(Path.Combine(Environment.SystemDirectory, FeatureCommand(feature)[0]));
+        }
+
+        public static bool FeatureAvailable(DeviceFeature feature) => IsFeatureAvailable(feature);
+
+        private static void RunAction(ButtonAction action)
+        {
+            if (action.Page != null)
+            {
+                AppFeatures.ms_NavigationManager.Navigate(action.Page, false);
+            }
+            else if (action.Feature != null)
+            {
+                string[] command = FeatureCommand(action.Feature.Value);
+                try
+                {
+                    Process.Start(Path.Combine(Environment.SystemDirectory, command[0]), command[1]);
+                }
+                catch (System.ComponentModel.Win32Exception e)
+                {
+                    AppFeatures.ShowMessageBox(Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SysToolNotFound) + Environment.NewLine + e.Message);
+                }
+            }
+            else if (action.Layout != ItemLayout.None)
+            {
+                // Several scripts: the user picks one on the script selection page.
+                if (GetScripts(action.Layout, ScriptFolder, ScriptMask).Length > 1)
+                    AppFeatures.ms_NavigationManager.Navigate(new GenericTestPage(action.Layout), false);
+            }
+            else if (GetScripts(action.Category, ScriptFolder, ScriptMask).Length > 1)
+            {
+                AppFeatures.ms_NavigationManager.Navigate(new GenericTestPage(action.Category), false);
+            }
+        }
+
+        /// <summary>
+        /// The device page of each category, and the hub page of each layout.
+        /// </summary>
+        private static Type PageOf(DeviceCategory category)
+        {
+            switch (category)
+            {
+                case DeviceCategory.Motherboard: return typeof(Mo2TestPage);
+                case DeviceCategory.Processor: return typeof(ProcessTestPage);
+                case DeviceCategory.Memory: return typeof(MemoryTestPage);
+                case DeviceCategory.OperatingSystem: return typeof(OperatingSystemTestPage);
+                case DeviceCategory.SystemStress: return typeof(SystemToolsPage);
+                case DeviceCategory.Audio: return typeof(Au3TestPage);
+                case DeviceCategory.Battery: return typeof(BatTestPage);
+                case DeviceCategory.Video: return typeof(Vi2TestPage);
+                case DeviceCategory.Server: return typeof(ServerTestPage);
+                case DeviceCategory.Tpm: return typeof(TpmToolsPage);
+                case DeviceCategory.Controller: return typeof(CntToolsPage);
+                case DeviceCategory.HardDisk: return typeof(SystemTestPage2);
+                case DeviceCategory.Optical: return typeof(DiskManagementPage);
+                case DeviceCategory.Rmm: return typeof(RmmTestPage);
+                case DeviceCategory.Rai: return typeof(RaiTestPage);
+                case DeviceCategory.Ssd: return typeof(SsdTestPage);
+                case DeviceCategory.Nvm: return typeof(NvmTestPage);
+                case DeviceCategory.Network: return typeof(NetworkPage);
+                case DeviceCategory.Serial: return typeof(SerTestPage);
+                case DeviceCategory.Usb: return typeof(UsbTestPage);
+                case DeviceCategory.Bluetooth: return typeof(BluTestPage);
+                case DeviceCategory.Capture: return typeof(CapTestPage);
+                case DeviceCategory.Pdv: return typeof(PdvTestPage);
+                case DeviceCategory.Biometric: return typeof(BioTestPage);
+                case DeviceCategory.Touch: return typeof(TchTestPage);
+                case DeviceCategory.Monitor: return typeof(MonTestPage);
+                case DeviceCategory.Accelerometer: return typeof(AccelerometerTestPage);
+                case DeviceCategory.AmbientLight: return typeof(AmbientLightTestPage);
+                case DeviceCategory.Compass: return typeof(CompassTestPage);
+                case DeviceCategory.Gyroscope: return typeof(GyroscopeTestPage);
+                case DeviceCategory.HardwareMonitor: return typeof(HardwareMonitorTestPage);
+                case DeviceCategory.Location: return typeof(LocationTestPage);
+                case DeviceCategory.Zzz: return typeof(ZzzTestPage);
+                default: return null;
+            }
+        }
+
+        private static Type PageOf(ItemLayout layout)
+        {
+            switch (layout)
+            {
+                case ItemLayout.System: return typeof(SystemTestPage);
+                case ItemLayout.Storage: return typeof(DiskPage);
+                case ItemLayout.Peripherals: return typeof(PeripheralsTestPage);
+                case ItemLayout.Buses: return typeof(BusesPage);
+                case ItemLayout.Sensors: return typeof(HardwareTestsPage);
+                case ItemLayout.ccv: return typeof(CustomTestPage);
+                case ItemLayout.ccs: return typeof(UefiTestPage);
+                default: return null;
+            }
+        }
+
+        /// <summary>
+        /// A category's button and its twin in the device panel both open the category's page;
+        /// a category with no page (the keyboard) gets no action.
+        /// </summary>
+        public static void SetupCategoryButtons(DeviceCategory category, ref TestButton button, ref TestButton twin)
+        {
+            Type page = PageOf(category);
+            if (page != null)
+            {
+                button.Target = GetPageAction(page);
+                twin.Target = GetPageAction(page);
+            }
+        }
+
+        public static void ConfigureSensorButtons(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
+        public static void SetupDeviceButtons(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
+        public static void Resolve(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
+
+        /// <summary>
+        /// The custom page's template buttons, plain task items, open the category's page on a click.
+        /// </summary>
+        public static void ih(DeviceCategory category, ref ActionButton button, ref ActionButton twin)
+        {
+            Type page = PageOf(category);
+            button.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(page, false);
+            twin.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(page, false);
+        }
+
+        /// <summary>
+        /// A layout's button opens the layout's hub page.
+        /// </summary>
+        public static void Resolve(ItemLayout layout, ref TestButton button)
+        {
+            button.Target = GetPageAction(PageOf(layout));
+        }
+
+        public static Image GetFeatureImage(DeviceFeature feature) => Velvirel.Rennoria.Properties.Resources.Hardware_WindowsToolIcon;
+        public static Image Resolve(DeviceFeature feature) => GetFeatureImage(feature);
+        public static Image GetScriptImage(ItemLayout layout, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
+        public static Image GetScriptImage(DeviceCategory category, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
+        public static Image Resolve(DeviceCategory category, ScriptFilter filter) => GetScriptImage(category, filter);
+        public static Image ih(ItemLayout layout, ScriptFilter filter) => GetScriptImage(layout, filter);
+        public static Image ih(DeviceCategory category, ScriptFilter filter) => GetScriptImage(category, filter);
+
+        /// <summary>
+        /// The engine group ID of a category.
+        /// </summary>
+        public static short GetGroupName(DeviceCategory category)
+        {
+            return (short)category;
+        }
+
+        /// <summary>
+        /// Runs the method on the control's own thread: waiting for it when wait is true.
+        /// </summary>
+        public static void InvokeOnControl(Control control, MethodInvoker method, bool wait)
+        {
+            if (!control.InvokeRequired)
+                method();
+            else if (wait)
+                control.Invoke(method);
+            else
+                control.BeginInvoke(method);
+        }
+
+        /// <summary>
+        /// Fits the panel's children to its width.
+        /// </summary>
+        public static void AdjustLayout(FlowLayoutPanel panel)
+        {
+            foreach (Control child in panel.Controls)
+            {
+                child.Width = panel.ClientSize.Width - child.Margin.Horizontal;
+            }
+        }
     }
 }

@@ -71,30 +71,30 @@ internal partial class TestReportPage : UserControl
             StatusText = "";
             switch (Result)
             {
-                case CoreFunctions.CORE_RESULT_TYPE.CRT_FAILED:
+                case CoreFunctions.CORE_RESULT_TYPE.CORE_MT_FAILED:
                     StatusText = CoreStrings.GetString(StringIDs.SID_Failed);
                     ErrorCode = result.ErrorCode;
                     ForeColor = Color.Firebrick;
                     BackColor = Color.White;
                     break;
 
-                case CoreFunctions.CORE_RESULT_TYPE.CRT_PASSED:
+                case CoreFunctions.CORE_RESULT_TYPE.CORE_MT_PASSED:
                     StatusText = CoreStrings.GetString(StringIDs.SID_Passed);
                     ForeColor = Color.LightGreen;
                     break;
 
-                case CoreFunctions.CORE_RESULT_TYPE.CRT_UNTESTABLE:
+                case CoreFunctions.CORE_RESULT_TYPE.CORE_MT_NOTAVAIL:
                     StatusText = CoreStrings.GetString(StringIDs.SID_Untestable);
                     ErrorCode = result.ErrorCode;
                     ForeColor = Color.LightGray;
                     break;
 
-                case CoreFunctions.CORE_RESULT_TYPE.CRT_SKIPPED:
+                case CoreFunctions.CORE_RESULT_TYPE.CORE_MT_SKIPPED:
                     StatusText = CoreStrings.GetString(StringIDs.SID_Skipped);
                     ForeColor = Color.LightGray;
                     break;
 
-                case CoreFunctions.CORE_RESULT_TYPE.CRT_ABORTED:
+                case CoreFunctions.CORE_RESULT_TYPE.CORE_MT_ABORTED:
                     StatusText = CoreStrings.GetString(StringIDs.SID_Aborted);
                     ForeColor = Color.LightGray;
                     break;
@@ -223,7 +223,7 @@ internal partial class TestReportPage : UserControl
         all();
         sessionStart = wpStart;
         cfgSettings = default(CoreFunctions.CORE_CFG_SETTINGS);
-        if (CoreFunctions.CORE_GetCfgSettings(ref cfgSettings) >= CoreFunctions.CORE_RETURN.CR_OK)
+        if (CoreFunctions.CORE_GetCfgSettings(ref cfgSettings) >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
         {
             failuresCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Failures);
             passesCaptionLabel.Text = CoreStrings.GetString(StringIDs.SID_Passes);

@@ -71,6 +71,7 @@ namespace DiagnosticPages
 				Failed = 1,
 				Warning = 2,
 				Skipped = 3,
+				Monitor = 4,
 			}
 
 			public enum Stage2
@@ -80,6 +81,7 @@ namespace DiagnosticPages
 				Execute = 2,
 				Verify = 3,
 				Cleanup = 4,
+				RennoRia = 5,
 			}
 		}
 
@@ -136,6 +138,71 @@ namespace DiagnosticPages
 			e.Add(this);
 
 			Initialise();
+		}
+
+		/// <summary>
+		/// The shared runner.
+		/// </summary>
+		public static TestRunner Instance()
+		{
+			return SINGLETON;
+		}
+
+		public static TestRunner azm() => Instance();
+
+		private void Initialise()
+		{
+			runningTest = new System.ComponentModel.BackgroundWorker();
+			isInitialised = true;
+		}
+
+		/// <summary>
+		/// Sets the record the next run starts from.
+		/// </summary>
+		public void SetConfiguration(TestRecord record)
+		{
+			currentRecord = record;
+		}
+
+		/// <summary>
+		/// The engine starts a test: it becomes the current one.
+		/// </summary>
+		public void AddMoreInfoItem(short group, short device, short test, int lap)
+		{
+			testIndex++;
+			CountChanged?.Invoke(this, new CountEventArgs { Count = testIndex });
+		}
+
+		/// <summary>
+		/// The engine reports the result of the current test.
+		/// </summary>
+		public void AddTestResultItem(Velvirel.WinExtras.CORE.CoreFunctions.CORE_RESULT_TYPE_NATIVE result)
+		{
+			lastCode = (short)result;
+			ResultReady?.Invoke(this, new ResultEventArgs { ResultType = result });
+		}
+
+		public void AddProgress(ushort percent)
+		{
+			Progress?.Invoke(this, new ProgressEventArgs { Current = percent, Total = 100 });
+		}
+
+		/// <summary>
+		/// The engine reports the running time, in seconds.
+		/// </summary>
+		public void UpdateStatus(long statusTime)
+		{
+			ElapsedChanged?.Invoke(this, new DurationEventArgs { Elapsed = TimeSpan.FromSeconds(statusTime) });
+		}
+
+		/// <summary>
+		/// The engine has finished testing.
+		/// </summary>
+		public void EnableTestFinishBtn(bool enable)
+		{
+			finishTime = DateTime.Now;
+			if (enable)
+				Completed?.Invoke(this, EventArgs.Empty);
 		}
 
 		/// <summary>

@@ -93,6 +93,30 @@ namespace DiagnosticPages
 
         #endregion
 
+        /// <summary>
+        /// One row per option of the selected group's first field.
+        /// </summary>
+        private void PopulateTestList()
+        {
+            testListView.Items.Clear();
+            Catalog.Group group = Catalog.GetCurrentGroup().GetSelectedGroup();
+            if (group.Fields != null && group.Fields.Count > 0 && group.Fields[0].Options != null)
+            {
+                foreach (Catalog.Option option in group.Fields[0].Options)
+                {
+                    testListView.Items.Add(option.Text);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the highlighted test's name in the description box.
+        /// </summary>
+        private void UpdateDescription()
+        {
+            descriptionTextBox.Text = testListView.SelectedItems.Count > 0 ? testListView.SelectedItems[0].Text : "";
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -75,7 +75,7 @@ internal partial class UefiTestPage : UserControl
             uefiTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
         }
         List<CoreFunctions.CORE_NODE> coreGroups = new List<CoreFunctions.CORE_NODE>();
-        if (CoreFunctions.CORE_GetLoadedGroups(ref coreGroups) == CoreFunctions.CORE_RETURN.CR_OK)
+        if (CoreFunctions.CORE_GetLoadedGroups(ref coreGroups) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
         {
             foreach (CoreFunctions.CORE_NODE item in coreGroups)
             {
@@ -129,6 +129,14 @@ internal partial class UefiTestPage : UserControl
         groupButtonsPanel.PerformLayout();
         ResumeLayout(false);
         PerformLayout();
+    }
+
+    /// <summary>
+    /// A UEFI group button: the engine runs the group's tests in UEFI.
+    /// </summary>
+    private void aia(object sender, System.EventArgs e)
+    {
+        CoreFunctions.CORE_UEFI_LaunchTool(((ActionButton)sender).TitleText);
     }
 
     protected override void Dispose(bool disposing)

@@ -57,6 +57,16 @@ namespace DiagnosticPages
             signalChart.Visible = false;
         }
 
+        /// <summary>
+        /// The signal chart drawn into a bitmap of its size.
+        /// </summary>
+        private Image RenderChartImage()
+        {
+            Bitmap image = new Bitmap(System.Math.Max(1, signalChart.Width), System.Math.Max(1, signalChart.Height));
+            signalChart.DrawToBitmap(image, new Rectangle(0, 0, image.Width, image.Height));
+            return image;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -207,6 +207,7 @@ namespace DiagnosticPages
 
             // The test-all icon is picked for the System layout with the default filter.
             this.testAllButton.ButtonImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.System, TestHelpers.ScriptFilter.Default);
+            this.testAllButton.ClickAction = TestHelpers.GetTestAction(TestHelpers.ItemLayout.System, TestHelpers.ScriptFilter.Default);
 
             /* Windows PE specific settings */
             if (CoreFunctions.CORE_IsWindowsPe() == false)
@@ -221,15 +222,25 @@ namespace DiagnosticPages
                 if (TestHelpers.IsFeatureAvailable(TestHelpers.DeviceFeature.DeviceManager) == false) { this.deviceManagerButton.Enabled = false; }
 
                 this.controlPanelButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.ControlPanel);
+                this.controlPanelButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ControlPanel);
                 this.actionCenterButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.ActionCenter);
+                this.actionCenterButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ActionCenter);
                 this.deviceManagerButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.DeviceManager);
+                this.deviceManagerButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DeviceManager);
                 this.systemPropertiesButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.SystemProperties);
+                this.systemPropertiesButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemProperties);
                 this.systemInformationButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.SystemInformation);
+                this.systemInformationButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemInformation);
                 this.computerManagementButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.ComputerManagement);
+                this.computerManagementButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ComputerManagement);
                 this.resourceMonitorButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.ResourceMonitor);
+                this.resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ResourceMonitor);
                 this.eventViewerButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.EventViewer);
+                this.eventViewerButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.EventViewer);
                 this.taskManagerButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.TaskManager);
+                this.taskManagerButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.TaskManager);
                 this.performanceMonitorButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.PerformanceMonitor);
+                this.performanceMonitorButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.PerformanceMonitor);
             }
             else
             {
@@ -589,7 +600,9 @@ namespace DiagnosticPages
             // The script icon and the script lookup both use the Optical category, so the icon
             // matches the scripts that were counted.
             this.testButton.ButtonImage = TestHelpers.GetScriptImage(TestHelpers.DeviceCategory.Optical, TestHelpers.ScriptFilter.Default);
+            this.testButton.ClickAction = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Optical, TestHelpers.ScriptFilter.Default);
             this.diskManagementButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.DiskManagement);
+            this.diskManagementButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DiskManagement);
         }
 
         protected override void Dispose(bool disposing)
@@ -706,6 +719,7 @@ namespace DiagnosticPages
             // The wireless button uses a fixed resource image, unlike the feature shortcuts below
             // that are loaded per feature.
             this.wirelessNetworkButton.ButtonImage = Velvirel.Rennoria.Properties.Resources.wireless_card;
+            this.wirelessNetworkButton.ClickAction = TestHelpers.GetPageAction(typeof(WirelessPage));
 
             // 0 scripts disables the bus test button, more than 1 switches it to the script-select
             // text, and exactly 1 keeps the default text.
@@ -735,6 +749,7 @@ namespace DiagnosticPages
             }
 
             this.testButton.ButtonImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Buses, TestHelpers.ScriptFilter.Default);
+            this.testButton.ClickAction = TestHelpers.GetTestAction(TestHelpers.ItemLayout.Buses, TestHelpers.ScriptFilter.Default);
 
             /* Windows PE specific settings */
             if (CoreFunctions.CORE_IsWindowsPe() == false)
@@ -744,11 +759,17 @@ namespace DiagnosticPages
                 if (TestHelpers.IsFeatureAvailable(TestHelpers.DeviceFeature.NetworkAndSharing) == false) { this.networkAndSharingButton.Enabled = false; }
 
                 this.resourceMonitorButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.ResourceMonitor);
+                this.resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ResourceMonitor);
                 this.networkAndSharingButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.NetworkAndSharing);
+                this.networkAndSharingButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.NetworkAndSharing);
                 this.internetOptionsButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.InternetOptions);
+                this.internetOptionsButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.InternetOptions);
                 this.windowsFirewallButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.WindowsFirewall);
+                this.windowsFirewallButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.WindowsFirewall);
                 this.networkConnectionsButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.NetworkConnections);
+                this.networkConnectionsButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.NetworkConnections);
                 this.deviceManagerButton.ButtonImage = TestHelpers.GetFeatureImage(TestHelpers.DeviceFeature.DeviceManager);
+                this.deviceManagerButton.ClickAction = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DeviceManager);
             }
             else
             {

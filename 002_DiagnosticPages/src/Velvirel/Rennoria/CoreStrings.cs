@@ -1768,12 +1768,14 @@ namespace Velvirel.Rennoria
         }
 
         /// <summary>
-        /// This only stores the title. Nothing in this class reads it back.
+        /// This only stores the title; ApplicationTitle reads it back.
         /// </summary>
         public static void SetApplicationTitle(string Title)
         {
             _ApplicationTitle = Title;
         }
+
+        public static string ApplicationTitle => _ApplicationTitle;
 
         /// <summary>
         /// This is always resolved locally and does not depend on the engine or the shutdown state.
@@ -1809,7 +1811,7 @@ namespace Velvirel.Rennoria
                 // The buffer from BuildStringList is handed to the engine. Nothing in this class
                 // frees it, so the native side owns it after this call.
                 if (CoreFunctions.CORE_LoadAppStrings(BuildStringList(),
-                    2) == CoreFunctions.CORE_RETURN.CORE_SUCCESS)
+                    2) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
                 {
                     bRetVal = true;
 
@@ -1865,11 +1867,11 @@ namespace Velvirel.Rennoria
             {
                 string RelDate = "";
                 string RelVer = "";
-                // CORE_EINVAL is treated here as a pre-release build, and only that result runs
+                // CORE_PRERELEASE marks a pre-release build, and only that result runs
                 // the completeness check. The date and version come back by reference and are not
                 // used further.
                 CoreFunctions.CORE_RETURN ret = CoreFunctions.CORE_IsRelease(ref RelDate, ref RelVer);
-                if (ret == CoreFunctions.CORE_RETURN.CORE_EINVAL)
+                if (ret == CoreFunctions.CORE_RETURN.CORE_PRERELEASE)
                 {
                     bool bContinue = true;
                     #region Check StringIDs

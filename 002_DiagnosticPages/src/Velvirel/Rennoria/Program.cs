@@ -9,7 +9,6 @@ using Velvirel.Common;
 using System.Runtime.InteropServices;
 using Velvirel.WinExtras.CORE;
 using static Velvirel.WinExtras.CORE.CoreFunctions;
-using Velvirel.WinExtras.Reporting;
 using Microsoft.Win32;
 using DiagnosticPages;
 
@@ -67,7 +66,7 @@ namespace Velvirel.Rennoria
                     // visual styles are set up. Any non-negative return is treated as success.
                     CORE_RETURN retCore = CoreFunctions.CORE_MainThread_PreInitialisation(Properties.Settings.Default.PPU_Url);
 
-                    if (retCore >= CORE_RETURN.CORE_RET_NO_ERROR)
+                    if (retCore >= CORE_RETURN.CORE_NO_ERROR)
                     {
 
                         //Setup handlers for unhandled exceptions.
@@ -76,6 +75,9 @@ namespace Velvirel.Rennoria
 
                         Application.EnableVisualStyles();
                         Application.SetCompatibleTextRenderingDefault(false);
+
+                        StartupState.SetFromCommandLine(cmdline);
+                        ConfigureTranslations();
 
                         if (StartupState.HasMode(StartupState.DisplayMode.Full))
                         {
@@ -115,11 +117,11 @@ namespace Velvirel.Rennoria
                 {
                     try
                     {
-                        CORE_RETURN ret = CoreFunctions.CORE_LogMessage(CORE_MESSAGE_TYPE.CORE_MSG_TYPE_ERROR, ex.Message);
+                        CORE_RETURN ret = CoreFunctions.CORE_LogMessage(CORE_MESSAGE_TYPE.CORE_TYPE_ERROR, ex.Message);
                     }
                     catch (Exception)
                     {
-                        returnCode = CORE_APP_RETURN.CORE_CORE_IS_DOWN;
+                        returnCode = (CORE_APP_RETURN)(-1);
                     }
                 }
 
@@ -132,14 +134,14 @@ namespace Velvirel.Rennoria
                 // Runs on every path, including failure paths, so the process exit code always
                 // reflects the engine's view. If the engine is unreachable, CORE_CORE_IS_DOWN is
                 // used.
-                if (CoreFunctions.CORE_GetAppReturnCode(ref returnCode) != CORE_RETURN.CORE_RET_NO_ERROR)
+                if (CoreFunctions.CORE_GetAppReturnCode(ref returnCode) != CORE_RETURN.CORE_NO_ERROR)
                 {
-                    returnCode = CORE_APP_RETURN.CORE_GENERIC_ERROR;
+                    returnCode = CORE_APP_RETURN.CORE_RET_GENERAL_FAILURE;
                 }
             }
             catch (Exception)
             {
-                returnCode = CORE_APP_RETURN.CORE_CORE_IS_DOWN;
+                returnCode = (CORE_APP_RETURN)(-1);
             }
 
 	        // Environment.Exit ends the process even if foreground threads are still running.
@@ -222,12 +224,35 @@ namespace Velvirel.Rennoria
                 var msg = string.Format(
                        System.Globalization.CultureInfo.CurrentCulture, "{0}{1}", m, e.Message);
 
-                CORE_RETURN result = CoreFunctions.CORE_LogMessage(Velvirel.WinExtras.CORE.CoreFunctions.CORE_MESSAGE_TYPE.CORE_MSG_TYPE_DEBUG, msg);
+                CORE_RETURN result = CoreFunctions.CORE_LogMessage(Velvirel.WinExtras.CORE.CoreFunctions.CORE_MESSAGE_TYPE.CORE_TYPE_TRACE, msg);
             }
             catch (Exception)
             {
                 return;
             }
+        }
+
+        /// <summary>
+        /// Page titles and the navigation window's texts are engine strings, read by their IDs.
+        /// </summary>
+        internal static void ConfigureTranslations()
+        {
+            Velvirel.Windows.Forms.Navigation.NavigationManager.StringIdList ids = new Velvirel.Windows.Forms.Navigation.NavigationManager.StringIdList();
+            ids.YouAreHere = (int)CoreStrings.StringIDs.SID_YouAreHere;
+            ids.Home = (int)CoreStrings.StringIDs.SID_Home;
+            ids.Forward = (int)CoreStrings.StringIDs.SID_Forward;
+            ids.Back = (int)CoreStrings.StringIDs.SID_Back;
+            ids.About = (int)CoreStrings.StringIDs.SID_About;
+            ids.KillDateWarning = (int)CoreStrings.StringIDs.SID_KillDateWarning;
+            ids.KillDateWarningPost = (int)CoreStrings.StringIDs.SID_KillDateWarningPost;
+            ids.PreRelease = (int)CoreStrings.StringIDs.SID_PreRelease;
+            ids.LicensedTo = (int)CoreStrings.StringIDs.SID_LicensedTo;
+            ids.PoweredBy = (int)CoreStrings.StringIDs.SID_PoweredBy;
+            ids.Expires = (int)CoreStrings.StringIDs.SID_Expires;
+            ids.DaysLeft = (int)CoreStrings.StringIDs.SID_DaysLeft;
+            ids.SupportExpires = (int)CoreStrings.StringIDs.SID_SupportExpires;
+            ids.OutOfDate = (int)CoreStrings.StringIDs.SID_ProdOutOfDate;
+            Velvirel.Windows.Forms.Navigation.NavigationManager.ConfigureTranslations(id => CoreStrings.GetString((CoreStrings.StringIDs)id), ids);
         }
 
         /// <summary>
@@ -277,15 +302,15 @@ namespace Velvirel.Rennoria
 
                 try
                 {
-                    CORE_RETURN coreinit = CORE_Initialise(ref initParams, ref KeyboardWindowHandle);
+                    CORE_RETURN coreinit = CORE_Initialise(ref initParams, out KeyboardWindowHandle);
 
-                    if (coreinit >= CORE_RETURN.CORE_RET_NO_ERROR)
+                    if (coreinit >= CORE_RETURN.CORE_NO_ERROR)
                     {
                         switch (coreinit)
                         {
-                            case CORE_RETURN.CORE_RET_NO_ERROR:
-                            case CORE_RETURN.CORE_RET_APP_LOG:
-                            case CORE_RETURN.CORE_RET_WARNING:
+                            case CORE_RETURN.CORE_NO_ERROR:
+                            case CORE_RETURN.CORE_ICON_ERROR:
+                            case CORE_RETURN.CORE_OUTPUT_LANGUAGE_PACK:
                                 CoreInited = true;
 
                                 try
@@ -309,9 +334,9 @@ namespace Velvirel.Rennoria
 
                                 break;
 
-                            case CORE_RETURN.CORE_RET_ABORTED:
-                            case CORE_RETURN.CORE_RET_USER_EXIT:
-                            case CORE_RETURN.CORE_RET_RESTART:
+                            case CORE_RETURN.CORE_CLOSE_RETURN:
+                            case CORE_RETURN.CORE_SPLASH_EXIT:
+                            case CORE_RETURN.CORE_INTERACTIVE:
                                 break;
 
                             default:
@@ -327,7 +352,7 @@ namespace Velvirel.Rennoria
                     {
                         // Only results at or below the licence-error code get the engine-specific
                         // message box. Other negative results abort without a message.
-                        if (coreinit <= CORE_RETURN.CORE_RET_LICENSE_ERR)
+                        if (coreinit <= CORE_RETURN.CORE_LICENSE_ERROR)
                         {
                             AppFeatures.ShowMessageBox(coreinit, KeyboardWindowHandle);
                         }
@@ -471,7 +496,7 @@ namespace Velvirel.Rennoria
 
                 bool success = false;
                 float score = 0;
-                if (CoreFunctions.CORE_GetCfgSettings(ref cfgSettings) == CORE_RETURN.CORE_RET_NO_ERROR)
+                if (CoreFunctions.CORE_GetCfgSettings(ref cfgSettings) == CORE_RETURN.CORE_NO_ERROR)
                 {
                     if (cfgSettings.SystemScorePath.Length > 0)
                     {
@@ -482,7 +507,7 @@ namespace Velvirel.Rennoria
                         {
                             CORE_REPORT_SETTINGS repSettings = new CORE_REPORT_SETTINGS();
 
-                            if (CoreFunctions.CORE_GetReportSettings(ref repSettings) == CORE_RETURN.CORE_RET_NO_ERROR)
+                            if (CoreFunctions.CORE_GetReportSettings(ref repSettings) == CORE_RETURN.CORE_NO_ERROR)
                             {
                                 string outputXmlFilename = repSettings.ScoreFilename;
 
@@ -558,11 +583,11 @@ namespace Velvirel.Rennoria
 
                         switch (callbackMessage.Type)
                         {
-                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_NATIVE_START_TEST:
+                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_SCRIPT_START:
                                 // A start-test message with a more-information result adds a
                                 // detail row keyed by group, device and test. Every other start
                                 // result is recorded as a plain test result.
-                                if (callbackMessage.StatusInfo.ResultCode == CORE_RESULT_TYPE_NATIVE.CORE_RESULT_TYPE_NATIVE_MORE_INFORMATION)
+                                if (callbackMessage.StatusInfo.ResultCode == CORE_RESULT_TYPE_NATIVE.CORE_MT_START)
                                 {
                                     TestRunner.Instance().AddMoreInfoItem((short)callbackMessage.TestStruct.Group, (short)callbackMessage.TestStruct.Device, (short)callbackMessage.TestStruct.Test, callbackMessage.StatusInfo.Lap);
                                 }
@@ -572,19 +597,19 @@ namespace Velvirel.Rennoria
                                 }
                                 break;
 
-                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_NATIVE_PERCENT_COMPLETE:
+                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_RUNTIME:
                                 TestRunner.Instance().AddProgress(callbackMessage.Percent);
                                 break;
 
-                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_NATIVE_STATUS:
+                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_STATUS:
                                 TestRunner.Instance().UpdateStatus(callbackMessage.StatusInfo.StatusTime);
                                 break;
 
-                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_NATIVE_TEST_COMPLETE:
+                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_SCRIPT_COMPLETE:
                                 TestRunner.Instance().EnableTestFinishBtn(true);
                                 break;
 
-                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_NATIVE_TEST_LOOP:
+                            case CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_PRETEST:
                                 break;
 
                             default:
@@ -640,6 +665,15 @@ namespace Velvirel.Rennoria
         }
         #endregion
 
+        /// <summary>
+        /// The engine's report types that the report callback tells apart. The engine's number for
+        /// Findings is not in the sources; -1 matches no report type the engine reports.
+        /// </summary>
+        internal enum CORE_REPORT_TYPES
+        {
+            CORE_REPORTTYPE_FINDINGS = -1
+        }
+
         #region Report Callback section
 
         /// <summary>
@@ -657,10 +691,10 @@ namespace Velvirel.Rennoria
             {
                 CORE_REPORT_SETTINGS repSettings = new CORE_REPORT_SETTINGS();
 
-                if (CoreFunctions.CORE_GetReportSettings(ref repSettings) == CORE_RETURN.CORE_RET_NO_ERROR)
+                if (CoreFunctions.CORE_GetReportSettings(ref repSettings) == CORE_RETURN.CORE_NO_ERROR)
                 {
                     // for findings we don't do anything - already done in results.
-                    if (repSettings.ReportType != CORE_REPORT_TYPES.CORE_REPORTTYPE_FINDINGS)
+                    if ((CORE_REPORT_TYPES)repSettings.ReportType != CORE_REPORT_TYPES.CORE_REPORTTYPE_FINDINGS)
                     {
                         string sXMLPath = ResourceLoader.GetText(54668);
 
@@ -672,7 +706,7 @@ namespace Velvirel.Rennoria
                         // The gather runs again when the group query succeeds, or when it returns
                         // no groups. The result of the gather then decides whether the PDF is
                         // attempted.
-                        if ((found == CORE_RETURN.CORE_RET_NO_ERROR) || plGroups.Count == 0)
+                        if ((found == CORE_RETURN.CORE_NO_ERROR) || plGroups.Count == 0)
                         {                                                                          
                             found = CORE_GatherInformation();   // no group or default group only
                         }
@@ -681,7 +715,7 @@ namespace Velvirel.Rennoria
 
                         // Any non-negative return counts as success, so warnings still produce a
                         // PDF.
-                        if (found >= CORE_RETURN.CORE_RET_NO_ERROR)
+                        if (found >= CORE_RETURN.CORE_NO_ERROR)
                         {
                             //PCC4W719 default
                             string sPDFname = repSettings.ReportFilename;
@@ -691,7 +725,7 @@ namespace Velvirel.Rennoria
                             if (string.IsNullOrWhiteSpace(sPDFname))
                             {
                                 // if user does not specify report filename do not output any reports
-                                CORE_RETURN coreLog = CORE_LogMessage(CORE_MESSAGE_TYPE.CORE_MSG_TYPE_APP, "No Report Filename Specified so No Report will be Output");
+                                CORE_RETURN coreLog = CORE_LogMessage(CORE_MESSAGE_TYPE.CORE_TYPE_INFO, "No Report Filename Specified so No Report will be Output");
 
                                 // just set default name and continue to minimise support calls
                                 sPDFname = "PCC4W719.pdf";

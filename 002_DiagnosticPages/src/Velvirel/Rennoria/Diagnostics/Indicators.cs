@@ -437,7 +437,7 @@ namespace Velvirel.Rennoria.Diagnostics
                 CORE_RETURN aRet = CORE_GetSystemStatusInfo(ref aCORE_SYSTEM_INFO);
                 // On any return code other than success, no summary property is touched, so the
                 // averages, lows and highs keep the values from the last good pass.
-                if (aRet == CORE_RETURN.CORE_SUCCESS)
+                if (aRet == CORE_RETURN.CORE_NO_ERROR)
                 {
                     // We are not sure if the API has all the data yet, so the parse is loaded with checks.
 
@@ -562,7 +562,7 @@ namespace Velvirel.Rennoria.Diagnostics
                     }
 
                     // Process memory usage
-                    tUtilization.Add(new Models.DevUtilization(CoreStrings.GetString(CoreStrings.StringIDs.SID_MEM_AdvancedWindows), (int)aCORE_SYSTEM_INFO.MemoryUsage, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_DEV_MEMORY)));
+                    tUtilization.Add(new Models.DevUtilization(CoreStrings.GetString(CoreStrings.StringIDs.SID_MEM_AdvancedWindows), (int)aCORE_SYSTEM_INFO.MemoryUsage, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_MEMORY)));
                     // This is added on every successful pass, even when the API reports zero
                     // usage.
                     RamUsage = aCORE_SYSTEM_INFO.MemoryUsage;
@@ -707,7 +707,7 @@ namespace Velvirel.Rennoria.Diagnostics
                                 // The core number is its position in CoreInfo, so names stay
                                 // stable across passes while the core order holds.
                                 aName = CoreStrings.GetString(CoreStrings.StringIDs.SID_CpuCore) + " " + i.ToString();
-                                tTemps.Add(new Models.Temperatures(aName, (int)aCORE_SYSTEM_INFO.CoreInfo[i].Temperature, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_DEV_PROCESSOR)));
+                                tTemps.Add(new Models.Temperatures(aName, (int)aCORE_SYSTEM_INFO.CoreInfo[i].Temperature, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_PROCESSOR)));
 
                                 if (CPU_Utilization_Found == false) // API doesn't give us any utilisation data, so we need to track.
                                 {
@@ -715,14 +715,14 @@ namespace Velvirel.Rennoria.Diagnostics
                                     // where zero is treated as no reading.
                                     if (aCORE_SYSTEM_INFO.CoreInfo[i].Usage >= 0)
                                     {
-                                        tUtilization.Add(new Models.DevUtilization(aName, (int)aCORE_SYSTEM_INFO.CoreInfo[i].Usage, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_DEV_PROCESSOR)));
+                                        tUtilization.Add(new Models.DevUtilization(aName, (int)aCORE_SYSTEM_INFO.CoreInfo[i].Usage, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_PROCESSOR)));
                                         UtilizationTotal += aCORE_SYSTEM_INFO.CoreInfo[i].Usage;
                                         UtilizationCount++;
                                     }
                                 }
 
                                 // process clock changes
-                                tClocks.Add(new Models.Clocks(aName, aCORE_SYSTEM_INFO.CoreInfo[i].Speed, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_DEV_PROCESSOR)));
+                                tClocks.Add(new Models.Clocks(aName, aCORE_SYSTEM_INFO.CoreInfo[i].Speed, Icons_SystemComponent(CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_PROCESSOR)));
 
                                 totalTempTotal += aCORE_SYSTEM_INFO.CoreInfo[i].Temperature;
                                 if ((totalTempMin == 0) || (aCORE_SYSTEM_INFO.CoreInfo[i].Temperature < totalTempMin))
@@ -813,29 +813,29 @@ namespace Velvirel.Rennoria.Diagnostics
 
             switch (aKind)
             {
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_BATTERY:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_BATTERY:
                     aImg = Resources.Icon_Sensor_Battery;
                     break;
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_DRIVES:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_DRIVE:
                     aImg = Resources.Icon_Sensor_Disk;
                     break;
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_GPU:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_GPU:
                     aImg = Resources.Icon_Sensor_GPU;
                     break;
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_MEMORY:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_MEMORY:
                     aImg = Resources.Icon_Sensor_Memory;
                     break;
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_MOTHERBOARD:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_MOTHERBOARD:
                     aImg = Resources.Icon_Sensor_Motherboard;
                     break;
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_PROCESSOR:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_PROCESSOR:
                     aImg = Resources.Icon_Sensor_Processor;
                     break;
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_PSU:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_PSU:
                     aImg = Resources.Icon_Sensor_PSU;
                     break;
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_NIL:
-                case CORE_SYSTEM_INFO_SOURCE.CORE_DEV_UNKNOWN:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_OTHER:
+                case CORE_SYSTEM_INFO_SOURCE.CORE_SYSTEM_INFO_SOURCE_WATERCOOLER:
                     aImg = Resources.Icon_Sensor_Unknown;
                     break;
             }

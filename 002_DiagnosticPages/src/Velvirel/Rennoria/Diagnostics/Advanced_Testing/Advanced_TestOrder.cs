@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using DiagnosticPages;
 using Velvirel.Rennoria.Diagnostics;
-using CoreStrings = Velvirel.WinExtras.CORE.CoreStrings;
+using CoreStrings = Velvirel.Rennoria.CoreStrings;
 using CoreFunctions = Velvirel.WinExtras.CORE.CoreFunctions;
 
 namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
@@ -210,7 +210,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
         private void Advanced_TestList_MouseClick(object sender, MouseEventArgs e)
         {
             //Get the item selected
-            ListViewItem lvi = Advanced_TestList.GetItemAt(e);
+            ListViewItem lvi = Advanced_TestList.GetItemAt(e.X, e.Y);
             SetOrderEnable(lvi);
         }
 

@@ -1,0 +1,9 @@
+namespace Velvirel.Rennoria.Controls
+{
+    /// <summary>
+    /// The choice of summary report behind the home pages' report buttons.
+    /// </summary>
+    internal class ReportSelection
+    {
+    }
+}
