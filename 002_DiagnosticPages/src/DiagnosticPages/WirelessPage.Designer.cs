@@ -7,13 +7,12 @@ namespace DiagnosticPages
         /// <summary>
         /// The adapter list and button above the grid of access points, and the signal chart below
         /// them. The chart is placed directly on the page, so the picture the page code puts in its
-        /// place sits at the same position.
+        /// place sits at the same position. The chart is left without areas and series (Mono's chart
+        /// control implements neither); what it draws is set up with its data.
         /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            System.Windows.Forms.DataVisualization.Charting.Legend legend1 = new System.Windows.Forms.DataVisualization.Charting.Legend();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.adapterComboBox = new System.Windows.Forms.ComboBox();
             this.button1 = new System.Windows.Forms.Button();
@@ -33,7 +32,6 @@ namespace DiagnosticPages
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.wirelessGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.signalChart)).BeginInit();
             this.SuspendLayout();
             // 
             // tableLayoutPanel1
@@ -163,10 +161,6 @@ namespace DiagnosticPages
             this.signalChart.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            chartArea1.Name = "ChartArea1";
-            this.signalChart.ChartAreas.Add(chartArea1);
-            legend1.Name = "Legend1";
-            this.signalChart.Legends.Add(legend1);
             this.signalChart.Location = new System.Drawing.Point(0, 336);
             this.signalChart.Name = "signalChart";
             this.signalChart.Size = new System.Drawing.Size(800, 264);
@@ -184,7 +178,6 @@ namespace DiagnosticPages
             this.tableLayoutPanel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.wirelessGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.signalChart)).EndInit();
             this.ResumeLayout(false);
         }
 
