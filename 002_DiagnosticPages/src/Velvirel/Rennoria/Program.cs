@@ -9,6 +9,7 @@ using Velvirel.Common;
 using System.Runtime.InteropServices;
 using Velvirel.WinExtras.CORE;
 using static Velvirel.WinExtras.CORE.CoreFunctions;
+using Velvirel.WinExtras.Reporting;
 using Microsoft.Win32;
 using DiagnosticPages;
 
@@ -751,11 +752,11 @@ namespace Velvirel.Rennoria
                             sXMLPath = sPDFname.Substring(0, sPDFname.Length - 4) + REPORT_EXT;
 
                             string sPDF = "";
-                            VelvirelReporting.PDF_RETURN pdfResult = VelvirelReporting.CreateServicePdf(VelvirelReporting.PDF_REPORT_TYPES.PDF_REPORT_TYPE_INFO, ref sPDFname, ref sPDF,userAborted);
+                            VelvirelReporting.PDF_RETURN pdfResult = VelvirelReporting.CreateServicePdf(VelvirelReporting.PDF_REPORT_TYPES.SERVICE_REPORT_SYSINFO, ref sPDFname, ref sPDF,userAborted);
 
                             // An empty name coming back from the PDF builder is treated as a
                             // failure, the same as an error code.
-                            if (sPDFname.Length == 0 || pdfResult != VelvirelReporting.PDF_RETURN.PDF_RET_NO_ERROR)
+                            if (sPDFname.Length == 0 || pdfResult != VelvirelReporting.PDF_RETURN.RETURN_OK)
                             {
                                 retval = false;
                             }
