@@ -84,7 +84,7 @@ namespace GalreRia
             // "N/A".
             if (string.Compare(signature, "N/A", StringComparison.OrdinalIgnoreCase) == 0)
             {
-                reportFile = Regex.Replace(reportFile, ".xml", ".txt", RegexOptions.IgnoreCase);
+                reportFile = Regex.Replace(reportFile, @"\.xml$", ".txt", RegexOptions.IgnoreCase);
                 uuid = GetTextReportUUID(reportFile);
             }
             // The cleaned text replaces the document loaded from disk, and a parse failure throws
