@@ -468,8 +468,10 @@ namespace WinPEImageCreator
             {
                 // call the ADK selection form
                 // decide which is the default selection form
-                int DefaultADK = GetDefaultADK();
-                // DefaultADK indexes ADKOptions including flagged entries.
+                // The dialog lists ADKOptions without the flagged entries, so both indexes are
+                // turned into indexes of that list.
+                int DefaultADK = ToShownIndex(GetDefaultADK());
+                SelectedADK = ToShownIndex(SelectedADK);
                 ADKSelect dlgSelectADK = new ADKSelect(ref ADKOptions, DefaultADK, ADKMinVersion);
                 DialogResult dlgResult = dlgSelectADK.ShowDialog();
                 if (dlgResult == DialogResult.OK)
@@ -477,8 +479,7 @@ namespace WinPEImageCreator
                     SelectedADK = dlgSelectADK.Return_OptionSelected;
                 }
 
-                // The list is replaced by the dialog's filtered list, so SelectedADK from the
-                // dialog now indexes the same list.
+                // The list is replaced by the dialog's filtered list, which SelectedADK indexes.
                 ADKOptions.Clear();
                 ADKOptions.AddRange(dlgSelectADK.Return_Options);
 
@@ -492,6 +493,20 @@ namespace WinPEImageCreator
             }
 
             return bSuccess;
+        }
+
+        /// <summary>
+        /// Index of entry Index among the entries not flagged for uninstall; -1 stays -1.
+        /// </summary>
+        private static int ToShownIndex(int Index)
+        {
+            int ShownIndex = Index;
+            for (int i = 0; i < Index && i < ADKOptions.Count; i++)
+            {
+                if (ADKOptions[i].MarkForUninstall)
+                    ShownIndex--;
+            }
+            return ShownIndex;
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace WinPEImageCreator
             bool isActiveAntiVirus = false;
             CloseDown = false;
 
-            string[] OSVersionStringArray = { "root\\SecurityCenter2", "root\\SecurityCente" };
+            string[] OSVersionStringArray = { "root\\SecurityCenter2", "root\\SecurityCenter" };
             string AntiVirusName = "";
 
             foreach (string OSVersionString in OSVersionStringArray)

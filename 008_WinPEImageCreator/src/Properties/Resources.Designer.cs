@@ -711,7 +711,8 @@ namespace WinPEImageCreator.Properties {
         internal static System.Drawing.Bitmap Help {
             get {
                 object obj = ResourceManager.GetObject("Help", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                // The resx keeps the image as PNG bytes, since the build embeds no serialized Bitmap.
+                return new System.Drawing.Bitmap(new System.IO.MemoryStream((byte[])obj));
             }
         }
         
