@@ -14,7 +14,7 @@ REG="${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/wow6432node
 mkdir -p "$REG/windows kits/installed roots"
 cat > "$REG/windows kits/installed roots/values.xml" <<XML
 <values>
-<value name="KitsRoot81" type="string">$KIT/</value>
+<value name="KitsRoot81" type="string">$KIT\\</value>
 </values>
 XML
 

@@ -1,0 +1,213 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WinPEImageCreator.Tests
+{
+    /// <summary>
+    /// The program's surroundings as the start command gives them: the application folder (the
+    /// test output, where the build puts ConfigTemplates and Scripts) as working directory, and
+    /// the Windows ADK stand-in seeded by stubs/ADK/seed.sh into a Mono registry of the tests' own
+    /// (MONO_REGISTRY_PATH).
+    /// </summary>
+    internal static class TestEnvironment
+    {
+        /// <summary>
+        /// The test output, where the build puts the program with its ConfigTemplates and Scripts.
+        /// </summary>
+        public static readonly string AppDir = Path.GetDirectoryName(new Uri(typeof(TestEnvironment).Assembly.CodeBase).LocalPath);
+        /// <summary>
+        /// Under /tmp, since the program splits the registered kit path at '-' and the test
+        /// runner's temporary folder has dashes.
+        /// </summary>
+        public static readonly string KitDir = Path.Combine("/tmp", "WinPEKit" + Guid.NewGuid().ToString("N"));
+        private static readonly string RegistryDir = Path.Combine("/tmp", "WinPEReg" + Guid.NewGuid().ToString("N"));
+
+        static TestEnvironment()
+        {
+            string Stubs = Path.GetFullPath(Path.Combine(RepoDir(), "stubs", "ADK"));
+            CopyDirectory(Path.Combine(Stubs, "Kit"), KitDir);
+            ProcessStartInfo SeedStart = new ProcessStartInfo("sh", "\"" + Path.Combine(Stubs, "seed.sh") + "\" \"" + KitDir + "\"") { UseShellExecute = false };
+            SeedStart.EnvironmentVariables["MONO_REGISTRY_PATH"] = RegistryDir;
+            Process Seed = Process.Start(SeedStart);
+            Seed.WaitForExit();
+            Assert.Equal(0, Seed.ExitCode);
+        }
+
+        public static void Cleanup()
+        {
+            Directory.Delete(KitDir, true);
+            Directory.Delete(RegistryDir, true);
+        }
+
+        private static string RepoDir()
+        {
+            string Dir = AppDir;
+            while (!Directory.Exists(Path.Combine(Dir, "stubs", "ADK")))
+            {
+                Dir = Path.GetDirectoryName(Dir);
+            }
+            return Dir;
+        }
+
+        private static void CopyDirectory(string Source, string Target)
+        {
+            Directory.CreateDirectory(Target);
+            foreach (string File in Directory.GetFiles(Source))
+                System.IO.File.Copy(File, Path.Combine(Target, Path.GetFileName(File)));
+            foreach (string Dir in Directory.GetDirectories(Source))
+                CopyDirectory(Dir, Path.Combine(Target, Path.GetFileName(Dir)));
+        }
+
+        /// <summary>
+        /// Application folder ready for a start: the four folders present, no AppConfigurations.xml.
+        /// </summary>
+        public static void PrepareStart()
+        {
+            Environment.CurrentDirectory = AppDir;
+            foreach (string Name in new[] { "Log", "ConfigTemplates", "Configurations", "Scripts" })
+            {
+                if (Directory.Exists(Path.Combine(AppDir, Name + ".away")))
+                    Directory.Move(Path.Combine(AppDir, Name + ".away"), Path.Combine(AppDir, Name));
+                Directory.CreateDirectory(Path.Combine(AppDir, Name));
+            }
+            if (Directory.Exists(Path.Combine(AppDir, "AppConfigurations.xml")))
+                Directory.Delete(Path.Combine(AppDir, "AppConfigurations.xml"));
+            File.Delete(Path.Combine(AppDir, "AppConfigurations.xml"));
+        }
+
+        /// <summary>
+        /// Starts the program as the start command does, in a process of its own: this test
+        /// assembly's MainDriver runs Program.Main from the application folder (so that
+        /// Application.StartupPath is that folder) and reports what the UiDriver saw.
+        /// </summary>
+        public static UiDriver RunMain()
+        {
+            ProcessStartInfo Start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDir, "WinPEImageCreator.Tests.exe") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                WorkingDirectory = AppDir
+            };
+            Start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Start.EnvironmentVariables["MONO_REGISTRY_PATH"] = RegistryDir;
+            using (Process Child = Process.Start(Start))
+            {
+                UiDriver Seen = new UiDriver(false);
+                string Line;
+                while ((Line = Child.StandardOutput.ReadLine()) != null)
+                {
+                    string[] Parts = Line.Split(new[] { '\t' }, 2);
+                    string Value = Parts.Length > 1 ? Parts[1].Replace("\\n", "\n") : "";
+                    if (Parts[0] == "MESSAGE") Seen.Messages.Add(Value);
+                    else if (Parts[0] == "WINDOW") Seen.Windows.Add(Value);
+                    else if (Parts[0] == "LISTED") Seen.ListedConfigurations.Add(Value);
+                }
+                Child.WaitForExit();
+                return Seen;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Removes the kit copy and the registry of the start tests when they are done.
+    /// </summary>
+    public sealed class StartEnvironment : IDisposable
+    {
+        public void Dispose()
+        {
+            TestEnvironment.Cleanup();
+        }
+    }
+
+    /// <summary>
+    /// Entry point of the child process started by TestEnvironment.RunMain.
+    /// </summary>
+    internal static class MainDriver
+    {
+        [STAThread]
+        private static void Main()
+        {
+            UiDriver Driver = new UiDriver(true);
+            typeof(ADKSelection).Assembly.GetType("WinPEImageCreator.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Driver.Dispose();
+            foreach (string Message in Driver.Messages) Console.WriteLine("MESSAGE\t" + Message.Replace("\n", "\\n"));
+            foreach (string Window in Driver.Windows) Console.WriteLine("WINDOW\t" + Window);
+            foreach (string Listed in Driver.ListedConfigurations) Console.WriteLine("LISTED\t" + Listed);
+        }
+    }
+
+    /// <summary>
+    /// Plays the user: notes each message box text and closes it, presses OK in the ADK choice
+    /// (Cancel when OK is disabled), and notes and closes any other window, keeping the texts
+    /// listed in the main window.
+    /// </summary>
+    internal sealed class UiDriver : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        public readonly List<string> Windows = new List<string>();
+        public readonly List<string> ListedConfigurations = new List<string>();
+        private readonly HashSet<Form> Handled = new HashSet<Form>();
+        private readonly System.Windows.Forms.Timer TickTimer;
+
+        public UiDriver(bool Answering)
+        {
+            if (Answering)
+            {
+                TickTimer = new System.Windows.Forms.Timer { Interval = 200 };
+                TickTimer.Tick += (s, e) => Answer();
+                TickTimer.Start();
+            }
+        }
+
+        private static Control Find(Control Parent, string Name)
+        {
+            return Parent.Controls.Find(Name, true).FirstOrDefault();
+        }
+
+        private void Answer()
+        {
+            foreach (Form Window in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!Window.Visible || !Handled.Add(Window))
+                    continue;
+                if (Window.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)Window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window));
+                    Window.Close();
+                }
+                else if (Window is ADKSelect)
+                {
+                    Button Ok = (Button)Find(Window, "ButtonOK");
+                    (Ok.Enabled ? Ok : (Button)Find(Window, "ButtonCancel")).PerformClick();
+                }
+                else
+                {
+                    Windows.Add(Window.GetType().Name);
+                    ListView List = Find(Window, "listViewConfigurations") as ListView;
+                    if (List != null)
+                        ListedConfigurations.AddRange(List.Items.Cast<ListViewItem>().Select(Item => Item.Text + "|" + Item.SubItems[2].Text));
+                    Window.Close();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            if (TickTimer != null)
+            {
+                TickTimer.Stop();
+                TickTimer.Dispose();
+            }
+        }
+    }
+}
