@@ -43,6 +43,7 @@ struct string_entry
 
 struct kept_string
 {
+    int app;
     uint32_t id;
     char16 *text;
 };
@@ -68,14 +69,14 @@ static char16 *copy_text(const char16 *text)
     return copy;
 }
 
-static int keep_string(uint32_t id, const char16 *text)
+static int keep_string(int app, uint32_t id, const char16 *text)
 {
     char16 *copy = copy_text(text);
     if (text && !copy)
         return FALSE;
     for (int i = 0; i < kept_count; i++)
     {
-        if (kept[i].id == id)
+        if (kept[i].app == app && kept[i].id == id)
         {
             free(kept[i].text);
             kept[i].text = copy;
@@ -94,6 +95,7 @@ static int keep_string(uint32_t id, const char16 *text)
         kept = grown;
         kept_capacity = capacity;
     }
+    kept[kept_count].app = app;
     kept[kept_count].id = id;
     kept[kept_count].text = copy;
     kept_count++;
@@ -102,19 +104,18 @@ static int keep_string(uint32_t id, const char16 *text)
 
 EXPORT const char16 * CORE_Get_S(int id, int option)
 {
-    (void)option;
+    /* option is the application ID; -1 (the standard string) takes the first application that gave this ID */
     for (int i = 0; i < kept_count; i++)
-        if (kept[i].id == (unsigned int)id)
+        if (kept[i].id == (unsigned int)id && (option == -1 || kept[i].app == option))
             return kept[i].text;
     return NULL;
 }
 
 EXPORT int CORE_LoadAppStrings(const struct string_entry *strings, int count)
 {
-    /* count is the application ID the list is given under; each ID is kept once, the last text given wins */
-    (void)count;
+    /* count is the application ID the list is given under; each ID is kept once per application, the last text given wins */
     for (const struct string_entry *entry = strings; entry && entry->id != STRING_LIST_END; entry++)
-        if (!keep_string(entry->id, entry->text))
+        if (!keep_string(count, entry->id, entry->text))
             return CORE_MEM_ERROR;
     return CORE_NO_ERROR;
 }
