@@ -1,4 +1,3 @@
-using WinSCP;
 
 namespace App
 {

@@ -17,8 +17,8 @@ namespace App
 
             if (dllVersion.moduleHandle != IntPtr.Zero)
             {
-                ums = dllVersion.custom();
-                dllVersion.FreeLibrary(new IntPtr(ums));
+                ums = dllVersion.Export2915();
+                NativeLibrary.FreeLibrary(new IntPtr(ums));
             }
             else
             {

@@ -1,6 +1,8 @@
 using System;
 using System.Security.Cryptography;
 using System.Net.Security;
+using System.Runtime.InteropServices;
+using Velvirel.WinExtras.CORE;
 
 namespace App
 {
@@ -275,5 +277,64 @@ namespace App
         private static Boolean stateFlag = false;
 
         #endregion
+
+        /// <summary>
+        /// Hands the table to the engine under the application ID (resourceIndex, or the override
+        /// when it is not -1). Once the engine holds it, later calls succeed without a second copy.
+        /// </summary>
+        internal static Boolean Load(Int32 AppNameOverride)
+        {
+            if (AppNameOverride != -1)
+            {
+                resourceIndex = AppNameOverride;
+            }
+            if (!stateFlag)
+            {
+                stateFlag = CoreFunctions.CORE_LoadAppStrings(BuildStringList(), resourceIndex) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR;
+            }
+            return stateFlag;
+        }
+
+        /// <summary>
+        /// Once the table is loaded the engine supplies the text, before that the local table does;
+        /// with returnIdNames the member name is returned instead.
+        /// </summary>
+        internal static String GetString(StringIDs ID)
+        {
+            if (returnIdNames)
+            {
+                return ID.ToString();
+            }
+            if (stateFlag)
+            {
+                return CoreFunctions.CORE_Get_S((int)ID, resourceIndex);
+            }
+            foreach (StringEntry entry in stringTable)
+            {
+                if (entry.stringId == ID)
+                {
+                    return entry.text;
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Builds the unmanaged list the engine takes: one entry per text, ended by the ID 0xFFFF.
+        /// The engine owns the block afterwards.
+        /// </summary>
+        private static IntPtr BuildStringList()
+        {
+            int size = Marshal.SizeOf(typeof(CoreFunctions.CORE_STRING_ID_LIST_NATIVE));
+            IntPtr list = Marshal.AllocHGlobal(size * (stringTable.Length + 1));
+            for (int i = 0; i <= stringTable.Length; i++)
+            {
+                CoreFunctions.CORE_STRING_ID_LIST_NATIVE entry = new CoreFunctions.CORE_STRING_ID_LIST_NATIVE();
+                entry.StringID = i < stringTable.Length ? (UInt32)stringTable[i].stringId : 0xFFFF;
+                entry.pString = i < stringTable.Length ? stringTable[i].text : "";
+                Marshal.StructureToPtr(entry, new IntPtr(list.ToInt64() + i * size), false);
+            }
+            return list;
+        }
     }
 }

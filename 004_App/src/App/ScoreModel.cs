@@ -1,4 +1,12 @@
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Velvirel.Reporting.SystemScore;
+using Velvirel.WinExtras.CORE;
+using Velvirel.WinExtras.Reporting;
 
 namespace App
 {
@@ -11,6 +19,150 @@ namespace App
         internal static ScoreTest[] Tests;
         internal static ScoreQuestion[] Questions;
         private const string XmlHeader = "<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n";
+
+        /// <summary>
+        /// The score of the last successful Calculate.
+        /// </summary>
+        internal static float Score;
+
+        /// <summary>
+        /// Reads the score rules from the file the engine's configuration names.
+        /// </summary>
+        internal static bool Prepare(ref List<short> RequiredGroups)
+        {
+            CoreFunctions.CORE_CFG_SETTINGS cfg = new CoreFunctions.CORE_CFG_SETTINGS();
+            if (CoreFunctions.CORE_GetCfgSettings(ref cfg) != CoreFunctions.CORE_RETURN.CORE_NO_ERROR || string.IsNullOrEmpty(cfg.SystemScorePath))
+            {
+                return false;
+            }
+            return Prepare(cfg.SystemScorePath, ref RequiredGroups);
+        }
+
+        /// <summary>
+        /// Reads a rules file into Attributes, Tests and Questions, and adds each group a rule
+        /// names to RequiredGroups once. A missing file gives false; a malformed one throws.
+        /// </summary>
+        internal static bool Prepare(string RulesFilename, ref List<short> RequiredGroups)
+        {
+            if (!File.Exists(RulesFilename))
+            {
+                return false;
+            }
+            SystemScore_Read.SystemScore_XmlRead rules;
+            using (FileStream stream = File.OpenRead(RulesFilename))
+            {
+                rules = SystemScore_Read.SystemScore_XmlRead.Deserialize(stream);
+            }
+            Attributes = rules.Attributes.Select(a => a.ToScoreAttribute()).ToArray();
+            Tests = rules.Tests.Select(t => t.ToScoreTest()).ToArray();
+            Questions = rules.Questions.Select(q => q.ToScoreQuestion()).ToArray();
+            foreach (short group in Attributes.Select(a => a.Group).Concat(Tests.Select(t => t.Group)))
+            {
+                if (!RequiredGroups.Contains(group))
+                {
+                    RequiredGroups.Add(group);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Adds up the points the rules give: each test rule over the engine's results (pass, fail
+        /// or not-available value; per device when AddPerDevice, else the worst device's), each
+        /// attribute rule over the loaded groups' attributes, and each question over the answer
+        /// given in QuestionEditorForm. False when no rules are prepared, there are no results, or
+        /// the questions are cancelled.
+        /// </summary>
+        internal static bool Calculate(ref float ReturnScore)
+        {
+            TestResultModel results = ReportData.TestResults;
+            if (Tests == null || results == null)
+            {
+                return false;
+            }
+            if (Questions.Length > 0)
+            {
+                using (QuestionEditorForm form = new QuestionEditorForm(ref Questions))
+                {
+                    if (form.ShowDialog() != DialogResult.OK)
+                    {
+                        return false;
+                    }
+                }
+            }
+            float total = 0f;
+            foreach (ScoreTest rule in Tests)
+            {
+                List<float> values = new List<float>();
+                foreach (TestResultModelGroup group in results.Group ?? new TestResultModelGroup[0])
+                {
+                    short groupId;
+                    if (!short.TryParse(group.Group, out groupId) || PlaceholderTransport.MakeGroup12(groupId) != rule.Group)
+                    {
+                        continue;
+                    }
+                    foreach (TestResultModelGroupDevice device in group.Device ?? new TestResultModelGroupDevice[0])
+                    {
+                        TestResultModelGroupDeviceTest test = (device.Test ?? new TestResultModelGroupDeviceTest[0]).FirstOrDefault(t => t.TestId == rule.Test);
+                        if ((rule.Device == 0 || device.DeviceId == rule.Device) && test != null && test.TestResults != null && test.TestResults.Length > 0)
+                        {
+                            // The last result of a test is its latest run.
+                            CoreFunctions.CORE_RESULT_TYPE result = test.TestResults[test.TestResults.Length - 1].RawResult;
+                            values.Add(result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_PASSED ? rule.PassValue : result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_NOTAVAIL ? rule.NotAvailValue : rule.FailValue);
+                        }
+                    }
+                }
+                total += values.Count == 0 ? rule.NotAvailValue : rule.AddPerDevice ? values.Sum() : values.Min();
+            }
+            List<CoreFunctions.CORE_NODE> nodes = new List<CoreFunctions.CORE_NODE>();
+            CoreFunctions.CORE_GetLoadedGroups(ref nodes);
+            foreach (ScoreAttribute rule in Attributes)
+            {
+                foreach (CoreFunctions.CORE_NODE node in nodes.Where(n => PlaceholderTransport.MakeGroup12(n.GroupID) == rule.Group && (rule.Device == 0 || n.DeviceID == rule.Device)))
+                {
+                    foreach (CoreFunctions.CORE_ATTRIBUTE attribute in (node.AttributeList ?? new List<CoreFunctions.CORE_ATTRIBUTE>()).Where(a => a.TagID == rule.Attribute))
+                    {
+                        total += AttributePasses(rule, attribute.pValue ?? "") ? rule.PassValue : rule.FailValue;
+                    }
+                }
+            }
+            total += Questions.Sum(q => q.Threshold);
+            Score = total;
+            ReturnScore = total;
+            return true;
+        }
+
+        /// <summary>
+        /// How an attribute value meets its rule, by the rule's XML ScoreType token: BOOLEAN a true
+        /// value, FAIL any value but the test string, VALUE a number at least the test string's,
+        /// STRING the test string itself (case ignored).
+        /// </summary>
+        private static bool AttributePasses(ScoreAttribute rule, string value)
+        {
+            float number, limit;
+            switch (rule.ScoreType)
+            {
+                case ScoreAttribute.ScoreMode.None:
+                    return value == "1" || value.ToLower() == "true";
+                case ScoreAttribute.ScoreMode.Average:
+                    return float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number) && float.TryParse(rule.TestString, NumberStyles.Float, CultureInfo.InvariantCulture, out limit) && number >= limit;
+                case ScoreAttribute.ScoreMode.Maximum:
+                    return string.Equals(value, rule.TestString, System.StringComparison.OrdinalIgnoreCase);
+                default:
+                    return value != rule.TestString;
+            }
+        }
+
+        /// <summary>
+        /// Writes the last score and the answers given to the questions as XML (see
+        /// XmlTemplate.Write) and returns the text written.
+        /// </summary>
+        internal static string CreateXml(string ReportFilename, ref VelvirelReporting.XmlReportSoftwareDetails SoftwareDetails)
+        {
+            return XmlTemplate.Write(ReportFilename, SoftwareDetails,
+                new XElement("Score", Score.ToString("0.0", CultureInfo.InvariantCulture)),
+                (Questions ?? new ScoreQuestion[0]).Select(q => new XElement("Question", new XAttribute("Text", q.Question ?? ""), q.Threshold.ToString("0.00", CultureInfo.InvariantCulture))));
+        }
 
         /// <summary>
         /// A value type, so each copy keeps its own weight and its own weight-set flag.

@@ -343,6 +343,32 @@ namespace App
 
 			public DateTime ClosedDate;
 		}
+
+		/// <summary>
+		/// The engine's test results, read again from the results XML it names; while it names
+		/// none, the results last loaded stay.
+		/// </summary>
+		internal static TestResultModel TestResults
+		{
+			get
+			{
+				string filename = "";
+				if (CoreFunctions.CORE_GetResultsXmlFilename(ref filename) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR && File.Exists(filename))
+				{
+					Load(filename);
+				}
+				return testResults;
+			}
+		}
+
+		/// <summary>
+		/// Reads a results XML file as the engine writes it.
+		/// </summary>
+		internal static void Load(string ResultsFilename)
+		{
+			testResults = TestResultModel.Deserialize(File.ReadAllText(ResultsFilename));
+			loaded = true;
+		}
 	}
 }
 
@@ -408,7 +434,7 @@ namespace App
 			// the log call.
 			if (!flag)
 			{
-				CoreFunctions.CORE_RETURN num = CoreFunctions.CORE_LogMessage(CoreFunctions.CORE_MESSAGE_TYPE.MSGT_ERR, ResourceLoader.GetString(39920) + Color + ResourceLoader.GetString(40001));
+				CoreFunctions.CORE_RETURN num = CoreFunctions.CORE_LogMessage(CoreFunctions.CORE_MESSAGE_TYPE.CORE_TYPE_ERROR, ResourceLoader.GetString(39920) + Color + ResourceLoader.GetString(40001));
 			}
 		}
 
@@ -543,7 +569,7 @@ namespace App
 
 namespace App
 {
-	internal class PdfBuilder
+	internal partial class PdfBuilder
 	{
 		private const string NullDevice = "/NULL";
 
@@ -745,7 +771,7 @@ namespace App
 				UserField4Name = "";
 				UserField4Value = "";
 				List<CoreFunctions.CORE_USER_DEFINED_FIELDS> fields = new List<CoreFunctions.CORE_USER_DEFINED_FIELDS>();
-				if (CoreFunctions.CORE_GetUserDefinedFields(ref fields) == CoreFunctions.CORE_RETURN.RETURN_OK)
+				if (CoreFunctions.CORE_GetUserDefinedFields(ref fields) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
 				{
 					int index = 1;
 					foreach (CoreFunctions.CORE_USER_DEFINED_FIELDS field in fields)
@@ -870,6 +896,14 @@ namespace App
 		private string subtitle = ResourceLoader.GetString(35030);
 
 		private string footer = ResourceLoader.GetString(35030);
+
+		/// <summary>
+		/// The build date is taken as the time the assembly file was last written.
+		/// </summary>
+		internal static DateTime GetBuildDate(Assembly assembly)
+		{
+			return File.GetLastWriteTime(assembly.Location);
+		}
 
 		internal List<NameValue> PrimaryItemList
 		{
