@@ -118,7 +118,7 @@ namespace App
                 foreach (ReportSection section in sections)
                 {
                     DrawSection(section, context, kindStyle);
-                    y += sectionSpacing * bodyFontSize;
+                    y += sectionSpacing * smallFontSize;
                 }
                 graphics.Dispose();
                 XFont small = Font(smallFontSize, false);
@@ -191,7 +191,8 @@ namespace App
                     }
                     break;
                 case ReportSection.Summary:
-                    Write(Text(ReportStringTable.StringIDs.SID_ServiceReport_ServiceReport) + Text(ReportStringTable.StringIDs.SID_ServiceReport_ResultSummary), body);
+                    Write(Text(ReportStringTable.StringIDs.SID_ServiceReport_ServiceReport), body);
+                    Write(Text(ReportStringTable.StringIDs.SID_ServiceReport_ResultSummary), body);
                     if (results == null)
                     {
                         Write(Text(ReportStringTable.StringIDs.SID_ServiceReport_NoResults), body);
