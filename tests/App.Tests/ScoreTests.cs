@@ -96,6 +96,25 @@ namespace App.Tests
             Assert.Equal(-1f, score);
         }
 
+        [Fact]
+        public void RangeAnswerScoresInProportion()
+        {
+            Prepare("<Questions Question=\"Hours a day\" QuestionType=\"Range\" LowerRange=\"0\" UpperRange=\"8\" LowerScore=\"2\" UpperScore=\"10\" />");
+            EventHandler answer = null;
+            answer = (sender, e) =>
+            {
+                Application.Idle -= answer;
+                QuestionEditorForm form = QuestionEditorForm.Current;
+                Descendants(form).OfType<TrackBar>().Single().Value = 6;
+                ((Button)form.Controls.Find("OkButton", true)[0]).PerformClick();
+            };
+            Application.Idle += answer;
+            float score = 0;
+            Assert.True(VelvirelReporting.CalculateScore(ref score));
+            // 5 + 30 + 7 from the test rules, and 6 of 0..8 gives 2 + 6/8 * 8 = 8.
+            Assert.Equal(50f, score);
+        }
+
         internal static VelvirelReporting.XmlReportSoftwareDetails Details(string name)
         {
             // The root tag name is a hidden text ("#42826"), which is no XML name; a test names one.

@@ -24,7 +24,7 @@ namespace App
             {
                 if (row.RowLayout != null)
                 {
-                    row.RowLayout.Size = new Size(QuestionControlTable.ClientSize.Width - DistanceX, DistanceY);
+                    row.RowLayout.Size = new Size(ClientSize.Width - DistanceX, DistanceY);
                     QuestionControlTable.Controls.Add(row.RowLayout);
                 }
             }
