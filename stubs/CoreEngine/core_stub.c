@@ -449,8 +449,10 @@ EXPORT int CORE_EnableTransparentWindow(int enable)
 
 EXPORT int CORE_IsRelease(void **first, void **second)
 {
-    *first = NULL;
-    *second = NULL;
+    /* not a pre-release: both texts empty */
+    static const char16 empty[1] = { 0 };
+    *first = (void *)empty;
+    *second = (void *)empty;
     return CORE_NO_ERROR;
 }
 
