@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Velvirel.Windows.Forms.Navigation;
 using Xunit;
@@ -94,7 +95,7 @@ public class NavigationTests : IDisposable
     }
 
     [Fact]
-    public void BreadcrumbListsTheLineageRootFirst()
+    public void BreadcrumbListsTheLineageRootFirstAndItsLinksNavigate()
     {
         manager.Navigate(typeof(GrandChildTestPage));
 
@@ -103,6 +104,9 @@ public class NavigationTests : IDisposable
         var links = bar.Controls.OfType<LinkLabel>().ToList();
         Assert.Equal(new object[] { typeof(HomeTestPage), typeof(ChildTestPage), typeof(GrandChildTestPage) }, links.Select(l => l.Tag));
         Assert.False(links.Last().Enabled);
+
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(links.First(), new object[] { EventArgs.Empty });
+        Assert.IsType<HomeTestPage>(manager.CurrentPage);
     }
 
     [Fact]
