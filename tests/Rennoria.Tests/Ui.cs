@@ -1,50 +1,19 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DiagnosticPages;
 using Velvirel.Windows.Forms.Navigation;
 
+// The pages share one navigation manager (AppFeatures.ms_NavigationManager): one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Rennoria.Tests
 {
     /// <summary>
-    /// What the tests share: the main window's pieces built directly, clicks, and the message
-    /// boxes the code shows, read and closed as they open.
+    /// What the navigation tests share: the main window's pieces built directly, and clicks.
     /// </summary>
     internal static class Ui
     {
-        /// <summary>
-        /// The texts of the message boxes closed while the action ran.
-        /// </summary>
-        public static List<string> CloseMessages(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    texts.Add(string.Join("\n", AllControls(form).Select(c => c.Text)));
-                    form.Close();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
-
-        static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in AllControls(c)) yield return d;
-            }
-        }
-
         /// <summary>
         /// A window holding the navigation window, with translations set, as MainForm builds it.
         /// </summary>
@@ -71,7 +40,5 @@ namespace Rennoria.Tests
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
-
-        public static string StartupPath => Application.StartupPath;
     }
 }
