@@ -40,7 +40,7 @@ namespace Rennoria.Tests
         {
             new object[] { typeof(HomePage), new[] { typeof(SystemTestPage), typeof(DiskPage), typeof(BusesPage), typeof(PeripheralsTestPage), typeof(HardwareTestsPage), typeof(CustomTestPage) } },
             new object[] { typeof(SystemTestPage), new[] { typeof(ProcessTestPage), typeof(Mo2TestPage), typeof(MemoryTestPage), typeof(OperatingSystemTestPage), typeof(SystemToolsPage), typeof(Au3TestPage), typeof(BatTestPage), typeof(Vi2TestPage), typeof(ServerTestPage), typeof(TpmToolsPage), typeof(CntToolsPage) } },
-            new object[] { typeof(DiskPage), new[] { typeof(SystemTestPage2), typeof(DiskManagementPage), typeof(RaiTestPage), typeof(RmmTestPage), typeof(SsdTestPage), typeof(NvmTestPage) } },
+            new object[] { typeof(DiskPage), new[] { typeof(SystemTestPage2), typeof(DiskManagementPage), typeof(RaiTestPage), typeof(RmmTestPage), typeof(SsdTestPage), typeof(NvmTestPage), typeof(SmartPage) } },
             new object[] { typeof(BusesPage), new[] { typeof(NetworkPage), typeof(SerTestPage), typeof(UsbTestPage), typeof(BluTestPage), typeof(WirelessPage) } },
             new object[] { typeof(PeripheralsTestPage), new[] { typeof(CapTestPage), typeof(PdvTestPage), typeof(BioTestPage), typeof(TchTestPage), typeof(MonTestPage) } },
             new object[] { typeof(HardwareTestsPage), new[] { typeof(AccelerometerTestPage), typeof(AmbientLightTestPage), typeof(CompassTestPage), typeof(GyroscopeTestPage), typeof(HardwareMonitorTestPage), typeof(LocationTestPage) } },

@@ -42,6 +42,7 @@ namespace DiagnosticPages
             if (TestHelpers.IsRunningAsAdmin)
             {
                 runProgramButtonInfo.caption = StringIDs.SID_AdvancedTesting;
+                runProgramButtonInfo.toExecute = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 runProgramButtonInfo.desc = StringIDs.SID_AdvancedTestingButtonText;
             }
             else

@@ -45,6 +45,7 @@ internal partial class CustomTestPage : UserControl
         if (AppFeatures.cml)
         {
             advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
+            advancedTestingButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
             advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
         }
         else

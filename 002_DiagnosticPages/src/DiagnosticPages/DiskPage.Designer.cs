@@ -84,6 +84,7 @@ namespace DiagnosticPages
             if (TestHelpers.AdvancedMode)
             {
                 advancedTestButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
+                advancedTestButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 advancedTestButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
             }
             else
@@ -129,6 +130,7 @@ namespace DiagnosticPages
             optionsLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SeeOptionsFor);
             managementLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementTitle);
             string[] array = TestHelpers.Resolve(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            testButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
             if (array.Length == 0)
             {
                 testButton.Enabled = false;
@@ -197,6 +199,8 @@ namespace DiagnosticPages
             TestHelpers.Resolve((ItemLayout)2, ref storageMediaButton);
             storageMediaButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMedia;
             storageMediaButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMediaButtonText;
+            // Storage media opens the SMART page, as the wireless button of the buses page opens its page.
+            storageMediaButton.Target = TestHelpers.GetPageAction(typeof(SmartPage));
             bool flag = false;
             foreach (Control control in devicesPanel.Controls)
             {

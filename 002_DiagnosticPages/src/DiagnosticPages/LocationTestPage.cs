@@ -41,6 +41,7 @@ namespace DiagnosticPages
             if (TestHelpers.AdvancedTestingEnabled)
             {
                 advancedTestingButton.TitleStringId = CoreStrings.StringIDs.SID_AdvancedTesting;
+                advancedTestingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 advancedTestingButton.ButtonTextStringId = CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
             }
             else

@@ -43,6 +43,7 @@ namespace DiagnosticPages
             if (TestHelpers.AdvancedMode)
             {
                 advancedTestButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
+                advancedTestButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 advancedTestButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
             }
             else

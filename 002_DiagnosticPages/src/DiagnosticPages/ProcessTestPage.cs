@@ -36,6 +36,7 @@ namespace DiagnosticPages
 			if (TestHelpers.advancedVisible)
 			{
 				this.buttonAdvanced.Label = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
+				this.buttonAdvanced.ScriptLocation = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
 				this.buttonAdvanced.Hint = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
 			}
 			else

@@ -31,6 +31,7 @@ internal partial class UsbTestPage : UserControl
 		if (AppFeatures.cml)
 		{
 			advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
+			advancedTestingButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
 			advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
 		}
 		else

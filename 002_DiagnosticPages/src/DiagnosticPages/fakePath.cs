@@ -88,6 +88,7 @@ namespace DiagnosticPages
             if (TestHelpers.AdvancedTestingEnabled == true)
             {
                 this.advancedTestingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
+                this.advancedTestingButton.ClickAction = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 this.advancedTestingButton.ButtonTextId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
             }
             else
@@ -562,6 +563,7 @@ namespace DiagnosticPages
             if (TestHelpers.AdvancedTestingEnabled == true)
             {
                 this.advancedTestingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
+                this.advancedTestingButton.ClickAction = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 this.advancedTestingButton.ButtonTextId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
             }
             else
@@ -676,6 +678,7 @@ namespace DiagnosticPages
             if (TestHelpers.AdvancedTestingEnabled == true)
             {
                 this.advancedTestingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
+                this.advancedTestingButton.ClickAction = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 this.advancedTestingButton.ButtonTextId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
             }
             else
