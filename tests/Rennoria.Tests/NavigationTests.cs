@@ -75,6 +75,18 @@ namespace Rennoria.Tests
         }
 
         [Fact]
+        public void TheTestStatusReportOpensTheSessionLogAndBackReturns()
+        {
+            var nav = Ui.Navigation();
+            nav.Navigate(typeof(TestRunnerPage));
+
+            Ui.Click(Ui.Field<TestButton>(nav.CurrentPage, "reportButton"));
+            Assert.IsType<TestReportPage>(nav.CurrentPage);
+            Ui.Click(Ui.Field<ActionButton>(nav.CurrentPage, "backButton"));
+            Assert.IsType<TestRunnerPage>(nav.CurrentPage);
+        }
+
+        [Fact]
         public void ACategorysScriptsDecideItsTestButton()
         {
             var nav = Ui.Navigation();

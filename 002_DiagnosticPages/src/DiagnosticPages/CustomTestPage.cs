@@ -58,6 +58,7 @@ internal partial class CustomTestPage : UserControl
         advancedTemplateButton.cnn = StringIDs.SID_ZZZ_AdvancedWindows;
         advancedTemplateButton.cnb = StringIDs.SID_CUSTOM_TemplateButtonText;
         string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
+        customTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
         if (scripts.Length == 0)
         {
             customTestButton.Enabled = false;

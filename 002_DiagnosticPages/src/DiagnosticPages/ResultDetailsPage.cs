@@ -41,6 +41,7 @@ internal partial class ResultDetailsPage : UserControl
         componentInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_ComponentInfo);
         backButton.cnn = StringIDs.SID_BackButton;
         backButton.cnb = StringIDs.SID_BackButtonText;
+        backButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
         supportPackButton.cnn = StringIDs.SID_SupportPack;
         supportPackButton.cnb = StringIDs.SID_LogSupportPackText;
         nameColumn.Text = CoreStrings.GetString(StringIDs.SID_Name);

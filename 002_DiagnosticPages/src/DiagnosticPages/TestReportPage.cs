@@ -238,6 +238,7 @@ internal partial class TestReportPage : UserControl
             generalInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_GeneralInfo);
             backButton.cnn = StringIDs.SID_BackButton;
             backButton.cnb = StringIDs.SID_BackButtonText;
+            backButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
             if (cfgSettings.SessionResetEnabled)
             {
                 sessionResetButton.cnn = StringIDs.SID_SessionReset;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -19,6 +20,9 @@ namespace DiagnosticPages
             testTimer = new Stopwatch();
             totalTimer = new Stopwatch();
             runner.TestPage = this;
+            // Stop asks the testing to end, as Escape does; the report opens this session's log.
+            stopButton.TaskClicked += (sender, e) => IsAborted = true;
+            reportButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(new TestReportPage(DateTime.Now - totalTimer.Elapsed), false);
         }
 
         /// <summary>

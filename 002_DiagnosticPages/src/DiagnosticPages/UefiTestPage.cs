@@ -66,6 +66,7 @@ internal partial class UefiTestPage : UserControl
         }
         managementLabel.Text = CoreStrings.GetString(StringIDs.SID_SystemManagementTitle);
         string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
+        uefiTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
         if (scripts.Length == 0)
         {
             uefiTestButton.Enabled = false;

@@ -40,6 +40,7 @@ internal partial class UsbTestPage : UserControl
 		}
 		settingsStore.coj = TestHelpers.DeviceCategory.caw;
 		string[] scripts = TestHelpers.ih(deviceCategory, TestHelpers.ic, TestHelpers.ib);
+		usbTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(deviceCategory, TestHelpers.ScriptFilter.Default).Run();
 		if (scripts.Length == 0)
 		{
 			usbTestButton.Enabled = false;
