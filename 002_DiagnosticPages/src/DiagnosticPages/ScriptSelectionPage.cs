@@ -85,6 +85,7 @@ namespace DiagnosticPages
             }
             testListView.Scrollable = true;
             categoryListView.Scrollable = true;
+            categoryListView.SelectedIndexChanged += (sender, e) => UpdateButtons();
 
             // The test list loads only when no current group exists, passing the changed flag
             // through.

@@ -48,6 +48,7 @@ namespace DiagnosticPages
             // Fills only the drive names here. Attributes appear when UpdateSMARTInfo runs for a
             // chosen drive.
             smartAdapter.ProcessSMARTInfo(ref smartModel);
+            driveComboBox.SelectedIndexChanged += (sender, e) => smartAdapter.UpdateSMARTInfo((string)driveComboBox.SelectedItem, ref smartModel);
         }
 
         protected override void Dispose(bool disposing)
