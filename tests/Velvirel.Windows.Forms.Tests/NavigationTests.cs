@@ -66,9 +66,11 @@ public class NavigationTests : IDisposable
     public void BackGoesToTheParentPageAndForwardReplaysTheJournal()
     {
         manager.Navigate(typeof(ChildTestPage));
+        manager.Navigate(typeof(GrandChildTestPage));
         Assert.True(Tool("BackButton").Enabled);
         Assert.False(Tool("ForwardButton").Enabled);
 
+        Tool("BackButton").PerformClick();
         Tool("BackButton").PerformClick();
         Application.DoEvents();
         Assert.IsType<HomeTestPage>(manager.CurrentPage);
@@ -80,6 +82,8 @@ public class NavigationTests : IDisposable
         Application.DoEvents();
         Assert.IsType<ChildTestPage>(manager.CurrentPage);
         Assert.Equal("T20", Find<Label>("activePageTitleLabel").Text);
+        Tool("ForwardButton").PerformClick();
+        Assert.IsType<GrandChildTestPage>(manager.CurrentPage);
         Assert.False(Tool("ForwardButton").Enabled);
     }
 

@@ -37,7 +37,7 @@ namespace Velvirel.Windows.Forms.Navigation
         }
 
         /// <summary>
-        /// Null is rejected. Duplicates are allowed and appended at the end.
+        /// Null is rejected. Duplicates are allowed; the page left last is the next one forward.
         /// </summary>
         public void AddForwardPage(Type PageType)
         {
@@ -46,7 +46,7 @@ namespace Velvirel.Windows.Forms.Navigation
                 throw new ArgumentNullException(AssemblyLoading.StringResourceLoader.bw(134));
             }
 
-            m_ForwardPages.Add(PageType);
+            m_ForwardPages.Insert(0, PageType);
         }
 
         public void ClearForwardPages()
