@@ -1,3 +1,5 @@
+using System.Net;
+using Velvirel.WinExtras.Uploader;
 
 namespace App
 {
@@ -15,6 +17,19 @@ namespace App
         public WebDavTransport()
         {
         }
+
+        /// <summary>
+        /// PUTs the file at http(s)://Host:Port/DestFile.
+        /// </summary>
+        public override void UploadFile(UploadInfo info, UploadProgressCallback callback)
+        {
+            Run(callback, () =>
+            {
+                var put = WebRequest.Create($"{(UseHttps ? "https" : "http")}://{info.Host}:{info.Port}/{info.DestFile}");
+                put.Method = "PUT";
+                Send(put, info, callback);
+            });
+        }
     }
 
     /// <summary>
@@ -30,6 +45,20 @@ namespace App
 
         public FtpTransport()
         {
+        }
+
+        /// <summary>
+        /// Stores the file as ftp://Host:Port/DestFile, asking for TLS first (explicit FTPS) for uFTPS.
+        /// </summary>
+        public override void UploadFile(UploadInfo info, UploadProgressCallback callback)
+        {
+            Run(callback, () =>
+            {
+                var ftp = (FtpWebRequest)WebRequest.Create($"ftp://{info.Host}:{info.Port}/{info.DestFile}");
+                ftp.Method = WebRequestMethods.Ftp.UploadFile;
+                ftp.EnableSsl = info.UpType == ServiceType.uFTPS;
+                Send(ftp, info, callback);
+            });
         }
     }
 }
