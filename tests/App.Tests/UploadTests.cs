@@ -182,7 +182,7 @@ namespace App.Tests
         {
             var listener = Listen();
             var commands = new List<string>();
-            var server = Task.Run(() => ReceiveFtp(listener, commands));
+            Task.Run(() => ReceiveFtp(listener, commands));
             var events = Upload(new UploadInfo("tester", "secret", "127.0.0.1", Port(listener)), ServiceType.uFTPS);
             listener.Stop();
             Assert.Equal(new[] { RESULT_START, RESULT_ERROR }, events);

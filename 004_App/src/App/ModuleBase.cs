@@ -173,6 +173,8 @@ namespace App
                 smtpClient.SendCompleted += (sender, e) =>
                 {
                     message.Dispose();
+                    // Mono's client throws on a cancel after the send; a late CancelUpload finds nothing.
+                    smtpClient = null;
                     // Mono's client ends a cancelled send as if it completed, hence the own flag.
                     callback(e.Cancelled || cancelled ? ResultInfo.EventCancelled()
                              : e.Error != null ? ResultInfo.ErrorEvent(e.Error.Message)
