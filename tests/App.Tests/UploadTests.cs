@@ -146,28 +146,28 @@ namespace App.Tests
         }
 
         [Fact]
-        public void MailArrivesWithTheFileAttached()
+        public async Task MailArrivesWithTheFileAttached()
         {
             var listener = Listen();
             var server = Task.Run(() => ReceiveMail(listener));
             var events = Upload(new UploadInfo("tester@example.com", "service@example.com", "127.0.0.1", Port(listener), "secret", false), ServiceType.uSMTP);
             listener.Stop();
             Assert.Equal(RESULT_COMPLETE, events.Last());
-            string mail = server.Result;
+            string mail = await server;
             Assert.Contains("To: service@example.com", mail);
             Assert.Contains("filename=result.xml", mail);
             Assert.Contains(Convert.ToBase64String(data), mail.Replace("\n", ""));
         }
 
         [Fact]
-        public void FtpStoresTheFileWithProgressInOrder()
+        public async Task FtpStoresTheFileWithProgressInOrder()
         {
             var listener = Listen();
             var commands = new List<string>();
             var server = Task.Run(() => ReceiveFtp(listener, commands));
             var events = Upload(new UploadInfo("tester", "secret", "127.0.0.1", Port(listener)), ServiceType.uFTP);
             listener.Stop();
-            Assert.Equal(data, server.Result);
+            Assert.Equal(data, await server);
             Assert.Equal("STOR result.xml", commands.Last());
             Assert.Equal(RESULT_START, events.First());
             Assert.Equal(RESULT_COMPLETE, events.Last());
@@ -190,30 +190,32 @@ namespace App.Tests
         }
 
         [Fact]
-        public void WebDavPutsTheWholeFile()
+        public async Task WebDavPutsTheWholeFile()
         {
             int port = FreePort();
             var server = ReceiveHttp(port);
             var events = Upload(new UploadInfo("tester", "secret", "127.0.0.1", port), ServiceType.uHttpWebDav);
             Assert.Equal(RESULT_COMPLETE, events.Last());
-            Assert.Equal("PUT", server.Result.Item1);
-            Assert.Equal("/result.xml", server.Result.Item2);
-            Assert.Equal(data, server.Result.Item4);
+            var request = await server;
+            Assert.Equal("PUT", request.Item1);
+            Assert.Equal("/result.xml", request.Item2);
+            Assert.Equal(data, request.Item4);
         }
 
         [Fact]
-        public void HttpPostSendsTheFileAsMultipartForm()
+        public async Task HttpPostSendsTheFileAsMultipartForm()
         {
             int port = FreePort();
             var server = ReceiveHttp(port);
             var events = Upload(new UploadInfo("tester", "secret", "127.0.0.1", port), ServiceType.uHttpPostMultipart);
             Assert.Equal(RESULT_COMPLETE, events.Last());
-            Assert.Equal("POST", server.Result.Item1);
-            string boundary = server.Result.Item3.Split('=')[1];
+            var request = await server;
+            Assert.Equal("POST", request.Item1);
+            string boundary = request.Item3.Split('=')[1];
             string head = $"--{boundary}\r\nContent-Disposition: form-data; name=\"file\"; filename=\"result.xml\"\r\n" +
                           "Content-Type: application/octet-stream\r\n\r\n";
             var whole = Encoding.UTF8.GetBytes(head).Concat(data).Concat(Encoding.UTF8.GetBytes($"\r\n--{boundary}--\r\n"));
-            Assert.Equal(whole, server.Result.Item4);
+            Assert.Equal(whole, request.Item4);
         }
 
         [Theory]
