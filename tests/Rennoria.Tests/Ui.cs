@@ -20,6 +20,8 @@ namespace Rennoria.Tests
         public static NavigationManager Navigation()
         {
             Velvirel.Rennoria.Program.ConfigureTranslations();
+            // The engine holds the program's texts from its start (the string callback).
+            Velvirel.Rennoria.CoreStrings.InitialiseStrings();
             Form form = new Form();
             NavigationWindow window = new NavigationWindow { Dock = DockStyle.Fill };
             form.Controls.Add(window);

@@ -119,11 +119,52 @@ internal partial class DashboardPage : UserControl
 	}
 
 	/// <summary>
-	/// Starts the regular refresh of the readings.
+	/// Takes the first readings, binds the grids to their lists and starts the regular refresh of
+	/// the readings.
 	/// </summary>
 	private void anm()
 	{
+		indicators = Indicators.Initialise();
+		cpuGrid.DataSource = indicators.UtilizationList;
+		memoryGrid.DataSource = indicators.ClockSpeedList;
+		diskGrid.DataSource = indicators.FanSpeedList;
+		gpuGrid.DataSource = indicators.PowerList;
+		temperatureGrid.DataSource = indicators.TempList;
+		extraGrid.DataSource = indicators.VoltageList;
+		ShowGauges();
 	    refreshTimer.Start();
+	}
+
+	private void ShowGauges()
+	{
+		cpuGauge.Value = indicators.CpuUsage;
+		memoryGauge.Value = indicators.RamUsage;
+		diskGauge.Value = indicators.DriveTempDefault;
+		gpuGauge.Value = indicators.GpuTempDefault;
+		temperatureGauge.Value = indicators.CpuTempDefault;
+		extraGauge.Value = indicators.MbdTempDefault;
+	}
+
+	private void refreshTimer_Tick(object sender, System.EventArgs e)
+	{
+		if (!refreshWorker.IsBusy)
+		{
+			refreshWorker.RunWorkerAsync();
+		}
+	}
+
+	/// <summary>
+	/// The engine is asked on the worker; the bound lists change only on the page's thread.
+	/// </summary>
+	private void refreshWorker_DoWork(object sender, DoWorkEventArgs e)
+	{
+		indicators.UpdateIndicators();
+	}
+
+	private void refreshWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+	{
+		indicators.FillBindingLists();
+		ShowGauges();
 	}
 
 	protected override void Dispose(bool disposing)

@@ -8,6 +8,8 @@ using Velvirel.Rennoria;
 using Velvirel.Rennoria.Controls;
 using Velvirel.Windows.Forms.Navigation;
 using Divelements.SandGrid;
+using Velvirel.Rennoria.StartPages;
+using Velvirel.WinExtras.SysinfoLite;
 
 namespace DiagnosticPages
 {
@@ -186,15 +188,31 @@ namespace DiagnosticPages
         }
 
         /// <summary>
-        /// Fills the machine grids: the operating system, and the machine's class.
+        /// Fills the machine grids: the operating system and the devices of the system profile,
+        /// and the engine's drives; the hardware map of the machine's class goes below them all.
         /// </summary>
         private void LoadSystemInfo()
         {
             sandGridMachineTypes.Columns.Add("Name", CoreStrings.GetString(CoreStrings.StringIDs.SID_Name));
             sandGridMachineTypes.Columns.Add("Value", CoreStrings.GetString(CoreStrings.StringIDs.SID_Value));
             sandGridMachineTypes.Rows.Add(CoreStrings.GetString(CoreStrings.StringIDs.SID_SystemInfo), AppFeatures.GetSystemSummary());
+            foreach (SysinfoLite_Asset asset in SysinfoLite_Interface.CaptureLocalisedProfile())
+            {
+                sandGridMachineTypes.Rows.Add(asset.Type, asset.Description);
+            }
             sandGridMachineDrivers.Columns.Add("Name", CoreStrings.GetString(CoreStrings.StringIDs.SID_Name));
             sandGridMachineDrivers.Columns.Add("Value", CoreStrings.GetString(CoreStrings.StringIDs.SID_Value));
+            List<CORE_DRIVE_LIST> drives = new List<CORE_DRIVE_LIST>();
+            if (CORE_GetDriveList(ref drives))
+            {
+                foreach (CORE_DRIVE_LIST drive in drives)
+                {
+                    sandGridMachineDrivers.Rows.Add(drive.DriveName, drive.DriveModel);
+                }
+            }
+            HardwareMap hardwareMap = new HardwareMap { Dock = DockStyle.Top };
+            Controls.Add(hardwareMap);
+            Controls.SetChildIndex(hardwareMap, 0);
         }
 
         /// <summary>

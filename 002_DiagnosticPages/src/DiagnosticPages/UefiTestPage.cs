@@ -56,6 +56,7 @@ internal partial class UefiTestPage : UserControl
         configButton.cnb = StringIDs.SID_UEFI_ConfigButtonText;
         loadResultsButton.cnn = StringIDs.SID_UEFI_LoadResultsButtonTitle;
         loadResultsButton.cnb = StringIDs.SID_UEFI_LoadResultsButtonText;
+        loadResultsButton.cnr += loadResultsButton_Click;
         if (CoreFunctions.CORE_IsWindowsPe())
         {
             configButton.Enabled = false;
@@ -139,6 +140,17 @@ internal partial class UefiTestPage : UserControl
     private void aia(object sender, System.EventArgs e)
     {
         CoreFunctions.CORE_UEFI_LaunchTool(((ActionButton)sender).TitleText);
+    }
+
+    /// <summary>
+    /// Load results: the engine reads the UEFI results file the user picks into the session.
+    /// </summary>
+    private void loadResultsButton_Click(object sender, System.EventArgs e)
+    {
+        if (openResultsDialog.ShowDialog() == DialogResult.OK)
+        {
+            CoreFunctions.CORE_LoadUEFIResultsFile(openResultsDialog.FileName);
+        }
     }
 
     protected override void Dispose(bool disposing)

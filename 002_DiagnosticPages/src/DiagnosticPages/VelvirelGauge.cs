@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace DiagnosticPages
 {
     /// <summary>
-    /// A dashboard gauge: its range and the levels at which a reading warns and alerts.
+    /// A dashboard gauge: its range, the levels at which a reading warns and alerts, and the reading.
     /// </summary>
     internal class VelvirelGauge : Control
     {
@@ -11,5 +11,6 @@ namespace DiagnosticPages
         public float MinValue { get; set; }
         public float WarnValue { get; set; }
         public float AlertValue { get; set; }
+        public float Value { get; set; }
     }
 }

@@ -60,6 +60,7 @@ namespace DiagnosticPages
             this.adapterComboBox.Name = "adapterComboBox";
             this.adapterComboBox.Size = new System.Drawing.Size(400, 21);
             this.adapterComboBox.TabIndex = 0;
+            this.adapterComboBox.SelectedIndexChanged += new System.EventHandler(this.ShowChart);
             // 
             // button1
             // 
@@ -70,6 +71,7 @@ namespace DiagnosticPages
             this.button1.TabIndex = 1;
             this.button1.Text = "Refresh";
             this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // wirelessGrid
             // 
@@ -155,6 +157,12 @@ namespace DiagnosticPages
             this.dataGridViewTextBoxColumn8.HeaderText = "Type";
             this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
             this.dataGridViewTextBoxColumn8.ReadOnly = true;
+            // 
+            // updateTimer
+            // 
+            this.updateTimer.Enabled = true;
+            this.updateTimer.Interval = 1000;
+            this.updateTimer.Tick += new System.EventHandler(this.ShowChart);
             // 
             // signalChart
             // 

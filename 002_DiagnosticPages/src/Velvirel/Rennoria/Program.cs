@@ -76,6 +76,8 @@ namespace Velvirel.Rennoria
 
                         Application.EnableVisualStyles();
                         Application.SetCompatibleTextRenderingDefault(false);
+                        // F9 in any window of the program captures the screen.
+                        Application.AddMessageFilter(new ScreenCaptureFilter());
 
                         StartupState.SetFromCommandLine(cmdline);
                         ConfigureTranslations();

@@ -42,6 +42,10 @@ namespace Velvirel.Rennoria.StartPages
 
         private void HardwareMap_Paint(object sender, PaintEventArgs e)
         {
+            if (baseImage != null)
+            {
+                e.Graphics.DrawImage(baseImage, pictureBox1.ClientRectangle);
+            }
         }
 
         protected override void Dispose(bool disposing)

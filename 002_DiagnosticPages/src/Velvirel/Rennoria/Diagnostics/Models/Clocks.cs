@@ -25,9 +25,7 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 _icon = value;
-                // RowIcon raises the name "Icon", so a binding to RowIcon does not pick up this
-                // change.
-                OnPropertyChanged("Icon");
+                OnPropertyChanged("RowIcon");
             }
         }
 
