@@ -86,10 +86,12 @@ namespace Rennoria.Tests
         }
 
         [Fact]
-        public void TheCrashHandlersLogThroughTheEngineAndEndQuietlyWhereNoDumpCanBeWritten()
+        public void TheCrashHandlersEndQuietlyWhereNoDumpCanBeWritten()
         {
             MethodInfo[] handlers = typeof(Program).GetMethods(BindingFlags.NonPublic | BindingFlags.Static).Where(m => m.Name.EndsWith("CurrentDomain_UnhandledException")).ToArray();
             Exception crash = new InvalidOperationException("crash");
+            string dumps = System.Diagnostics.Process.GetCurrentProcess().ProcessName + "_*.dmp";
+            int dumpsBefore = Directory.GetFiles(Path.GetTempPath(), dumps).Length;
 
             List<string> messages = CloseMessageBoxes(() =>
             {
@@ -103,6 +105,8 @@ namespace Rennoria.Tests
             // The two wrapper handlers and the event-log handler (Mono keeps no event log).
             Assert.Equal(3, handlers.Length);
             Assert.Empty(messages);
+            // dbghelp is Windows' own: no dump, and no empty dump file either.
+            Assert.Equal(dumpsBefore, Directory.GetFiles(Path.GetTempPath(), dumps).Length);
         }
 
         /// <summary>

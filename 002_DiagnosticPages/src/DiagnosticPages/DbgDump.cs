@@ -21,9 +21,22 @@ namespace DiagnosticPages
         {
             Process process = Process.GetCurrentProcess();
             string path = Path.Combine(Path.GetTempPath(), process.ProcessName + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".dmp");
-            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
+            bool written = false;
+            try
             {
-                return MiniDumpWriteDump(process.Handle, process.Id, file.SafeFileHandle, MiniDumpNormal, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
+                {
+                    written = MiniDumpWriteDump(process.Handle, process.Id, file.SafeFileHandle, MiniDumpNormal, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                }
+                return written;
+            }
+            finally
+            {
+                // Where no dump could be written (no dbghelp outside Windows), no empty file stays.
+                if (!written)
+                {
+                    File.Delete(path);
+                }
             }
         }
     }

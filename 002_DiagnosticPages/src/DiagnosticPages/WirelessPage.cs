@@ -106,7 +106,9 @@ namespace DiagnosticPages
         /// </summary>
         private void ShowChart(object sender, System.EventArgs e)
         {
+            Image shown = chartPicture.Image;
             chartPicture.Image = RenderChartImage();
+            shown?.Dispose();
         }
 
         protected override void Dispose(bool disposing)
