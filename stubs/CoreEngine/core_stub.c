@@ -8,12 +8,16 @@
  * the application return code, answers settings with their defaults (all empty) and every
  * list as empty. It fakes no hardware and no test result: calls that would make a report,
  * file, dialog or tool run answer CORE_GENERAL_ERROR, yes/no questions answer FALSE.
+ * A test script it is asked to save holds only the name, description and duration given
+ * (its test list is empty); reading the script's details gives them back.
  * Licence: CORE_Initialise answers CORE_LICENSE_ERROR, and CORE_GetLicenseInfo,
- * CORE_CheckLicenseFeature and CORE_GetQRCodeText (the QR code feature) refuse, always.
+ * CORE_CheckLicenseFeature and CORE_GetQRCodeText (the QR code feature) refuse, always;
+ * so the engine is never initialised and CORE_StartTesting refuses with CORE_LICENSE_ERROR.
  *
  * Texts are UTF-16 (char16), as the managed side marshals them; BOOL is a 4-byte int.
  */
 #include <stdint.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
@@ -28,6 +32,7 @@ typedef uint16_t char16;
 #define CORE_LICENSE_ERROR (-2)
 #define CORE_MEM_ERROR (-3)
 #define CORE_GENERAL_ERROR (-500)
+#define CORE_FILE_ERROR (-503)
 
 /* CORE_STRING_ID_LIST_NATIVE; a list ends with the ID 0xFFFF */
 struct string_entry
@@ -289,10 +294,53 @@ EXPORT int CORE_GetLoadedTests(void **tests, int flag)
     return CORE_NO_ERROR;
 }
 
+/* Opens a file named by a UTF-16 path (converted to UTF-8; backslashes read as slashes, as
+   the callers' Windows paths need here) */
+static FILE *open_script(const char16 *name, const char *mode)
+{
+    char path[4096];
+    size_t at = 0;
+    for (; name && *name && at + 4 < sizeof path; name++)
+    {
+        if (*name == '\\')
+            path[at++] = '/';
+        else if (*name < 0x80)
+            path[at++] = (char)*name;
+        else if (*name < 0x800)
+        {
+            path[at++] = (char)(0xC0 | (*name >> 6));
+            path[at++] = (char)(0x80 | (*name & 0x3F));
+        }
+        else
+        {
+            path[at++] = (char)(0xE0 | (*name >> 12));
+            path[at++] = (char)(0x80 | ((*name >> 6) & 0x3F));
+            path[at++] = (char)(0x80 | (*name & 0x3F));
+        }
+    }
+    path[at] = 0;
+    return fopen(path, mode);
+}
+
+/* Reads one NUL-ended UTF-16 text of a script file, as a new copy */
+static char16 *read_text(FILE *file)
+{
+    char16 buffer[1024];
+    size_t length = 0;
+    while (length < 1023 && fread(&buffer[length], sizeof(char16), 1, file) == 1 && buffer[length])
+        length++;
+    buffer[length] = 0;
+    return copy_text(buffer);
+}
+
 EXPORT int CORE_ConvertTestScriptToList(const char16 *scriptFile, int *count, int flag)
 {
-    (void)scriptFile; (void)count; (void)flag;
-    return CORE_GENERAL_ERROR;
+    FILE *file = open_script(scriptFile, "rb");
+    (void)count; (void)flag;
+    if (!file)
+        return CORE_FILE_ERROR;
+    fclose(file);
+    return CORE_NO_ERROR;
 }
 
 EXPORT int CORE_ResetLoadedTests(void *destination)
@@ -309,8 +357,22 @@ EXPORT int CORE_SetSimpleTestList(short group, short test, short state)
 
 EXPORT int CORE_SaveTestListToScript(const char16 *fileName, const char16 *name, const char16 *description, const char16 *extra)
 {
-    (void)fileName; (void)name; (void)description; (void)extra;
-    return CORE_GENERAL_ERROR;
+    static const char16 none = 0;
+    const char16 *texts[3] = { name, description, extra };
+    int index;
+    FILE *file = open_script(fileName, "wb");
+    if (!file)
+        return CORE_FILE_ERROR;
+    for (index = 0; index < 3; index++)
+    {
+        const char16 *text = texts[index] ? texts[index] : &none;
+        size_t length = 0;
+        while (text[length])
+            length++;
+        fwrite(text, sizeof(char16), length + 1, file);
+    }
+    fclose(file);
+    return CORE_NO_ERROR;
 }
 
 EXPORT int CORE_PopulateDefaultTestParams(unsigned short group, unsigned short test, void **parameters, int flag)
@@ -337,7 +399,7 @@ EXPORT int CORE_SetTestParameter(unsigned short group, unsigned short test, void
 EXPORT int CORE_StartTesting(unsigned short *result)
 {
     *result = 0;
-    return CORE_NO_ERROR;
+    return CORE_LICENSE_ERROR;
 }
 
 EXPORT int CORE_AbortTesting(void)
@@ -350,15 +412,37 @@ EXPORT int CORE_SkipTest(void)
     return CORE_NO_ERROR;
 }
 
+/* NativeMethods.FourStrings: file name, name, description, duration, then the group list */
+struct script_details
+{
+    char16 *texts[4];
+    void *groups;
+    int group_count;
+};
+
 EXPORT int CORE_ReadTestScriptDetails(const char16 *scriptFile, void *details)
 {
-    (void)scriptFile; (void)details;
-    return CORE_GENERAL_ERROR;
+    struct script_details *script = details;
+    int index;
+    FILE *file = open_script(scriptFile, "rb");
+    if (!file)
+        return CORE_FILE_ERROR;
+    script->texts[0] = copy_text(scriptFile);
+    for (index = 1; index < 4; index++)
+        script->texts[index] = read_text(file);
+    fclose(file);
+    return CORE_NO_ERROR;
 }
 
 EXPORT int CORE_FreeTestScriptDetails(void *details)
 {
-    (void)details;
+    struct script_details *script = details;
+    int index;
+    for (index = 0; index < 4; index++)
+    {
+        free(script->texts[index]);
+        script->texts[index] = NULL;
+    }
     return CORE_NO_ERROR;
 }
 

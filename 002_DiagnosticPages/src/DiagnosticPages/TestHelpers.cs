@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -280,13 +281,53 @@ namespace DiagnosticPages
             else if (action.Layout != ItemLayout.None)
             {
                 // Several scripts: the user picks one on the script selection page.
-                if (GetScripts(action.Layout, ScriptFolder, ScriptMask).Length > 1)
+                string[] scripts = GetScripts(action.Layout, ScriptFolder, ScriptMask);
+                if (scripts.Length > 1)
                     AppFeatures.ms_NavigationManager.Navigate(new GenericTestPage(action.Layout), false);
+                else
+                    RunTests(scripts.Length == 1 ? scripts[0] : null, DeviceCategory.None, action.Layout);
             }
-            else if (GetScripts(action.Category, ScriptFolder, ScriptMask).Length > 1)
+            else
             {
-                AppFeatures.ms_NavigationManager.Navigate(new GenericTestPage(action.Category), false);
+                string[] scripts = GetScripts(action.Category, ScriptFolder, ScriptMask);
+                if (scripts.Length > 1)
+                    AppFeatures.ms_NavigationManager.Navigate(new GenericTestPage(action.Category), false);
+                else
+                    RunTests(scripts.Length == 1 ? scripts[0] : null, action.Category, ItemLayout.None);
             }
+        }
+
+        /// <summary>
+        /// Selects the tests in the engine (the script's, else the category's group, else the
+        /// groups of the layout, -1 all), starts them and shows the test status page, which shows
+        /// the engine's refusal when selecting or starting failed.
+        /// </summary>
+        public static void RunTests(string script, DeviceCategory category, ItemLayout layout)
+        {
+            CoreFunctions.CORE_RETURN ret = CoreFunctions.CORE_RETURN.CORE_NO_ERROR;
+            if (script != null)
+            {
+                bool unique = false;
+                ret = CoreFunctions.CORE_ConvertTestScriptToList(script, ref unique, true);
+            }
+            else if (layout == ItemLayout.None)
+            {
+                ret = CoreFunctions.CORE_SetSimpleTestList((short)category);
+            }
+            else
+            {
+                List<CoreFunctions.CORE_NODE> groups = new List<CoreFunctions.CORE_NODE>();
+                CoreFunctions.CORE_GetLoadedGroups(ref groups);
+                foreach (CoreFunctions.CORE_NODE group in groups ?? new List<CoreFunctions.CORE_NODE>())
+                {
+                    if ((int)layout == -1 || group.CategoryID == (int)layout)
+                        ret = CoreFunctions.CORE_SetSimpleTestList(group.GroupID);
+                }
+            }
+            TestRunner.Instance().StartResult = ret;
+            if (ret >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
+                TestRunner.Instance().StartTesting();
+            AppFeatures.ms_NavigationManager.Navigate(typeof(TestRunnerPage), false);
         }
 
         /// <summary>

@@ -35,6 +35,13 @@ namespace DiagnosticPages
 
 		TestRunnerPage testPage;
 		TestRecord currentRecord;
+
+		/// <summary>
+		/// The engine's answer to the last start, the current test's name and its lap.
+		/// </summary>
+		public Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN StartResult;
+		public string CurrentTest;
+		public int Lap;
 		RunOptions options = new RunOptions();
 
 		System.ComponentModel.IContainer components;
@@ -165,10 +172,25 @@ namespace DiagnosticPages
 		}
 
 		/// <summary>
+		/// Starts the tests selected in the engine; its answer stays in StartResult for the page.
+		/// </summary>
+		public Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN StartTesting()
+		{
+			startTime = DateTime.Now;
+			testIndex = 0;
+			StartResult = Velvirel.WinExtras.CORE.CoreFunctions.CORE_StartTesting(out ushort count);
+			return StartResult;
+		}
+
+		/// <summary>
 		/// The engine starts a test: it becomes the current one.
 		/// </summary>
 		public void AddMoreInfoItem(short group, short device, short test, int lap)
 		{
+			Velvirel.WinExtras.CORE.CoreFunctions.CORE_NODE node = default(Velvirel.WinExtras.CORE.CoreFunctions.CORE_NODE);
+			Velvirel.WinExtras.CORE.CoreFunctions.CORE_GetNode(ref node, group, device, test);
+			CurrentTest = string.IsNullOrEmpty(node.pName) ? group + "-" + device + "-" + test : node.pName;
+			Lap = lap;
 			testIndex++;
 			CountChanged?.Invoke(this, new CountEventArgs { Count = testIndex });
 		}

@@ -1,0 +1,79 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DiagnosticPages;
+using Velvirel.Rennoria;
+using Velvirel.WinExtras.CORE;
+using Xunit;
+using static Velvirel.WinExtras.CORE.CoreFunctions;
+
+namespace Rennoria.Tests
+{
+    /// <summary>
+    /// Running tests: the test buttons, the engine's test messages on the test status page.
+    /// </summary>
+    public class TestingTests
+    {
+        static void Send(CORE_MSG_TYPE_NATIVE type, CORE_RESULT_TYPE_NATIVE result = CORE_RESULT_TYPE_NATIVE.CORE_MT_START, ushort test = 0, ushort percent = 0, long time = 0)
+        {
+            CORE_TEST_MESSAGE_NATIVE message = new CORE_TEST_MESSAGE_NATIVE { Type = type, Percent = percent };
+            message.TestStruct.Group = 2600;
+            message.TestStruct.Test = test;
+            message.StatusInfo.ResultCode = result;
+            message.StatusInfo.Lap = 1;
+            message.StatusInfo.StatusTime = time;
+            Program.TestMessageCallback(ref message);
+        }
+
+        [Fact]
+        public void TheEnginesMessagesShowOnTheTestStatusPage()
+        {
+            var nav = Ui.Navigation();
+            // Behind the licence check: the engine has started the tests.
+            TestRunner.Instance().StartResult = CORE_RETURN.CORE_NO_ERROR;
+            nav.Navigate(typeof(TestRunnerPage));
+            Control page = nav.CurrentPage;
+
+            Send(CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_SCRIPT_START, test: 1);
+            Send(CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_RUNTIME, percent: 40);
+            Send(CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_SCRIPT_START, CORE_RESULT_TYPE_NATIVE.CORE_MT_PASSED);
+            Send(CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_SCRIPT_START, test: 2);
+            Send(CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_STATUS, time: 75);
+            Send(CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_SCRIPT_START, CORE_RESULT_TYPE_NATIVE.CORE_MT_FAILED);
+            Send(CORE_MSG_TYPE_NATIVE.CORE_MSG_TYPE_SCRIPT_COMPLETE);
+
+            Assert.Equal("40%", Ui.Field<Label>(page, "statusLabel").Text);
+            Assert.Equal("00:01:15", Ui.Field<Label>(page, "totalLabel").Text);
+            Assert.Equal(new[] { "1", "1", "0", "2" }, new[] { "totalsLabel1", "totalsLabel2", "totalsLabel3", "totalsLabel4" }.Select(n => Ui.Field<Label>(page, n).Text));
+            ListView progress = Ui.Field<ListView>(page, "progressList");
+            Assert.Equal(2, progress.Items.Count);
+            // The stand-in names no test: a test is known by its group, device and test IDs.
+            Assert.Equal(new[] { "2600-0-2" }, Ui.Field<ListView>(page, "errorsList").Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.False(Ui.Field<TestButton>(page, "stopButton").Enabled);
+            Ui.Click(Ui.Field<TestButton>(page, "reportButton"));
+            Assert.IsType<TestReportPage>(nav.CurrentPage);
+        }
+
+        [Fact]
+        public void ADevicePagesTestButtonShowsTheEnginesRefusal()
+        {
+            var nav = Ui.Navigation();
+            string folder = TestHelpers.ScriptFolder + "\\" + (int)TestHelpers.DeviceCategory.Rai;
+            Directory.CreateDirectory(folder);
+            try
+            {
+                File.WriteAllText(folder + "\\one.pdsx", "");
+                nav.Navigate(typeof(RaiTestPage));
+                Ui.Click(Ui.Field<TestButton>(nav.CurrentPage, "testButton"));
+
+                Assert.IsType<TestRunnerPage>(nav.CurrentPage);
+                Assert.Contains(CORE_RETURN.CORE_LICENSE_ERROR.ToString(), Ui.Field<Label>(nav.CurrentPage, "messageLabel").Text);
+                Assert.False(Ui.Field<TestButton>(nav.CurrentPage, "stopButton").Enabled);
+            }
+            finally
+            {
+                Directory.Delete(TestHelpers.ScriptFolder, true);
+            }
+        }
+    }
+}
