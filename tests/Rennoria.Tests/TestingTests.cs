@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DiagnosticPages;
 using Velvirel.Rennoria;
@@ -74,6 +76,43 @@ namespace Rennoria.Tests
             {
                 Directory.Delete(TestHelpers.ScriptFolder, true);
             }
+        }
+
+        static TestReportPage.TestRowData Row(short test, CORE_RESULT_TYPE result)
+        {
+            return new TestReportPage.TestRowData(new CORE_NODE { GroupID = 2600, pName = "Disk" }, new CORE_NODE { pName = "Drive" }, new CORE_NODE { TestID = test },
+                new CORE_TEST_RESULT_STRUCT { Result = result, StartTime = System.DateTime.Now, EndTime = System.DateTime.Now }, "test " + test);
+        }
+
+        [Fact]
+        public void TheSessionLogsFiltersShowTheirRowsAndARowOpensItsDetails()
+        {
+            var nav = Ui.Navigation();
+            TestReportPage page = new TestReportPage(System.DateTime.Now);
+            nav.Navigate(page);
+            Ui.Field<List<TestReportPage.TestRowData>>(page, "rows").AddRange(new[]
+            {
+                Row(1, CORE_RESULT_TYPE.CORE_MT_PASSED), Row(2, CORE_RESULT_TYPE.CORE_MT_FAILED),
+                Row(3, CORE_RESULT_TYPE.CORE_MT_SKIPPED), Row(4, CORE_RESULT_TYPE.CORE_MT_PASSED),
+            });
+            ListView list = Ui.Field<ListView>(page, "resultsList");
+            string[] Shown() => list.Items.Cast<ListViewItem>().Select(i => i.Text.Substring(i.Text.Length - 1)).ToArray();
+
+            Ui.Click(Ui.Field<Button>(page, "failuresButton"));
+            Assert.Equal(new[] { "2" }, Shown());
+            Ui.Click(Ui.Field<Button>(page, "passesButton"));
+            Assert.Equal(new[] { "1", "4" }, Shown());
+            Ui.Click(Ui.Field<Button>(page, "othersButton"));
+            Assert.Equal(new[] { "3" }, Shown());
+            Ui.Click(Ui.Field<Button>(page, "allButton"));
+            Assert.Equal(new[] { "1", "2", "3", "4" }, Shown());
+            Assert.Equal("2", Ui.Field<Label>(page, "passesCountLabel").Text);
+
+            System.Drawing.Rectangle row = list.GetItemRect(1);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 5, row.Y + row.Height / 2, 0) });
+            Assert.IsType<ResultDetailsPage>(nav.CurrentPage);
+            Assert.Contains("Disk - Drive - test 2", nav.CurrentPage.Controls.Find("resultInfoGroup", true)[0].Controls[0].Text);
         }
     }
 }

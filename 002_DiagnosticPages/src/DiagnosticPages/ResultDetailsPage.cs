@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using ComponentOwl.BetterListView;
 using Velvirel.Rennoria;
@@ -46,6 +47,14 @@ internal partial class ResultDetailsPage : UserControl
         supportPackButton.cnb = StringIDs.SID_LogSupportPackText;
         nameColumn.Text = CoreStrings.GetString(StringIDs.SID_Name);
         valueColumn.Text = CoreStrings.GetString(StringIDs.SID_Value);
+        resultInfoGroup.Controls.Add(new Label
+        {
+            Dock = DockStyle.Fill,
+            Text = selectedRow.Description + Environment.NewLine + selectedRow.StatusText + Environment.NewLine + selectedRow.Duration + Environment.NewLine + selectedRow.ErrorCode
+        });
+        detailsButton.Click += (sender, e) => ShowErrorDescription();
+        extraButton.Click += (sender, e) => AppFeatures.ShowMessageBox(selectedRow.ExtraInfo);
+        supportPackButton.cnr += (sender, e) => CreateSupportPack();
         try
         {
             ajf();
@@ -67,6 +76,51 @@ internal partial class ResultDetailsPage : UserControl
     protected override void OnHandleDestroyed(EventArgs e)
     {
         base.OnHandleDestroyed(e);
+    }
+
+    /// <summary>
+    /// The result the page shows, chosen on the session log.
+    /// </summary>
+    public static void Select(TestReportPage.TestRowData row)
+    {
+        selectedRow = row;
+        groupId = row.GroupId;
+        deviceId = row.DeviceId;
+        testId = row.TestId;
+        result = row.Result;
+        category = (TestHelpers.DeviceCategory)row.GroupId;
+    }
+
+    /// <summary>
+    /// The engine's description of the result's error code, with its troubleshooting steps.
+    /// </summary>
+    private void ShowErrorDescription()
+    {
+        string description = "";
+        string extra = "";
+        List<CoreFunctions.CORE_TROUBLESHOOTING> steps = new List<CoreFunctions.CORE_TROUBLESHOOTING>();
+        CoreFunctions.CORE_GetErrorCodeTestDescription(groupId, selectedRow.ErrorCode, ref description, ref extra, ref steps);
+        string text = description + Environment.NewLine + extra;
+        foreach (CoreFunctions.CORE_TROUBLESHOOTING step in steps ?? new List<CoreFunctions.CORE_TROUBLESHOOTING>())
+        {
+            foreach (CoreFunctions.CORE_DESCRIPT_TEXT line in step.Description ?? new List<CoreFunctions.CORE_DESCRIPT_TEXT>())
+            {
+                text += Environment.NewLine + line.Text;
+            }
+        }
+        AppFeatures.ShowMessageBox(text);
+    }
+
+    /// <summary>
+    /// The engine packs its logs for support; the user chooses where to save it.
+    /// </summary>
+    private void CreateSupportPack()
+    {
+        string fileName = "";
+        if (CoreFunctions.CORE_CreateSupportPack(ref fileName, true))
+            AppFeatures.ShowMessageBox(CoreStrings.GetString(StringIDs.SID_SupportPack) + " " + fileName + " " + CoreStrings.GetString(StringIDs.SID_WasCreated));
+        else
+            AppFeatures.ShowMessageBox(CoreStrings.GetString(StringIDs.SID_UnableToSupportPack));
     }
 
     /// <summary>

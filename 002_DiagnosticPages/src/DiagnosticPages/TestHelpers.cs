@@ -324,8 +324,17 @@ namespace DiagnosticPages
                         ret = CoreFunctions.CORE_SetSimpleTestList(group.GroupID);
                 }
             }
-            TestRunner.Instance().StartResult = ret;
-            if (ret >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
+            StartTests(ret);
+        }
+
+        /// <summary>
+        /// Starts the tests selected in the engine, unless selecting them failed, and shows the
+        /// test status page.
+        /// </summary>
+        public static void StartTests(CoreFunctions.CORE_RETURN selected)
+        {
+            TestRunner.Instance().StartResult = selected;
+            if (selected >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
                 TestRunner.Instance().StartTesting();
             AppFeatures.ms_NavigationManager.Navigate(typeof(TestRunnerPage), false);
         }

@@ -268,6 +268,109 @@ internal partial class TestReportPage : UserControl
             allButton.Text = CoreStrings.GetString(StringIDs.SID_Loading);
             loadTimer.Start();
         }
+        loadTimer.Tick += LoadTimer_Tick;
+        failuresButton.Click += (sender, e) => ShowRows(row => row.Result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_FAILED);
+        passesButton.Click += (sender, e) => ShowRows(row => row.Result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_PASSED);
+        othersButton.Click += (sender, e) => ShowRows(IsOther);
+        allButton.Click += (sender, e) => ShowRows(row => true);
+        sessionResetButton.cnr += (sender, e) =>
+        {
+            CoreFunctions.CORE_ClearResult();
+            LoadTimer_Tick(sender, e);
+        };
+        resultsList.MouseClick += ResultsList_MouseClick;
+    }
+
+    private static bool IsOther(TestRowData row)
+    {
+        return row.Result != CoreFunctions.CORE_RESULT_TYPE.CORE_MT_FAILED && row.Result != CoreFunctions.CORE_RESULT_TYPE.CORE_MT_PASSED;
+    }
+
+    /// <summary>
+    /// Reads the session's results from the engine, one row per tested test of each loaded
+    /// group and device, then shows the counts, the times and all rows.
+    /// </summary>
+    private void LoadTimer_Tick(object sender, EventArgs e)
+    {
+        loadTimer.Stop();
+        rows.Clear();
+        List<CoreFunctions.CORE_NODE> groups = new List<CoreFunctions.CORE_NODE>();
+        CoreFunctions.CORE_GetLoadedGroups(ref groups);
+        foreach (CoreFunctions.CORE_NODE group in groups ?? new List<CoreFunctions.CORE_NODE>())
+        {
+            foreach (CoreFunctions.CORE_NODE dev in group.ChildNodes ?? new List<CoreFunctions.CORE_NODE>())
+            {
+                foreach (CoreFunctions.CORE_NODE test in dev.ChildNodes ?? new List<CoreFunctions.CORE_NODE>())
+                {
+                    List<CoreFunctions.CORE_TEST_RESULT_STRUCT> results = new List<CoreFunctions.CORE_TEST_RESULT_STRUCT>();
+                    if (CoreFunctions.CORE_GetTestResults(ref results, group.GroupID, dev.DeviceID, test.TestID) >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR && results != null)
+                    {
+                        foreach (CoreFunctions.CORE_TEST_RESULT_STRUCT result in results)
+                        {
+                            rows.Add(new TestRowData(group, dev, test, result, result.TestNameOverride));
+                        }
+                    }
+                }
+            }
+        }
+        ShowRows(row => true);
+    }
+
+    /// <summary>
+    /// The counts on the filter buttons and in the summary, the session's times, and the rows
+    /// the filter lets through.
+    /// </summary>
+    private void ShowRows(Predicate<TestRowData> filter)
+    {
+        int failures = rows.FindAll(row => row.Result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_FAILED).Count;
+        int passes = rows.FindAll(row => row.Result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_PASSED).Count;
+        int others = rows.Count - failures - passes;
+        failuresButton.Text = CoreStrings.GetString(StringIDs.SID_Failures) + " (" + failures + ")";
+        passesButton.Text = CoreStrings.GetString(StringIDs.SID_Passes) + " (" + passes + ")";
+        othersButton.Text = CoreStrings.GetString(StringIDs.SID_Others) + " (" + others + ")";
+        allButton.Text = CoreStrings.GetString(StringIDs.SID_Total) + " (" + rows.Count + ")";
+        failuresCountLabel.Text = failures.ToString();
+        passesCountLabel.Text = passes.ToString();
+        othersCountLabel.Text = others.ToString();
+        totalCountLabel.Text = rows.Count.ToString();
+        DateTime ended = DateTime.Now;
+        startedTimeLabel.Text = sessionStart.ToString();
+        endedTimeLabel.Text = ended.ToString();
+        TimeSpan total = ended - sessionStart;
+        totalTimeLabel.Text = string.Format("{0}h {1}m {2}s", (int)total.TotalHours, total.Minutes, total.Seconds);
+        failuresButton.Enabled = passesButton.Enabled = othersButton.Enabled = allButton.Enabled = resultsList.Enabled = true;
+
+        resultsList.Items.Clear();
+        foreach (TestRowData row in rows.FindAll(filter))
+        {
+            ListViewItem item = new ListViewItem(new[] { row.Description, row.StatusText, row.Duration, row.ErrorCode,
+                cfgSettings.FailRetryAllowed && row.Result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_FAILED ? CoreStrings.GetString(StringIDs.SID_CaptionRetry) : "", row.ExtraInfo });
+            item.ForeColor = row.ForeColor;
+            item.BackColor = row.BackColor;
+            item.Tag = row;
+            resultsList.Items.Add(item);
+        }
+    }
+
+    /// <summary>
+    /// A click on a failed row's retry cell runs that test again; elsewhere on a row, it opens
+    /// the result's details.
+    /// </summary>
+    private void ResultsList_MouseClick(object sender, MouseEventArgs e)
+    {
+        ListViewHitTestInfo hit = resultsList.HitTest(e.Location);
+        if (hit.Item == null)
+            return;
+        TestRowData row = (TestRowData)hit.Item.Tag;
+        if (cfgSettings.FailRetryAllowed && row.Result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_FAILED && hit.Item.SubItems.IndexOf(hit.SubItem) == 4)
+        {
+            TestHelpers.StartTests(CoreFunctions.CORE_SetSimpleTestList(row.GroupId, row.DeviceId, row.TestId));
+        }
+        else
+        {
+            ResultDetailsPage.Select(row);
+            AppFeatures.ms_NavigationManager.Navigate(typeof(ResultDetailsPage), false);
+        }
     }
 
     protected override void OnHandleDestroyed(EventArgs e)
