@@ -62,6 +62,8 @@ namespace Rennoria.Tests
                 Control page = nav.CurrentPage;
                 ActionButton button = (ActionButton)field.GetValue(page);
                 if (button is TestButton test && (test.Action?.Page == null || test.Action.Page == hub)) continue;
+                // A disabled button (a test button with no scripts) can't be clicked.
+                if (!button.Enabled) continue;
                 Ui.Click(button);
                 if (nav.CurrentPage != page)
                 {

@@ -114,5 +114,73 @@ namespace Rennoria.Tests
             Assert.IsType<ResultDetailsPage>(nav.CurrentPage);
             Assert.Contains("Disk - Drive - test 2", nav.CurrentPage.Controls.Find("resultInfoGroup", true)[0].Controls[0].Text);
         }
+    
+        [Fact]
+        public void AScriptChosenAmongSeveralRunsThroughTheEngine()
+        {
+            var nav = Ui.Navigation();
+            string folder = TestHelpers.ScriptFolder + "\\" + (int)TestHelpers.DeviceCategory.Ssd;
+            Directory.CreateDirectory(folder);
+            try
+            {
+                File.WriteAllText(folder + "\\one.pdsx", "");
+                File.WriteAllText(folder + "\\two.pdsx", "");
+                nav.Navigate(typeof(SsdTestPage));
+                Ui.Click(Ui.Field<TestButton>(nav.CurrentPage, "testButton"));
+                Control choice = nav.CurrentPage;
+                Ui.Click(choice.Controls.Find("two.pdsx", true).Single());
+
+                Assert.IsType<TestRunnerPage>(nav.CurrentPage);
+                Assert.Contains(CORE_RETURN.CORE_LICENSE_ERROR.ToString(), Ui.Field<Label>(nav.CurrentPage, "messageLabel").Text);
+            }
+            finally
+            {
+                Directory.Delete(TestHelpers.ScriptFolder, true);
+            }
+        }
+
+        [Fact]
+        public void AScriptSavedOnTheSelectionPageIsReadBack()
+        {
+            Ui.Navigation();
+            ScriptSelectionPage page = new ScriptSelectionPage();
+            string file = Path.Combine(Path.GetTempPath(), "p9-script.pdsx");
+            try
+            {
+                typeof(ScriptSelectionPage).GetMethod("SaveScript", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(page, new object[] { file });
+                typeof(ScriptSelectionPage).GetMethod("LoadScript", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(page, new object[] { file });
+
+                Assert.Equal("p9-script", Ui.Field<Label>(page, "statusLabel").Text);
+                Assert.StartsWith(System.Environment.NewLine + Catalog.Limit + " ", Ui.Field<TextBox>(page, "descriptionTextBox").Text);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheDurationDialogWritesTheAmountIntoTheCatalogue()
+        {
+            Ui.Navigation();
+            Catalog.LoadTestListFromString(false);
+            Catalog catalog = Catalog.GetInstance();
+            var parameters = new List<Catalog.Parameter> { new Catalog.Parameter { Name = "time", Unit = "time", DefaultValue = "60", IsNullable = true } };
+            var group = new Catalog.Group { Fields = new List<Catalog.Field> { new Catalog.Field { Options = new List<Catalog.Option> { new Catalog.Option { Text = "t" } } } } };
+            catalog.SelectGroup(group);
+            // An option with no parameters opens the dialog with nothing to set.
+            new DurationForm().Dispose();
+
+            catalog.SelectOption(new Catalog.Option { Text = "t", Parameters = parameters });
+            DurationForm form = new DurationForm();
+            Ui.Click(Ui.Field<Button>(form, "minutesUpButton"));
+            Ui.Click(Ui.Field<Button>(form, "secondsUpButton"));
+            Assert.Equal("2", Ui.Field<TextBox>(form, "minutesTextBox").Text);
+            Ui.Click(Ui.Field<TestButton>(form, "okButton"));
+
+            Assert.Equal("121", catalog.GetSelectedOption().Parameters[0].DefaultValue);
+            Assert.Equal("121", group.Fields[0].Options[0].Parameters[0].DefaultValue);
+            Catalog.Release();
+        }
     }
 }

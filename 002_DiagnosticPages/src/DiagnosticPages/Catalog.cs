@@ -272,14 +272,97 @@ namespace DiagnosticPages
 		}
 
 		/// <summary>
-		/// Starts a catalogue of the loaded tests, kept or refreshed.
+		/// Starts a catalogue of the engine's loaded tests, kept or refreshed: a section per
+		/// category, a group per engine group (Width its ID), a field per device (Low its ID) and
+		/// an option per test (Rank its ID, Offset its row), all chosen.
 		/// </summary>
 		public static void LoadTestListFromString(bool keepChanges)
 		{
 			if (instance == null || !keepChanges)
 			{
 				instance = new Catalog();
+				CoreFunctions.CORE_TEST_LIST tests = new CoreFunctions.CORE_TEST_LIST();
+				CoreFunctions.CORE_GetLoadedTests(ref tests, true, false);
+				foreach (CoreFunctions.CORE_TESTLIST_GROUP engineGroup in tests.Groups ?? new List<CoreFunctions.CORE_TESTLIST_GROUP>())
+				{
+					CoreFunctions.CORE_NODE node = new CoreFunctions.CORE_NODE();
+					CoreFunctions.CORE_GetNode(ref node, (short)engineGroup.Group);
+					int index = instance.Sections.FindIndex(section => (int)section.Layout == node.CategoryID);
+					if (index < 0)
+					{
+						instance.Sections.Add(new Section { Layout = (TestHelpers.ItemLayout)node.CategoryID, Title = ((TestHelpers.ItemLayout)node.CategoryID).ToString(), Groups = new List<Group>() });
+						index = instance.Sections.Count - 1;
+					}
+					Group group = new Group { Width = (short)engineGroup.Group, Kind = (TestHelpers.DeviceCategory)engineGroup.Group, Label = node.pName, Order = (short)instance.Sections[index].Groups.Count, Fields = new List<Field>() };
+					foreach (CoreFunctions.CORE_TESTLIST_DEVICE device in engineGroup.Devices ?? new List<CoreFunctions.CORE_TESTLIST_DEVICE>())
+					{
+						CoreFunctions.CORE_GetNode(ref node, (short)engineGroup.Group, (short)device.Device);
+						Field field = new Field { Low = (short)device.Device, High = (short)device.Device, Caption = node.pName, Options = new List<Option>() };
+						foreach (CoreFunctions.CORE_TESTLIST_TEST test in device.Tests ?? new List<CoreFunctions.CORE_TESTLIST_TEST>())
+						{
+							Option option = new Option { Rank = (short)test.Test, Code = (short)test.Test, Offset = field.Options.Count, Text = test.TestNameOverride, IsDefault = true, Parameters = new List<Parameter>() };
+							foreach (CoreFunctions.CORE_TESTLIST_PARAM param in test.pParams ?? new List<CoreFunctions.CORE_TESTLIST_PARAM>())
+							{
+								option.Parameters.Add(new Parameter { Name = param.ParamName, Unit = param.ParamName, Position = (short)param.ParamID, DefaultValue = param.ParamValue, IsNullable = !param.Hidden, ParamType = param.ParamType });
+							}
+							field.Options.Add(option);
+						}
+						group.Fields.Add(field);
+					}
+					instance.Sections[index].Groups.Add(group);
+				}
+				instance.PendingSections = instance.Sections;
 			}
+		}
+
+		/// <summary>
+		/// The engine's test list of the chosen tests, in the order set (Functions) or else the
+		/// catalogue's, with the advanced options: laps or minutes, stop on fail, skips and
+		/// aborts as fails, not-available as fails.
+		/// </summary>
+		public CoreFunctions.CORE_TEST_LIST ToTestList()
+		{
+			List<FunctionSignature> order = Functions;
+			if (order == null)
+			{
+				order = new List<FunctionSignature>();
+				foreach (Section section in Sections)
+					foreach (Group group in section.Groups)
+						foreach (Field field in group.Fields)
+							foreach (Option option in field.Options)
+								if (option.IsDefault)
+									order.Add(new FunctionSignature { Major = group.Width, Minor = field.Low, Revision = option.Rank, Parameters = option.Parameters });
+			}
+			CoreFunctions.CORE_TEST_LIST list = new CoreFunctions.CORE_TEST_LIST
+			{
+				Mode = LimitEnabled ? CoreFunctions.CORE_CONFIG_MODE.CORE_MODE_LAPS : CoreFunctions.CORE_CONFIG_MODE.CORE_MODE_DURATION,
+				ModeCount = LimitEnabled ? Limit : Limit * 60,
+				StopOnFail = IsVisible,
+				SkipAbortsAreFails = IsExpanded,
+				NotAvailAreFails = IsSorted,
+				Groups = new List<CoreFunctions.CORE_TESTLIST_GROUP>()
+			};
+			foreach (FunctionSignature test in order)
+			{
+				List<CoreFunctions.CORE_TESTLIST_PARAM> parameters = new List<CoreFunctions.CORE_TESTLIST_PARAM>();
+				foreach (Parameter parameter in test.Parameters ?? new List<Parameter>())
+				{
+					parameters.Add(new CoreFunctions.CORE_TESTLIST_PARAM { ParamID = parameter.Position, ParamName = parameter.Name, ParamValue = parameter.DefaultValue, ParamType = parameter.ParamType, Hidden = !parameter.IsNullable });
+				}
+				list.Groups.Add(new CoreFunctions.CORE_TESTLIST_GROUP
+				{
+					Group = (ushort)test.Major,
+					Devices = new List<CoreFunctions.CORE_TESTLIST_DEVICE>
+					{
+						new CoreFunctions.CORE_TESTLIST_DEVICE
+						{
+							Device = (ushort)test.Minor,
+							Tests = new List<CoreFunctions.CORE_TESTLIST_TEST> { new CoreFunctions.CORE_TESTLIST_TEST { Test = (ushort)test.Revision, pParams = parameters } }
+						}
+					}
+				});
+			}
+			return list;
 		}
 
 		public Catalog.Group GetSelectedGroup()
@@ -290,6 +373,28 @@ namespace DiagnosticPages
 		public Catalog.Option GetSelectedOption()
 		{
 			return currentOption;
+		}
+
+		/// <summary>
+		/// The group whose tests the selection dialogs show.
+		/// </summary>
+		public void SelectGroup(Catalog.Group group)
+		{
+			currentGroup = group;
+			currentOption = default(Catalog.Option);
+		}
+
+		/// <summary>
+		/// The chosen test of the group: kept, and written back into the group's list, since
+		/// options are values.
+		/// </summary>
+		public void SelectOption(Catalog.Option option)
+		{
+			currentOption = option;
+			if (currentGroup.Fields != null && currentGroup.Fields.Count > 0 && option.Offset < currentGroup.Fields[0].Options.Count)
+			{
+				currentGroup.Fields[0].Options[option.Offset] = option;
+			}
 		}
 
 		/// <summary>

@@ -109,6 +109,7 @@ namespace DiagnosticPages
                 parameterListView.SmallImageList = rowHeightImages;
 
                 Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedOption();
+                option.Parameters = option.Parameters ?? new System.Collections.Generic.List<Catalog.Parameter>();
                 foreach (Catalog.Parameter parameter in option.Parameters)
                 {
                     // Only nullable parameters get a row, so row numbers need not match positions
@@ -118,12 +119,12 @@ namespace DiagnosticPages
                         parameterListView.Items.Add(parameter.Unit);
                     }
                 }
-                // Throws when the option has no nullable parameter, because the list is then
-                // empty.
-                parameterListView.Items[0].Selected = true;
+                // An option with no nullable parameter has no row to select.
+                if (parameterListView.Items.Count > 0)
+                    parameterListView.Items[0].Selected = true;
 
-                // Loads by ref from the option's parameter array, so edits can be written back
-                // into that option.
+                // Loads from the option's parameters; OK writes the amount back into the
+                // catalogue's option (the local option is a copy).
                 durationState.Load(ref option.Parameters);
                 ShowDurationState();
                 // Mode None checks neither radio button, leaving whatever the designer set.
@@ -139,6 +140,46 @@ namespace DiagnosticPages
                 }
                 okButton.Focus();
             }
+            hoursUpButton.Click += (sender, e) => AddAmount(3600);
+            hoursDownButton.Click += (sender, e) => AddAmount(-3600);
+            minutesUpButton.Click += (sender, e) => AddAmount(60);
+            minutesDownButton.Click += (sender, e) => AddAmount(-60);
+            secondsUpButton.Click += (sender, e) => AddAmount(1);
+            secondsDownButton.Click += (sender, e) => AddAmount(-1);
+            increaseButton.Click += (sender, e) => amountTrackBar.Value = System.Math.Min(amountTrackBar.Maximum, amountTrackBar.Value + 1);
+            decreaseButton.Click += (sender, e) => amountTrackBar.Value = System.Math.Max(amountTrackBar.Minimum, amountTrackBar.Value - 1);
+            amountTrackBar.ValueChanged += (sender, e) =>
+            {
+                valueTextBox.Text = amountTrackBar.Value.ToString();
+                if (durationState.Mode == DurationMode.Coverage)
+                    durationState.Amount = amountTrackBar.Value;
+            };
+            durationRadioButton.CheckedChanged += (sender, e) =>
+            {
+                if (durationRadioButton.Checked && durationState.Mode != DurationMode.None)
+                    durationState.Mode = DurationMode.Duration;
+            };
+            coverageRadioButton.CheckedChanged += (sender, e) =>
+            {
+                if (coverageRadioButton.Checked && durationState.Mode != DurationMode.None)
+                {
+                    durationState.Mode = DurationMode.Coverage;
+                    durationState.Amount = amountTrackBar.Value;
+                    ShowDurationState();
+                }
+            };
+            okButton.TaskClicked += (sender, e) => SaveDurationState();
+            cancelButton.TaskClicked += (sender, e) =>
+            {
+                DialogResult = DialogResult.Cancel;
+                Close();
+            };
+            resetButton.TaskClicked += (sender, e) =>
+            {
+                Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedOption();
+                durationState.Load(ref option.Parameters);
+                ShowDurationState();
+            };
             // Buttons update in both branches, after the state is loaded when a group exists.
             UpdateButtons();
             TestHelpers.AdjustLayout(descriptionFlowPanel);
@@ -155,6 +196,32 @@ namespace DiagnosticPages
             minutesTextBox.Text = (durationState.Amount / 60 % 60).ToString();
             secondsTextBox.Text = (durationState.Amount % 60).ToString();
             isUpdating = false;
+        }
+
+        /// <summary>
+        /// The spinners change the amount by their unit, never below zero.
+        /// </summary>
+        private void AddAmount(int seconds)
+        {
+            durationState.Amount = System.Math.Max(0, durationState.Amount + seconds);
+            ShowDurationState();
+        }
+
+        /// <summary>
+        /// The amount becomes the parameter's value in the catalogue's chosen option.
+        /// </summary>
+        private void SaveDurationState()
+        {
+            if (durationState.Mode != DurationMode.None)
+            {
+                Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedOption();
+                Catalog.Parameter parameter = option.Parameters[durationState.Index];
+                parameter.DefaultValue = durationState.Amount.ToString();
+                option.Parameters[durationState.Index] = parameter;
+                Catalog.GetCurrentGroup().SelectOption(option);
+            }
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         /// <summary>
@@ -197,7 +264,7 @@ namespace DiagnosticPages
             public void Load(ref System.Collections.Generic.List<Catalog.Parameter> parameters)
             {
                 Mode = DurationMode.None;
-                for (int i = 0; i < parameters.Count; i++)
+                for (int i = 0; parameters != null && i < parameters.Count; i++)
                 {
                     if (parameters[i].IsNullable)
                     {

@@ -78,12 +78,23 @@ namespace DiagnosticPages
 		}
 
 		/// <summary>
-		/// Captions the action button for the scripts of the layout or category.
+		/// Captions the action button for the scripts of the layout or category, and lists
+		/// those scripts, one button each, which runs it.
 		/// </summary>
 		private void SetLabelText()
 		{
 		    actionButtonInfo.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
 		    actionButtonInfo.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
+		    string[] scripts = groupID != TestHelpers.ItemLayout.None
+		        ? TestHelpers.GetScripts(groupID, TestHelpers.ScriptFolder, TestHelpers.ScriptMask)
+		        : TestHelpers.GetScripts(setupID, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
+		    foreach (string script in scripts)
+		    {
+		        ActionButton scriptButton = new ActionButton { AutoSize = true, UseCustomTitle = true, DescriptionText = "", Name = System.IO.Path.GetFileName(script) };
+		        scriptButton.TitleText = System.IO.Path.GetFileNameWithoutExtension(script);
+		        scriptButton.TaskClicked += (sender, e) => TestHelpers.RunTests(script, setupID, groupID);
+		        detailsPanel.Controls.Add(scriptButton);
+		    }
 		}
 
 		protected override void Dispose(bool disposing)

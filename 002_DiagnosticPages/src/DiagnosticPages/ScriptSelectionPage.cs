@@ -4,6 +4,7 @@ namespace DiagnosticPages
     using System.Windows.Forms;
     using Velvirel.Rennoria;
     using Velvirel.Windows.Forms.Navigation;
+    using Velvirel.WinExtras.CORE;
     using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
     [ParentPage(typeof(HomePage))]
@@ -85,7 +86,12 @@ namespace DiagnosticPages
             }
             testListView.Scrollable = true;
             categoryListView.Scrollable = true;
-            categoryListView.SelectedIndexChanged += (sender, e) => UpdateButtons();
+            categoryListView.SelectedIndexChanged += (sender, e) => ShowGroups();
+            testListView.SelectedIndexChanged += (sender, e) => UpdateButtons();
+            testsButtonInfo.TaskClicked += (sender, e) => ChooseTests();
+            runScriptButtonInfo.TaskClicked += (sender, e) => RunScript();
+            saveScriptButtonInfo.TaskClicked += (sender, e) => SaveScript();
+            loadScriptButtonInfo.TaskClicked += (sender, e) => LoadScript();
 
             // The test list loads only when no current group exists, passing the changed flag
             // through.
@@ -117,11 +123,105 @@ namespace DiagnosticPages
         }
 
         /// <summary>
-        /// Tests can only be chosen once a category is.
+        /// Lists the groups of the chosen category.
+        /// </summary>
+        private void ShowGroups()
+        {
+            testListView.Items.Clear();
+            if (categoryListView.SelectedIndices.Count > 0)
+            {
+                foreach (Catalog.Group group in Catalog.GetCurrentGroup().Sections[categoryListView.SelectedIndices[0]].Groups)
+                {
+                    testListView.Items.Add(group.Label);
+                }
+            }
+            UpdateButtons();
+        }
+
+        /// <summary>
+        /// Tests can only be chosen once a category and one of its groups are.
         /// </summary>
         private void UpdateButtons()
         {
-            testsButtonInfo.Enabled = categoryListView.SelectedItems.Count > 0;
+            testsButtonInfo.Enabled = categoryListView.SelectedItems.Count > 0 && testListView.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// The chosen group's tests, in the test selection dialog.
+        /// </summary>
+        private void ChooseTests()
+        {
+            Catalog.GetCurrentGroup().SelectGroup(Catalog.GetCurrentGroup().Sections[categoryListView.SelectedIndices[0]].Groups[testListView.SelectedIndices[0]]);
+            using (TestSelectionForm form = new TestSelectionForm())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// After the advanced options (and test order), the chosen tests are given to the engine
+        /// and started.
+        /// </summary>
+        private void RunScript()
+        {
+            using (Velvirel.Rennoria.Diagnostics.Advanced_Testing.Advanced_Options options = new Velvirel.Rennoria.Diagnostics.Advanced_Testing.Advanced_Options(true))
+            {
+                if (options.ShowDialog(this) == DialogResult.OK)
+                    TestHelpers.StartTests(CoreFunctions.CORE_ResetLoadedTests(Catalog.GetCurrentGroup().ToTestList()));
+            }
+        }
+
+        /// <summary>
+        /// After the advanced options (and test order), the chosen tests are saved as a script
+        /// where the user says.
+        /// </summary>
+        private void SaveScript()
+        {
+            using (Velvirel.Rennoria.Diagnostics.Advanced_Testing.Advanced_Options options = new Velvirel.Rennoria.Diagnostics.Advanced_Testing.Advanced_Options(false))
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = TestHelpers.ScriptMask + "|" + TestHelpers.ScriptMask })
+            {
+                if (options.ShowDialog(this) == DialogResult.OK && dialog.ShowDialog(this) == DialogResult.OK)
+                    SaveScript(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// The engine saves the chosen tests to the script, titled by its file name, with the
+        /// duration set in the options; the page shows the engine's answer.
+        /// </summary>
+        private void SaveScript(string fileName)
+        {
+            CoreFunctions.CORE_RETURN ret = CoreFunctions.CORE_ResetLoadedTests(Catalog.GetCurrentGroup().ToTestList());
+            if (ret >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
+                ret = CoreFunctions.CORE_SaveTestListToScript(fileName, System.IO.Path.GetFileNameWithoutExtension(fileName), "", Catalog.Limit + (Catalog.LimitEnabled ? " " + CoreStrings.GetString(StringIDs.SID_Laps) : " " + CoreStrings.GetString(StringIDs.SID_Minutes)));
+            statusLabel.Text = fileName + " " + ret;
+        }
+
+        private void LoadScript()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = TestHelpers.ScriptMask + "|" + TestHelpers.ScriptMask })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    LoadScript(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// The engine loads the script's tests; the page shows the script's name, description
+        /// and duration, and lists the tests loaded.
+        /// </summary>
+        private void LoadScript(string fileName)
+        {
+            bool unique = false;
+            CoreFunctions.CORE_RETURN ret = CoreFunctions.CORE_ConvertTestScriptToList(fileName, ref unique, true);
+            CoreFunctions.CORE_TESTSCRIPT_INFO info = new CoreFunctions.CORE_TESTSCRIPT_INFO();
+            if (ret >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
+                ret = CoreFunctions.CORE_ReadTestScriptDetails(fileName, ref info);
+            statusLabel.Text = ret >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR ? info.pScriptName : fileName + " " + ret;
+            descriptionTextBox.Text = info.pScriptDescription + System.Environment.NewLine + info.pScriptTime;
+            Catalog.LoadTestListFromString(false);
+            PopulateTestListBox();
+            ShowGroups();
         }
 
         protected override void Dispose(bool disposing)

@@ -89,6 +89,41 @@ namespace DiagnosticPages
             UpdateDescription();
             // Widen the only column to the visible area, after any rows have changed the layout.
             testListView.Columns[0].Width = testListView.DisplayRectangle.Width;
+
+            testListView.SelectedIndexChanged += (sender, e) => UpdateDescription();
+            okButton.TaskClicked += (sender, e) => ChooseTest();
+            cancelButton.TaskClicked += (sender, e) =>
+            {
+                DialogResult = DialogResult.Cancel;
+                Close();
+            };
+            resetButton.TaskClicked += (sender, e) =>
+            {
+                PopulateTestList();
+                UpdateDescription();
+            };
+        }
+
+        /// <summary>
+        /// The highlighted test becomes the group's chosen one; a test with parameters to set
+        /// then shows the duration dialog.
+        /// </summary>
+        private void ChooseTest()
+        {
+            if (Catalog.GetCurrentGroup() != null && testListView.SelectedIndices.Count > 0)
+            {
+                Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedGroup().Fields[0].Options[testListView.SelectedIndices[0]];
+                Catalog.GetCurrentGroup().SelectOption(option);
+                if (option.Parameters != null && option.Parameters.Exists(parameter => parameter.IsNullable))
+                {
+                    using (DurationForm form = new DurationForm())
+                    {
+                        form.ShowDialog(this);
+                    }
+                }
+            }
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         #endregion
