@@ -32,7 +32,8 @@ namespace DiagnosticPages
             stopButton.DescriptionId = StringIDs.SID_AbortTestsButtonText;
             reportButton.TitleId = StringIDs.SID_ViewSessionLog;
             reportButton.DescriptionId = StringIDs.SID_ViewSessionLogTestingButtonText;
-            closeButton.TitleId = StringIDs.SID_HomeButtonText;
+            closeButton.TitleId = StringIDs.SID_Home;
+            closeButton.DescriptionId = StringIDs.SID_HomeButtonText;
             resultsLabel1.Text = CoreStrings.GetString(StringIDs.SID_Passed);
             resultsLabel2.Text = CoreStrings.GetString(StringIDs.SID_Failed);
             resultsLabel3.Text = CoreStrings.GetString(StringIDs.SID_Skipped);
