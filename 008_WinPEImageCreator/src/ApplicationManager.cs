@@ -779,11 +779,11 @@ namespace WinPEImageCreator
         }
 
         /// <summary>
-        /// Both Buy buttons are wired to this handler and open the same address.
+        /// Both Buy buttons are wired to this handler; each opens its own product's address.
         /// </summary>
         private void button_Buy_Click(object sender, System.EventArgs e)
         {
-            System.Diagnostics.Process.Start(frmStandardMode.VelvirelProducts.PcCWindows.WebPath);
+            System.Diagnostics.Process.Start(sender == button_ZDW_Buy ? frmStandardMode.VelvirelProducts.MiveLin.WebPath : frmStandardMode.VelvirelProducts.PcCWindows.WebPath);
         }
 
         private void checkBox_PCC4W_Include_CheckedChanged(object sender, EventArgs e)

@@ -116,7 +116,7 @@ namespace WinPEImageCreator
                     return;
                 }
 
-                if (!Directory.Exists(Application.StartupPath + @"\" + CommonSettings.StdConfigurationDirectoryName))
+                if (!Directory.Exists(CommonSettings.StdConfigurationDirectoryName))
                 {
                     MessageBox.Show(Properties.Resources.ErrStdTemplatesDirNotPresent, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
@@ -124,7 +124,7 @@ namespace WinPEImageCreator
                     return;
                 }
 
-                if (!Directory.Exists(Application.StartupPath + @"\" + CommonSettings.ConfigurationDirectoryName))
+                if (!Directory.Exists(CommonSettings.ConfigurationDirectoryName))
                 {
                     MessageBox.Show(Properties.Resources.ErrConfigurationsDirNotPresent, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();

@@ -51,6 +51,8 @@ namespace WinPEImageCreator
             else
             {
                 m_Cancel = true;
+                // The build polls ImageHandler.Cancled between its steps.
+                Common.ImageHandler.Cancled = true;
                 textBoxProgressStatus.Text += "\r\n" + Properties.Resources.StatusCompletingCurrentProcess;
                 buttonCancel.Enabled = false;
             }

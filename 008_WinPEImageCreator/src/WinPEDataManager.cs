@@ -291,8 +291,7 @@ namespace WinPEImageCreator
                 strConfFileDirectory = CommonSettings.ConfigurationDirectoryName;
                 strConfFilePath = strConfFileDirectory + "\\" + strConfigurationName;
 
-                // The Configurations folder is relative to the working directory and is created on
-                // first save.
+                // The Configurations folder is created on first save.
                 if (!Directory.Exists(strConfFileDirectory))
                 {
                     Directory.CreateDirectory(strConfFileDirectory);
@@ -425,16 +424,15 @@ namespace WinPEImageCreator
         /// </summary>
         public static void DeleteConfiguration(string ConfigurationName)
         {
-            // Deletes both the "<name>.XML" file and any folder of the same name. Unlike the other
-            // methods, it resolves paths against the application startup path, not the working
-            // directory.
+            // Deletes both the "<name>.XML" file and any folder of the same name, under the
+            // application startup path like the other methods.
             try
             {
                 string strConfFilePath = "";
                 string strConfSourcePath = "";
                 string strConfFileDirectory = "";
 
-                strConfFileDirectory = Application.StartupPath + "\\" + CommonSettings.ConfigurationDirectoryName;
+                strConfFileDirectory = CommonSettings.ConfigurationDirectoryName;
                 strConfFilePath = strConfFileDirectory + "\\" + ConfigurationName + ".XML";
                 strConfSourcePath = strConfFileDirectory + "\\" + ConfigurationName;
 

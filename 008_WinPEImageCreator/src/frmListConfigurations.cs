@@ -144,7 +144,7 @@ namespace WinPEImageCreator
                 int itemscount = 0;
 
                 //Get the execution path
-                ConfigurationDir = Application.StartupPath + @"\" + CommonSettings.ConfigurationDirectoryName;
+                ConfigurationDir = CommonSettings.ConfigurationDirectoryName;
 
                 // A missing directory leaves the list empty, which Load and the delete path report
                 // as no projects.
@@ -199,10 +199,6 @@ namespace WinPEImageCreator
                     if (DoValidationsForEditProject())
                     {
                         ProjectFileName = comboBoxConfigurations.SelectedItem.ToString() + ".xml";
-                        // Without Application.StartupPath this relative path resolves against the
-                        // current working directory, while FillConfigurationsList lists files
-                        // under StartupPath; the two only agree when the process runs from its
-                        // startup folder.
                         oldFolderName = CommonSettings.ConfigurationDirectoryName + "\\" + comboBoxConfigurations.SelectedItem.ToString();
 
                         // Read XML file and update configuration data name-value pairs

@@ -90,8 +90,7 @@ namespace WinPEImageCreator
                 grpFileEdit.Text = "Edit "+CmdFile;
                 ClearConfigList();
                 // The list is read straight from the configuration file, replacing whatever the
-                // constructor loaded. The file path here is not prefixed with
-                // ApplicationStartupPath.
+                // constructor loaded.
                 XmlSerializer serializer = new XmlSerializer(typeof(List<ConfigurationData>));
                 using (FileStream fs = File.OpenRead(CommonSettings.ConfigurationDirectoryName+"\\"+ConfigurationName))
                 {
@@ -209,7 +208,7 @@ namespace WinPEImageCreator
                     {
                         // The image folder is the configuration file name without its extension,
                         // so "Lab.xml" maps to "Lab" under the configuration directory.
-                        string strWinPeShlIni = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ConfigurationDirectoryName + "\\" + Path.GetFileNameWithoutExtension(ConfigurationName) + "\\" + CommonSettings.Mounted_System32 + "\\" + CommonSettings.ScriptFileWinpeshl;
+                        string strWinPeShlIni = CommonSettings.ConfigurationDirectoryName + "\\" + Path.GetFileNameWithoutExtension(ConfigurationName) + "\\" + CommonSettings.Mounted_System32 + "\\" + CommonSettings.ScriptFileWinpeshl;
                         if (File.Exists(strWinPeShlIni))
                         {
                             LoadStartnetFileContents(strWinPeShlIni);
@@ -287,7 +286,7 @@ namespace WinPEImageCreator
                 // folder of the image's mounted copy.
                 if (CmdFile != Resources.StrSettingTypeRunme && CmdFile != Resources.StrSettingTypeStartnet)
                 {
-                    string strWinPeShlIni = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ConfigurationDirectoryName + "\\" + Path.GetFileNameWithoutExtension(ConfigurationName) + "\\" + CommonSettings.Mounted_System32 + "\\" + CommonSettings.ScriptFileWinpeshl;
+                    string strWinPeShlIni = CommonSettings.ConfigurationDirectoryName + "\\" + Path.GetFileNameWithoutExtension(ConfigurationName) + "\\" + CommonSettings.Mounted_System32 + "\\" + CommonSettings.ScriptFileWinpeshl;
                     // SaveToFile writes only over an existing file. When the file is absent
                     // nothing is written and the dialog still closes.
                     SaveToFile(strWinPeShlIni, textBoxStartnet.Text);

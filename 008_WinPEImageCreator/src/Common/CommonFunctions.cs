@@ -142,14 +142,13 @@ namespace WinPEImageCreator.Common
                     }
                 }
 
-                // Convert.ToInt16 limits each numeric part to 32767. A larger part throws
-                // OverflowException, and a part with no leading digits throws FormatException.
-                // CompareVersions does not catch either one.
-                if (Convert.ToInt16(secondNum) > Convert.ToInt16(firstNum))
+                // A part with no leading digits throws FormatException, which CompareVersions does
+                // not catch.
+                if (Convert.ToInt64(secondNum) > Convert.ToInt64(firstNum))
                 {
                     return 1;
                 }
-                else if (Convert.ToInt16(secondNum) < Convert.ToInt16(firstNum))
+                else if (Convert.ToInt64(secondNum) < Convert.ToInt64(firstNum))
                 {
                     return -1;
                 }
@@ -160,11 +159,11 @@ namespace WinPEImageCreator.Common
                     return string.Compare(secondAlpha, firstAlpha);
                 }
             }
-            else if (Convert.ToInt16(num2) > Convert.ToInt16(num1))
+            else if (Convert.ToInt64(num2) > Convert.ToInt64(num1))
             {
                 return 1;
             }
-            else if (Convert.ToInt16(num2) < Convert.ToInt16(num1))
+            else if (Convert.ToInt64(num2) < Convert.ToInt64(num1))
             {
                 return -1;
             }
@@ -175,9 +174,9 @@ namespace WinPEImageCreator.Common
         }
     }
     /// <summary>
-    /// Mutable static paths and names shared across the application. Most paths are relative, so
+    /// Mutable static paths and names shared across the application. Many paths are relative, so
     /// they resolve against the current working directory unless they are combined with the startup
-    /// path.
+    /// path; the configuration folders are rooted at the startup path.
     /// </summary>
     public class CommonSettings
     {
@@ -187,7 +186,7 @@ namespace WinPEImageCreator.Common
 
         #region " Application Common Settings "
 
-        public static string ApplicationStartupPath = "";
+        public static string ApplicationStartupPath = Application.StartupPath;
 
         #endregion
 
@@ -236,9 +235,9 @@ namespace WinPEImageCreator.Common
         public static string SetIntlSettingsFileName = @"Scripts\SetLangInternalServicing.bat";
         public static string WinPEMediaFileName = @"Scripts\MakeWinPEMediaISO.cmd";
         public static string CreateWinPEMediaFileName = @"Scripts\CreateWinPEMedia.bat";
-        public static string ConfigurationDirectoryName = "Configurations";
+        public static string ConfigurationDirectoryName = ApplicationStartupPath + @"\Configurations";
         public static string HotfixesDirectoryName = "Hotfixes";
-        public static string StdConfigurationDirectoryName = "ConfigTemplates";
+        public static string StdConfigurationDirectoryName = ApplicationStartupPath + @"\ConfigTemplates";
         public static string ADKInstallerFileName = @"Scripts\InstallADK.bat";
 
         #endregion

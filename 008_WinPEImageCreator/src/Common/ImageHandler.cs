@@ -307,14 +307,14 @@ namespace WinPEImageCreator.Common
 
         /// <summary>
         /// Appends to the progress log box. true starts a new line, and false appends to the
-        /// current line after a space, which is how "...Success" lands next to its step. The update
-        /// happens only when called off the UI thread, where InvokeRequired is true.
+        /// current line after a space, which is how "...Success" lands next to its step. Invoke runs
+        /// the update on the UI thread, from the worker or from the UI thread itself.
         /// </summary>
         private static void SetProgressSummary(string statusMessage, bool bSuccessMessage)
         {
             try
             {
-                if (m_ProgressMainForm.textBoxProgressStatus.InvokeRequired)
+                if (m_ProgressMainForm.textBoxProgressStatus.IsHandleCreated)
                 {
                     m_ProgressMainForm.textBoxProgressStatus.Invoke((MethodInvoker)(() =>
                     {
@@ -341,14 +341,14 @@ namespace WinPEImageCreator.Common
         }
 
         /// <summary>
-        /// Sets the step label and progress bar from a step number. Like SetProgressSummary, it
-        /// only updates when called off the UI thread.
+        /// Sets the step label and progress bar from a step number, on the UI thread like
+        /// SetProgressSummary.
         /// </summary>
         private static void SetProgressStatus(string statusMessage, int progressSize)
         {
             try
             {
-                if (m_ProgressMainForm.labelProgressStatus.InvokeRequired)
+                if (m_ProgressMainForm.labelProgressStatus.IsHandleCreated)
                 {
                     m_ProgressMainForm.labelProgressStatus.Invoke((MethodInvoker)(() =>
                     {
@@ -974,8 +974,9 @@ namespace WinPEImageCreator.Common
                   CommonSettings.WinPELanguagedirectoryName + "\\" + listSelectedLanguages.First();
             }
 
-            // With no language configured, listSelectedLanguages is null here and First throws to
-            // the caller's catch.
+            // With no language configured there is no language resource package to add.
+            if (listSelectedLanguages == null)
+                return ImageHandlerEnums.IMAGE_RETURN_CODES.SKIP_STEP;
             strLanguageSinglePackageName = strPackageName.Replace(".cab", "_" + listSelectedLanguages.First() + ".cab");
 
             if (File.Exists(strPlatformPath + "\\" + strLanguageSinglePackageName))
@@ -1550,7 +1551,7 @@ namespace WinPEImageCreator.Common
                                 decimal size = BasicSettingsManager.GetUSBDriveSize(MediaDrive);
                                 if (size >= 7)
                                 {
-                                    if (CustomMsgBox.Show(Properties.Resources.WarningSecurityDataMissing, Properties.Resources.StatusInitialisingDISM, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.No)
+                                    if (CustomMsgBox.Show(Properties.Resources.WarningSecurityDataMissing, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.No)
                                     {
                                         ContinueRun = false;
                                     }
@@ -2641,7 +2642,7 @@ namespace WinPEImageCreator.Common
                                     processImageErrCode = RemoveUnwantedLanguageDirectories(TargetMedia);
                                     if (processImageErrCode != ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                                     {
-                                        CustomMsgBox.Show(Properties.Resources.ErrRemovingUnwantedFiles, Properties.Resources.StatusISOCreation, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                                        CustomMsgBox.Show(Properties.Resources.ErrRemovingUnwantedFiles, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                                         HandleImageError(e, 9, ImageProcessStepDetails.ADD_PKG_APPS, Properties.Resources.StatusFailed);
                                         return;
                                     }
@@ -2658,7 +2659,7 @@ namespace WinPEImageCreator.Common
                                     processImageErrCode = CopyLooseFiles(MountPath);
                                     if (processImageErrCode != ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                                     {
-                                        CustomMsgBox.Show(Properties.Resources.ErrRemovingUnwantedFiles, Properties.Resources.StatusISOCreation, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                                        CustomMsgBox.Show(Properties.Resources.ErrRemovingUnwantedFiles, Properties.Resources.StatusAddingLoosePack, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                                         HandleImageError(e, 10, ImageProcessStepDetails.ADD_PKG_APPS, Properties.Resources.StatusFailed);
                                         return;
                                     }
@@ -3206,7 +3207,7 @@ namespace WinPEImageCreator.Common
 
                 // Loose files live beside the configuration. For example config\MyConf.xml uses
                 // config\MyConf\Media_Files.
-                strSourceAppPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ConfigurationDirectoryName + "\\" +
+                strSourceAppPath = CommonSettings.ConfigurationDirectoryName + "\\" +
                            Path.GetFileNameWithoutExtension(ConfigurationFileName) + "\\" + "Media_Files";
 
                 SetProgressSummary("\n\t" + StatusAddingLooseFiles + strSourceAppPath, true);
@@ -3225,7 +3226,7 @@ namespace WinPEImageCreator.Common
                         if (!Directory.Exists(strDestinationAppPath))
                             Directory.CreateDirectory(strDestinationAppPath);
 
-                        strSourceAppPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ConfigurationDirectoryName + "\\" +
+                        strSourceAppPath = CommonSettings.ConfigurationDirectoryName + "\\" +
                            Path.GetFileNameWithoutExtension(ConfigurationFileName) + "\\" + "Mount_Files";
 
                         SetProgressSummary("\n\t" + StatusAddingLooseFiles + strSourceAppPath, true);
