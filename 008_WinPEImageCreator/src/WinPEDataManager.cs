@@ -424,7 +424,7 @@ namespace WinPEImageCreator
         /// </summary>
         public static void DeleteConfiguration(string ConfigurationName)
         {
-            // Deletes both the "<name>.XML" file and any folder of the same name, under the
+            // Deletes both the "<name>.xml" file and any folder of the same name, under the
             // application startup path like the other methods.
             try
             {
@@ -433,7 +433,7 @@ namespace WinPEImageCreator
                 string strConfFileDirectory = "";
 
                 strConfFileDirectory = CommonSettings.ConfigurationDirectoryName;
-                strConfFilePath = strConfFileDirectory + "\\" + ConfigurationName + ".XML";
+                strConfFilePath = strConfFileDirectory + "\\" + ConfigurationName + ".xml";
                 strConfSourcePath = strConfFileDirectory + "\\" + ConfigurationName;
 
                 // File.Delete does not throw when the file is absent, so deleting a configuration

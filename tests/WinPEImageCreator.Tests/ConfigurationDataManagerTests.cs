@@ -11,8 +11,9 @@ using Xunit;
 namespace WinPEImageCreator.Tests
 {
     /// <summary>
-    /// Configuration files and AppConfigurations.xml, read and written relative to the working
-    /// directory as the program does (MONO_IOMAP=all resolves its backslash paths).
+    /// Configuration settings, and AppConfigurations.xml read and written relative to the working
+    /// directory as the program does (the configuration files, beside the program, are tested
+    /// through the main window in MainWindowTests).
     /// </summary>
     public class ConfigurationDataManagerTests : IDisposable
     {
@@ -32,41 +33,12 @@ namespace WinPEImageCreator.Tests
         }
 
         [Fact]
-        public void SavedConfigurationReadsBackWithItsFriendlyName()
-        {
-            List<ConfigurationData> Saved = new List<ConfigurationData>
-            {
-                ConfigurationDataManager.CreateConfigurationObject(ConfigurationSettingsType.SETTINGS_BASIC, ConfigurationSettings.CONF_FRIENDLYNAME, "My PE"),
-                ConfigurationDataManager.CreateConfigurationObject(ConfigurationSettingsType.SETTINGS_BASIC, ConfigurationSettings.CONF_TARGETMEDIAOPTON, TargetMediaForImage.TARGET_USB.ToString()),
-                ConfigurationDataManager.CreateConfigurationObject(ConfigurationSettingsType.SETTINGS_DRIVERS, ConfigurationSettings.CONF_DRIVERPATH, @"C:\Drivers\net.inf")
-            };
-
-            Assert.True(ConfigurationDataManager.SaveConfigurationData(Saved, "MyPE.xml"));
-
-            Assert.Equal("My PE", ConfigurationDataManager.GetConfigFriendlyName("MyPE.xml", ConfigurationType.CONFIG_USERDEFINED));
-            XmlDocument File = new XmlDocument();
-            File.Load(Path.Combine(WorkDir, "Configurations", "MyPE.xml"));
-            Assert.Equal(new[] { "Basic|FriendlyName|My PE", "Basic|TargetMedia|TARGET_USB", @"Drivers|DriverPath|C:\Drivers\net.inf" },
-                         File.SelectNodes("/ArrayOfConfigurationData/ConfigurationData").Cast<XmlNode>().Select(Node => string.Join("|", Node.ChildNodes.Cast<XmlNode>().Select(Field => Field.InnerText))));
-            Assert.Equal(new[] { "strSettingType", "strSettingName", "strSettingValue" },
-                         File.SelectSingleNode("/ArrayOfConfigurationData/ConfigurationData").ChildNodes.Cast<XmlNode>().Select(Node => Node.Name));
-        }
-
-        [Fact]
         public void ForceUnsignedSettingIsStoredAsADriverSetting()
         {
             ConfigurationData Entry = ConfigurationDataManager.CreateConfigurationObject(ConfigurationSettingsType.SETTINGS_FORCEUNSIGNED, ConfigurationSettings.CONF_FORCEUNSIGNEDDRIVER, "True");
 
             Assert.Equal("Drivers", Entry.strSettingType);
             Assert.Equal("ForceUnsigned", Entry.strSettingName);
-        }
-
-        [Fact]
-        public void StandardTemplateIsReadFromConfigTemplates()
-        {
-            Environment.CurrentDirectory = TestEnvironment.AppDir;
-
-            Assert.Equal("Standard", ConfigurationDataManager.GetBaseTemplateName("Standard.xml", ConfigurationType.STANDARD));
         }
 
         [Fact]

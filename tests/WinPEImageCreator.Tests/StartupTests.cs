@@ -5,7 +5,8 @@ using Xunit;
 
 namespace WinPEImageCreator.Tests
 {
-    public class StartupTests : IClassFixture<StartEnvironment>
+    [Collection("Program")]
+    public class StartupTests
     {
         private static string Text(string Name)
         {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -45,6 +46,8 @@ namespace WinPEImageCreator.Tests
 
         public static void Cleanup()
         {
+            if (Directory.Exists(TempDir))
+                Directory.Delete(TempDir, true);
             Directory.Delete(KitDir, true);
             Directory.Delete(RegistryDir, true);
         }
@@ -69,11 +72,19 @@ namespace WinPEImageCreator.Tests
         }
 
         /// <summary>
-        /// Application folder ready for a start: the four folders present, no AppConfigurations.xml.
+        /// Private temporary folder of the program runs (TMPDIR), where the ADK download goes.
+        /// </summary>
+        public static readonly string TempDir = Path.Combine("/tmp", "WinPETemp" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>
+        /// Application folder ready for a start: the four folders present (Configurations empty),
+        /// no AppConfigurations.xml.
         /// </summary>
         public static void PrepareStart()
         {
             Environment.CurrentDirectory = AppDir;
+            if (Directory.Exists(Path.Combine(AppDir, "Configurations")))
+                Directory.Delete(Path.Combine(AppDir, "Configurations"), true);
             foreach (string Name in new[] { "Log", "ConfigTemplates", "Configurations", "Scripts" })
             {
                 if (Directory.Exists(Path.Combine(AppDir, Name + ".away")))
@@ -92,7 +103,58 @@ namespace WinPEImageCreator.Tests
         /// </summary>
         public static UiDriver RunMain()
         {
-            ProcessStartInfo Start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDir, "WinPEImageCreator.Tests.exe") + "\"")
+            return Run("");
+        }
+
+        /// <summary>
+        /// Runs the static method Scenario ("Class.Method" of this assembly, taking the UiDriver)
+        /// in a process of its own like RunMain, after the ADK choice of the start (OK pressed).
+        /// </summary>
+        public static UiDriver RunScenario(string Scenario)
+        {
+            return Run(Scenario);
+        }
+
+        /// <summary>
+        /// A copy of the standard template as a user configuration, with settings replaced or
+        /// added (name, value).
+        /// </summary>
+        public static void WriteConfiguration(string Name, params string[] NameValues)
+        {
+            XmlDocument Config = new XmlDocument();
+            Config.Load(Path.Combine(AppDir, "ConfigTemplates", "Standard.xml"));
+            for (int i = 0; i < NameValues.Length; i += 2)
+            {
+                XmlNode Setting = Config.SelectSingleNode("//ConfigurationData[strSettingName='" + NameValues[i] + "']");
+                if (Setting == null)
+                {
+                    Setting = Config.DocumentElement.AppendChild(Config.CreateElement("ConfigurationData"));
+                    foreach (string Field in new[] { "strSettingType", "strSettingName", "strSettingValue" })
+                        Setting.AppendChild(Config.CreateElement(Field));
+                    Setting["strSettingType"].InnerText = NameValues[i] == "ApplicationPath" ? "Applications" : "Basic";
+                    Setting["strSettingName"].InnerText = NameValues[i];
+                }
+                Setting["strSettingValue"].InnerText = NameValues[i + 1];
+            }
+            Directory.CreateDirectory(Path.Combine(AppDir, "Configurations"));
+            Config.Save(Path.Combine(AppDir, "Configurations", Name + ".xml"));
+        }
+
+        /// <summary>
+        /// Settings of a user configuration as "type|name|value".
+        /// </summary>
+        public static List<string> ReadConfiguration(string Name)
+        {
+            XmlDocument Config = new XmlDocument();
+            Config.Load(Path.Combine(AppDir, "Configurations", Name + ".xml"));
+            return Config.SelectNodes("/ArrayOfConfigurationData/ConfigurationData").Cast<XmlNode>()
+                         .Select(Node => string.Join("|", Node.ChildNodes.Cast<XmlNode>().Select(Field => Field.InnerText))).ToList();
+        }
+
+        private static UiDriver Run(string Scenario)
+        {
+            Directory.CreateDirectory(TempDir);
+            ProcessStartInfo Start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDir, "WinPEImageCreator.Tests.exe") + "\" " + Scenario)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -100,6 +162,7 @@ namespace WinPEImageCreator.Tests
             };
             Start.EnvironmentVariables["MONO_IOMAP"] = "all";
             Start.EnvironmentVariables["MONO_REGISTRY_PATH"] = RegistryDir;
+            Start.EnvironmentVariables["TMPDIR"] = TempDir;
             using (Process Child = Process.Start(Start))
             {
                 UiDriver Seen = new UiDriver(false);
@@ -111,6 +174,7 @@ namespace WinPEImageCreator.Tests
                     if (Parts[0] == "MESSAGE") Seen.Messages.Add(Value);
                     else if (Parts[0] == "WINDOW") Seen.Windows.Add(Value);
                     else if (Parts[0] == "LISTED") Seen.ListedConfigurations.Add(Value);
+                    else if (Parts[0] == "OUT") Seen.Output.Add(Value);
                 }
                 Child.WaitForExit();
                 return Seen;
@@ -119,7 +183,15 @@ namespace WinPEImageCreator.Tests
     }
 
     /// <summary>
-    /// Removes the kit copy and the registry of the start tests when they are done.
+    /// The tests that run the program share the kit copy and the registry.
+    /// </summary>
+    [CollectionDefinition("Program")]
+    public sealed class ProgramCollection : ICollectionFixture<StartEnvironment>
+    {
+    }
+
+    /// <summary>
+    /// Removes the kit copy and the registry of the program runs when they are done.
     /// </summary>
     public sealed class StartEnvironment : IDisposable
     {
@@ -135,27 +207,76 @@ namespace WinPEImageCreator.Tests
     internal static class MainDriver
     {
         [STAThread]
-        private static void Main()
+        private static void Main(string[] Args)
         {
             UiDriver Driver = new UiDriver(true);
-            typeof(ADKSelection).Assembly.GetType("WinPEImageCreator.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            if (Args.Length == 0)
+                typeof(ADKSelection).Assembly.GetType("WinPEImageCreator.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            else
+            {
+                ADKSelection.InitialiseADKOptions();
+                string[] Names = Args[0].Split('.');
+                try
+                {
+                    typeof(MainDriver).Assembly.GetType("WinPEImageCreator.Tests." + Names[0]).GetMethod(Names[1], BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { Driver });
+                }
+                catch (Exception Ex)
+                {
+                    Driver.Out("EXCEPTION " + Ex);
+                }
+            }
             Driver.Dispose();
             foreach (string Message in Driver.Messages) Console.WriteLine("MESSAGE\t" + Message.Replace("\n", "\\n"));
             foreach (string Window in Driver.Windows) Console.WriteLine("WINDOW\t" + Window);
             foreach (string Listed in Driver.ListedConfigurations) Console.WriteLine("LISTED\t" + Listed);
+            foreach (string Line in Driver.Output) Console.WriteLine("OUT\t" + Line.Replace("\r", "").Replace("\n", "\\n"));
         }
     }
 
     /// <summary>
-    /// Plays the user: notes each message box text and closes it, presses OK in the ADK choice
-    /// (Cancel when OK is disabled), and notes and closes any other window, keeping the texts
-    /// listed in the main window.
+    /// Plays the user: notes each message box text and closes it (or presses MessageAnswer),
+    /// presses OK in the ADK choice (Cancel when OK is disabled), and notes any other window and
+    /// hands it to Driving, or closes it keeping the texts listed in the main window.
     /// </summary>
     internal sealed class UiDriver : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
         public readonly List<string> Windows = new List<string>();
         public readonly List<string> ListedConfigurations = new List<string>();
+        public readonly List<string> Output = new List<string>();
+        public string MessageAnswer = null;
+        public Action<Form> Driving = null;
+
+        /// <summary>
+        /// Leaves the window to the scenario.
+        /// </summary>
+        public void Keep(Form Window)
+        {
+            Handled.Add(Window);
+        }
+
+        public void Out(string Line)
+        {
+            Output.Add(Line);
+        }
+
+        /// <summary>
+        /// Keeps the window messages going until Done answers true (at most a minute).
+        /// </summary>
+        public void RunUntil(Func<bool> Done)
+        {
+            DateTime End = DateTime.Now.AddMinutes(1);
+            while (!Done() && DateTime.Now < End)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static T Find<T>(Control Parent, string Name) where T : Control
+        {
+            return (T)Parent.Controls.Find(Name, true).First();
+        }
         private readonly HashSet<Form> Handled = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer TickTimer;
 
@@ -183,12 +304,22 @@ namespace WinPEImageCreator.Tests
                 if (Window.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add((string)Window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window));
-                    Window.Close();
+                    Button Answer = Window.Controls.OfType<Button>().FirstOrDefault(Item => Item.Text == MessageAnswer);
+                    if (Answer != null)
+                        Answer.PerformClick();
+                    else
+                        Window.Close();
                 }
                 else if (Window is ADKSelect)
                 {
                     Button Ok = (Button)Find(Window, "ButtonOK");
                     (Ok.Enabled ? Ok : (Button)Find(Window, "ButtonCancel")).PerformClick();
+                }
+                else if (Driving != null)
+                {
+                    Windows.Add(Window.GetType().Name);
+                    // Posted, so that the dialogs it opens don't run inside this tick.
+                    Window.BeginInvoke(Driving, Window);
                 }
                 else
                 {
