@@ -1421,6 +1421,8 @@ namespace WinPEImageCreator
             // LicenseImageList
             // 
             this.LicenseImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("LicenseImageList.ImageStream")));
+            // No icon art ships: blank placeholders stand for the 7 images named below.
+            for (int i = 0; i < 7; i++) this.LicenseImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.LicenseImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.LicenseImageList.Images.SetKeyName(0, "license_key.png");
             this.LicenseImageList.Images.SetKeyName(1, "usb.png");
@@ -1710,6 +1712,8 @@ namespace WinPEImageCreator
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            // No icon art ships: blank placeholders stand for the 2 images named below.
+            for (int i = 0; i < 2; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "checkbox.png");
             this.imageList1.Images.SetKeyName(1, "unchecked.png");

@@ -176,6 +176,38 @@ namespace WinPEImageCreator.Tests
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(TestEnvironment.AppDir, "Configurations")));
         }
 
+        private static void ApplicationsScenario(UiDriver Driver)
+        {
+            frmStandardMode Main = ShowMainWindow(Driver);
+            Select(Main, "Lab4");
+            Driver.Driving = Window =>
+            {
+                Driver.Out(UiDriver.Find<Label>(Window, "label_PCC4W_LicStatus").Text + "|" + UiDriver.Find<CheckBox>(Window, "checkBox_PCC4W_Include").Enabled);
+                Window.Close();
+            };
+            Click(Main, "buttonApplications");
+            Main.Close();
+        }
+
+        [Fact]
+        public void LicensedApplicationCannotBeIncludedWithoutALicence()
+        {
+            TestEnvironment.PrepareStart();
+            TestEnvironment.WriteConfiguration("Lab4");
+            Directory.CreateDirectory(Path.Combine(TestEnvironment.AppDir, "VelvirelApps", "PcCheckWindows"));
+            try
+            {
+                UiDriver Driver = TestEnvironment.RunScenario("MainWindowTests.ApplicationsScenario");
+
+                Assert.Equal(new[] { "ApplicationManager" }, Driver.Windows);
+                Assert.Equal(new[] { "No license Found|False" }, Driver.Output);
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine(TestEnvironment.AppDir, "VelvirelApps"), true);
+            }
+        }
+
         private static void CloseDuringBuildScenario(UiDriver Driver)
         {
             frmStandardMode Main = ShowMainWindow(Driver);
