@@ -208,6 +208,38 @@ namespace WinPEImageCreator.Tests
             }
         }
 
+        private static void NoWinPEScenario(UiDriver Driver)
+        {
+            string WinPE = ADKSelection.GetADKWinpeEnvPath();
+            Directory.Move(WinPE, WinPE + ".away");
+            Driver.Driving = Window =>
+            {
+                Driver.Out(UiDriver.Find<Label>(Window, "errorMessageLbl").Text + "|" + UiDriver.Find<LinkLabel>(Window, "linkUrlLbl").Text);
+                Window.Close();
+            };
+            try
+            {
+                frmStandardMode Main = ShowMainWindow(Driver);
+                Driver.RunUntil(() => Driver.Output.Count > 0);
+                Main.Close();
+            }
+            finally
+            {
+                Directory.Move(WinPE + ".away", WinPE);
+            }
+        }
+
+        [Fact]
+        public void MainWindowTellsWhenTheKitHasNoWinPE()
+        {
+            TestEnvironment.PrepareStart();
+
+            UiDriver Driver = TestEnvironment.RunScenario("MainWindowTests.NoWinPEScenario");
+
+            Assert.Equal(new[] { "ADKInstallErrorMsg" }, Driver.Windows);
+            Assert.Equal(new[] { Text("ErrADK8NotInstalled") + "|" + Text("StrConfigNameForADK8link") }, Driver.Output);
+        }
+
         private static void CloseDuringBuildScenario(UiDriver Driver)
         {
             frmStandardMode Main = ShowMainWindow(Driver);
