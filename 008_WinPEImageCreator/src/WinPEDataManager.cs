@@ -291,8 +291,7 @@ namespace WinPEImageCreator
                 strConfFileDirectory = CommonSettings.ConfigurationDirectoryName;
                 strConfFilePath = strConfFileDirectory + "\\" + strConfigurationName;
 
-                // The Configurations folder is relative to the working directory and is created on
-                // first save.
+                // The Configurations folder is created on first save.
                 if (!Directory.Exists(strConfFileDirectory))
                 {
                     Directory.CreateDirectory(strConfFileDirectory);
@@ -425,17 +424,16 @@ namespace WinPEImageCreator
         /// </summary>
         public static void DeleteConfiguration(string ConfigurationName)
         {
-            // Deletes both the "<name>.XML" file and any folder of the same name. Unlike the other
-            // methods, it resolves paths against the application startup path, not the working
-            // directory.
+            // Deletes both the "<name>.xml" file and any folder of the same name, under the
+            // application startup path like the other methods.
             try
             {
                 string strConfFilePath = "";
                 string strConfSourcePath = "";
                 string strConfFileDirectory = "";
 
-                strConfFileDirectory = Application.StartupPath + "\\" + CommonSettings.ConfigurationDirectoryName;
-                strConfFilePath = strConfFileDirectory + "\\" + ConfigurationName + ".XML";
+                strConfFileDirectory = CommonSettings.ConfigurationDirectoryName;
+                strConfFilePath = strConfFileDirectory + "\\" + ConfigurationName + ".xml";
                 strConfSourcePath = strConfFileDirectory + "\\" + ConfigurationName;
 
                 // File.Delete does not throw when the file is absent, so deleting a configuration
