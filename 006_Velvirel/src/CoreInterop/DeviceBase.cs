@@ -127,6 +127,15 @@ namespace CoreInterop
 
         internal static string ReadString(nint text) => text == IntPtr.Zero ? null : Marshal.PtrToStringUni(text);
 
+        /// <summary>Calls the engine with a text buffer of BufferLength and gives back what it wrote there.</summary>
+        private static CORE_RETURN ReadText(ref string text, Func<StringBuilder, CORE_RETURN> call)
+        {
+            StringBuilder buffer = new StringBuilder(BufferLength);
+            CORE_RETURN ret = call(buffer);
+            text = buffer.ToString();
+            return ret;
+        }
+
         /// <summary>Walks an engine list from its head through the next pointer of each node.</summary>
         internal static List<TManaged> ReadList<TNative, TManaged>(nint head, Func<TNative, nint> next, Func<TNative, TManaged> convert)
         {
@@ -532,13 +541,7 @@ namespace CoreInterop
 
         public CORE_RETURN CORE_GatherInformation() => Native_GatherInformation(IntPtr.Zero);
 
-        public CORE_RETURN CORE_GetGroupNameString(short Group, ref string grpStr)
-        {
-            StringBuilder name = new StringBuilder(BufferLength);
-            CORE_RETURN ret = Native_GetGroupNameString(Group, name, BufferLength);
-            grpStr = name.ToString();
-            return ret;
-        }
+        public CORE_RETURN CORE_GetGroupNameString(short Group, ref string grpStr) => ReadText(ref grpStr, name => Native_GetGroupNameString(Group, name, BufferLength));
 
         /// <summary>The engine fills an array it allocates; the list is replaced by the IDs it gives back.</summary>
         public CORE_RETURN CORE_AddToGroupIncludeList(ref List<short> GroupList)
@@ -611,13 +614,7 @@ namespace CoreInterop
 
         public CORE_RETURN CORE_RegisterOutputFile(string Filename) => Native_RegisterOutputFile(Filename);
 
-        public CORE_RETURN CORE_GetResultsXmlFilename(ref string Filename)
-        {
-            StringBuilder name = new StringBuilder(BufferLength);
-            CORE_RETURN ret = Native_GetResultsXmlFilename(name, BufferLength);
-            Filename = name.ToString();
-            return ret;
-        }
+        public CORE_RETURN CORE_GetResultsXmlFilename(ref string Filename) => ReadText(ref Filename, name => Native_GetResultsXmlFilename(name, BufferLength));
 
         /// <summary>The engine takes one filter flag (add all tests): it is TRUE unless the list is cut to this machine's devices. IncludeHidden has no native counterpart.</summary>
         public CORE_RETURN CORE_GetLoadedTests(ref CORE_TEST_LIST pListOfTests, bool DevicesForCurrentMachine, bool IncludeHidden)
@@ -779,13 +776,7 @@ namespace CoreInterop
 
         public CORE_RETURN CORE_SetAppReturnCode(CORE_APP_RETURN AppReturn) => Native_SetAppReturnCode((Constants.ImageFormat)AppReturn);
 
-        public CORE_RETURN CORE_GetAppDir(ref string AppDir)
-        {
-            StringBuilder directory = new StringBuilder(BufferLength);
-            CORE_RETURN ret = Native_GetAppDir(directory, BufferLength);
-            AppDir = directory.ToString();
-            return ret;
-        }
+        public CORE_RETURN CORE_GetAppDir(ref string AppDir) => ReadText(ref AppDir, directory => Native_GetAppDir(directory, BufferLength));
 
         public CORE_RETURN CORE_SetApplicationWindow(IntPtr Hwnd) => Native_SetApplicationWindow(Hwnd);
 
@@ -960,21 +951,9 @@ namespace CoreInterop
 
         public CORE_RETURN CORE_WriteAdditionalDebug(CORE_ADDITIONAL_DEBUG_TYPE DebugType, string OutputText) => Native_WriteAdditionalDebug((Constants.Feature2)DebugType, OutputText);
 
-        public bool CORE_CheckDebugEnabled(CORE_ADDITIONAL_DEBUG_TYPE DebugType, ref string Filename)
-        {
-            StringBuilder name = new StringBuilder(BufferLength);
-            bool enabled = IsTrue(Native_CheckDebugEnabled((Constants.Feature2)DebugType, name));
-            Filename = name.ToString();
-            return enabled;
-        }
+        public bool CORE_CheckDebugEnabled(CORE_ADDITIONAL_DEBUG_TYPE DebugType, ref string Filename) => IsTrue(ReadText(ref Filename, name => Native_CheckDebugEnabled((Constants.Feature2)DebugType, name)));
 
-        public CORE_RETURN CORE_GetTestScriptFilename(ref string Filename)
-        {
-            StringBuilder name = new StringBuilder(BufferLength);
-            CORE_RETURN ret = Native_GetTestScriptFilename(name);
-            Filename = name.ToString();
-            return ret;
-        }
+        public CORE_RETURN CORE_GetTestScriptFilename(ref string Filename) => ReadText(ref Filename, name => Native_GetTestScriptFilename(name));
 
         public CORE_RETURN CORE_GetReportSettings(ref CORE_REPORT_SETTINGS ReportSettings)
         {
