@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using WinPEImageCreator.ADK.Download;
 using Xunit;
 using static WinPEImageCreator.Tests.MainWindowTests;
 

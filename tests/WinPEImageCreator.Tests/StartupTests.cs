@@ -1,18 +1,13 @@
 using System.IO;
-using System.Resources;
 using System.Xml;
 using Xunit;
+using static WinPEImageCreator.Tests.MainWindowTests;
 
 namespace WinPEImageCreator.Tests
 {
     [Collection("Program")]
     public class StartupTests
     {
-        private static string Text(string Name)
-        {
-            return new ResourceManager("WinPEImageCreator.Properties.Resources", typeof(ADKSelection).Assembly).GetString(Name);
-        }
-
         [Fact]
         public void StartReachesMainWindowListingTheStandardTemplate()
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -101,19 +100,7 @@ namespace WinPEImageCreator.Tests
         /// assembly's MainDriver runs Program.Main from the application folder (so that
         /// Application.StartupPath is that folder) and reports what the UiDriver saw.
         /// </summary>
-        public static UiDriver RunMain()
-        {
-            return Run("");
-        }
-
-        /// <summary>
-        /// Runs the static method Scenario ("Class.Method" of this assembly, taking the UiDriver)
-        /// in a process of its own like RunMain, after the ADK choice of the start (OK pressed).
-        /// </summary>
-        public static UiDriver RunScenario(string Scenario)
-        {
-            return Run(Scenario);
-        }
+        public static UiDriver RunMain() { return RunScenario(""); }
 
         /// <summary>
         /// A copy of the standard template as a user configuration, with settings replaced or
@@ -151,7 +138,11 @@ namespace WinPEImageCreator.Tests
                          .Select(Node => string.Join("|", Node.ChildNodes.Cast<XmlNode>().Select(Field => Field.InnerText))).ToList();
         }
 
-        private static UiDriver Run(string Scenario)
+        /// <summary>
+        /// Runs the static method Scenario ("Class.Method" of this assembly, taking the UiDriver)
+        /// in a process of its own like RunMain, after the ADK choice of the start (OK pressed).
+        /// </summary>
+        public static UiDriver RunScenario(string Scenario)
         {
             Directory.CreateDirectory(TempDir);
             ProcessStartInfo Start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDir, "WinPEImageCreator.Tests.exe") + "\" " + Scenario)
@@ -275,7 +266,7 @@ namespace WinPEImageCreator.Tests
 
         public static T Find<T>(Control Parent, string Name) where T : Control
         {
-            return (T)Parent.Controls.Find(Name, true).First();
+            return Parent.Controls.Find(Name, true).FirstOrDefault() as T;
         }
         private readonly HashSet<Form> Handled = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer TickTimer;
@@ -288,11 +279,6 @@ namespace WinPEImageCreator.Tests
                 TickTimer.Tick += (s, e) => Answer();
                 TickTimer.Start();
             }
-        }
-
-        private static Control Find(Control Parent, string Name)
-        {
-            return Parent.Controls.Find(Name, true).FirstOrDefault();
         }
 
         private void Answer()
@@ -312,8 +298,8 @@ namespace WinPEImageCreator.Tests
                 }
                 else if (Window is ADKSelect)
                 {
-                    Button Ok = (Button)Find(Window, "ButtonOK");
-                    (Ok.Enabled ? Ok : (Button)Find(Window, "ButtonCancel")).PerformClick();
+                    Button Ok = Find<Button>(Window, "ButtonOK");
+                    (Ok.Enabled ? Ok : Find<Button>(Window, "ButtonCancel")).PerformClick();
                 }
                 else if (Driving != null)
                 {
@@ -324,7 +310,7 @@ namespace WinPEImageCreator.Tests
                 else
                 {
                     Windows.Add(Window.GetType().Name);
-                    ListView List = Find(Window, "listViewConfigurations") as ListView;
+                    ListView List = Find<ListView>(Window, "listViewConfigurations");
                     if (List != null)
                         ListedConfigurations.AddRange(List.Items.Cast<ListViewItem>().Select(Item => Item.Text + "|" + Item.SubItems[2].Text));
                     Window.Close();
