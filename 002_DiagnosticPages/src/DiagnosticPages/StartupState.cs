@@ -28,11 +28,6 @@ namespace DiagnosticPages
         private static DisplayMode mode = DisplayMode.Full;
 
         /// <summary>
-        /// True once the first page has finished building.
-        /// </summary>
-        public static bool PageReady;
-
-        /// <summary>
         /// Reads the command line: a launch type and a display mode named by their member names
         /// (as "/Resume" or "-Standard"); an empty command line leaves Normal and Full, any other
         /// word gives an unknown launch type.
@@ -41,7 +36,7 @@ namespace DiagnosticPages
         {
             CurrentLevel = ThemeLevel.LaunchType_Normal;
             mode = DisplayMode.Full;
-            foreach (string arg in cmdline ?? new string[0])
+            foreach (string arg in cmdline)
             {
                 string name = arg.TrimStart('/', '-');
                 if (Enum.TryParse(name, true, out DisplayMode displayMode) && Enum.IsDefined(typeof(DisplayMode), displayMode))
@@ -63,9 +58,11 @@ namespace DiagnosticPages
             return mode;
         }
 
+        /// <summary>
+        /// The home page says it has finished building; nothing here waits for that.
+        /// </summary>
         public static void NotifyPageReady()
         {
-            PageReady = true;
         }
 
         /// <summary>
