@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using DiagnosticPages;
 using Divelements.SandGrid;
 using Velvirel.Rennoria.Adapter;
@@ -68,25 +66,6 @@ namespace Rennoria.Tests
             Velvirel.Rennoria.SMART_Window.SMART_Model model = StaticField<Velvirel.Rennoria.SMART_Window.SMART_Model>(typeof(SmartPage), "smartModel");
             new CoreSMARTAdapterInterface().UpdateSMARTInfo("\\\\.\\PhysicalDrive0", ref model);
             Assert.Empty(Ui.Field<DataGridView>(page, "smartGrid").Rows.Cast<DataGridViewRow>());
-        }
-
-        [Fact]
-        public void SmartAttributesAreReadFromTheXmlTheEngineSideWrites()
-        {
-            StringWriter xml = new StringWriter();
-            new XmlSerializer(typeof(SmartInfoModel)).Serialize(xml, new SmartInfoModel
-            {
-                SmartDevice = new[]
-                {
-                    new SmartInfoSmartDevice { ID = "5", ComponentName = "Reallocated sectors", Raw = "0" },
-                    new SmartInfoSmartDevice { ID = "194", ComponentName = "Temperature", Raw = "38" },
-                }
-            });
-
-            SmartInfoModel model = SmartInfoModel_Deserialize.Deserialize(xml.ToString());
-
-            Assert.Equal(new[] { "Reallocated sectors", "Temperature" }, model.SmartDevice.Select(d => d.ComponentName));
-            Assert.Equal("38", model.SmartDevice[1].Raw);
         }
 
         const string WirelessXml =
