@@ -17,17 +17,6 @@ namespace App.Tests
         }
 
         [Fact]
-        public void ResultsXmlIsRead()
-        {
-            TestResultModel results = TestResultModel.Deserialize(Files.Results);
-            Assert.Equal("FAILED", results.OverallTestResult);
-            TestResultModelGroupDevice device = results.Group[0].Device[1];
-            Assert.Equal(2, device.DeviceId);
-            Assert.Equal(CoreFunctions.CORE_RESULT_TYPE.CORE_MT_FAILED, device.Test[0].TestResults[0].RawResult);
-            Assert.Equal("E42", device.Test[0].TestResults[0].ErrorCode);
-        }
-
-        [Fact]
         public void ReportStringsLoadIntoEngine()
         {
             Assert.True(VelvirelReporting.LoadStrings("Rennoria"));

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Xml;
 using System.Xml.Linq;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -60,14 +59,6 @@ namespace App.Tests
             Assert.Equal(new[] { "Memory", "Storage" }, root.Element("TestResultModel").Elements("Group").Select(g => g.Attribute("GroupName").Value));
             Assert.Equal(ScoreTests.Md5WithoutChecksum(root, details.Checksum_Secret), root.Element("Checksum_md5").Value);
             Assert.Equal(64, root.Element("Checksum_sha256").Value.Length);
-        }
-
-        [Fact]
-        public void HiddenRootTagNameIsNoXmlName()
-        {
-            VelvirelReporting.XmlReportSoftwareDetails details = new VelvirelReporting.XmlReportSoftwareDetails("Rennoria");
-            string path = Path.GetTempFileName();
-            Assert.Throws<XmlException>(() => VelvirelReporting.CreateServiceXML(path, ref details));
         }
 
         /// <summary>

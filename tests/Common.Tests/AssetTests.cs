@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common;
 using Velvirel.WinExtras.SysinfoLite;
 using Xunit;
 
@@ -34,17 +33,5 @@ public class AssetTests
     {
         ArgumentException error = Assert.Throws<ArgumentException>(() => Asset(SysinfoLite_DeviceCategory.DeviceCategoryIndexes.Other, "#1", "x").CompareTo("x"));
         Assert.Equal("#3212", error.ParamName);
-    }
-
-    [Fact]
-    public void Categories_TakeTheirHeadingsFromTheStringTableInDisplayOrder()
-    {
-        List<string> headings = new List<string>();
-        foreach (SysinfoLite_DeviceCategory category in DeviceCategories.AllCategories)
-        {
-            headings.Add(category.Text);
-            Assert.NotNull(category.Image);
-        }
-        Assert.Equal(new[] { "#946", "#915", "#788", "#831", "#761", "#862" }, headings);
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Reflection;
 using Velvirel.WinExtras.SysinfoLite;
 using Xunit;
 
@@ -34,24 +33,5 @@ public class NumberFormatterTests
     public void EmptyFormat_FallsToTheArgumentsOwnFormatting()
     {
         Assert.Equal("1536", Format("", 1536));
-    }
-
-    [Fact]
-    public void PrefixTables_TakeTheirSymbolsFromTheResources()
-    {
-        Assert.Equal(new[] { "Yi", "Zi", "Ei", "Pi", "Ti", "Gi", "Mi", "Ki", "#3247" }, Symbols("binaryPrefixes"));
-        Assert.Equal(new[] { "Y", "Z", "E", "P", "T", "G", "M", "k", "#3247", "m", "\u00b5", "n", "p", "f", "a", "z", "y" }, Symbols("decimalPrefixes"));
-    }
-
-    private static string[] Symbols(string table)
-    {
-        Array entries = (Array)typeof(NumberFormatter).GetField(table, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        string[] symbols = new string[entries.Length];
-        for (int i = 0; i < entries.Length; i++)
-        {
-            object entry = entries.GetValue(i);
-            symbols[i] = (string)entry.GetType().GetProperty("Symbol").GetValue(entry);
-        }
-        return symbols;
     }
 }

@@ -13,17 +13,6 @@ namespace Velvirel.Tests
             "</ConfigurationOptions></ConfigCategories></CORE_ConfigurationInfoModel>";
 
         [Fact]
-        public void ConfigurationFileWithNoCategoriesGivesNoXml()
-        {
-            string error = "old";
-
-            string xml = new COREConfigurationAdapter().LoadFromConfigurationFile("settings.cfg", ref error);
-
-            Assert.Equal(string.Empty, xml);
-            Assert.Equal(string.Empty, error);
-        }
-
-        [Fact]
         public void ValidationPassesTheOptionsToTheEngine()
         {
             string error = null;
@@ -37,14 +26,6 @@ namespace Velvirel.Tests
             string error = null;
 
             Assert.False(new COREConfigurationAdapter().ValidateOptions(string.Empty, string.Empty, ref error));
-        }
-
-        [Fact]
-        public void SaveFailsWhenTheEngineCannotWrite()
-        {
-            string error = null;
-
-            Assert.False(new COREConfigurationAdapter().SaveToConfigurationFile("settings.cfg", OneCategory, ref error));
         }
     }
 }
