@@ -115,6 +115,19 @@ namespace App.Tests
             Assert.Equal(50f, score);
         }
 
+        [Fact]
+        public void PerDeviceRuleAddsUpEveryDevice()
+        {
+            List<short> groups = new List<short>();
+            string rules = string.Format(Rules.Replace("FailValue=\"5\"", "FailValue=\"5\" _bool_AddPerDevice=\"True\""), "");
+            Assert.True(ScoreModel.Prepare(Files.Write(rules), ref groups));
+            Files.LoadResults();
+            float score = 0;
+            Assert.True(VelvirelReporting.CalculateScore(ref score));
+            // Test 1 adds both devices (40 + 5); test 2 passed (30); test 9 has no result (7).
+            Assert.Equal(82f, score);
+        }
+
         internal static VelvirelReporting.XmlReportSoftwareDetails Details(string name)
         {
             // The root tag name is a hidden text ("#42826"), which is no XML name; a test names one.

@@ -382,7 +382,7 @@ namespace Velvirel.Reporting.SystemScore
             }
             [XmlAttribute]
             [DefaultValue("False")]
-            string _bool_AddPerDevice
+            public string _bool_AddPerDevice
             {
                 get
                 {
@@ -564,7 +564,7 @@ namespace Velvirel.Reporting.SystemScore
             }
             [XmlAttribute]
             [DefaultValue("False")]
-            string _bool_AddPerDevice
+            public string _bool_AddPerDevice
             {
                 get
                 {
