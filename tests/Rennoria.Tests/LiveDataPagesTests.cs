@@ -56,6 +56,22 @@ namespace Rennoria.Tests
         }
 
         [Fact]
+        public void TheDashboardsGaugesDrawTheirReadings()
+        {
+            Ui.Navigation();
+            VelvirelGauge gauge = Ui.Field<VelvirelGauge>(new DashboardPage(), "cpuGauge");
+            Bitmap zero = new Bitmap(gauge.Width, gauge.Height);
+            Bitmap high = new Bitmap(gauge.Width, gauge.Height);
+
+            gauge.Value = 0;
+            gauge.DrawToBitmap(zero, gauge.ClientRectangle);
+            gauge.Value = 63;
+            gauge.DrawToBitmap(high, gauge.ClientRectangle);
+            Assert.False(Has(zero, Color.SteelBlue));
+            Assert.True(Has(high, Color.SteelBlue));
+        }
+
+        [Fact]
         public void TheSmartPageListsTheEnginesDrivesAndAChosenDrivesAttributes()
         {
             Ui.Navigation();
@@ -155,6 +171,17 @@ namespace Rennoria.Tests
             Assert.Equal(AppFeatures.GetSystemSummary(), types.Rows[0].Cells[1].Value);
             Assert.Empty(Ui.Field<SandGrid>(page, "sandGridMachineDrivers").Rows.Cast<DataGridViewRow>());
             Assert.Single(page.Controls.OfType<HardwareMap>());
+        }
+
+        [Fact]
+        public void ChassisTypesGiveTheMachinesKind()
+        {
+            Assert.Equal(HardwareProfiles.HardwareClass.Desktop, HardwareProfiles.ClassOf(3));
+            Assert.Equal(HardwareProfiles.HardwareClass.Laptop, HardwareProfiles.ClassOf(10));
+            Assert.Equal(HardwareProfiles.HardwareClass.Server, HardwareProfiles.ClassOf(23));
+            Assert.Equal(HardwareProfiles.HardwareClass.Tablet, HardwareProfiles.ClassOf(30));
+            Assert.Equal(HardwareProfiles.HardwareClass.HybridLaptop, HardwareProfiles.ClassOf(31));
+            Assert.Equal(HardwareProfiles.HardwareClass.Unknown, HardwareProfiles.ClassOf(2));
         }
 
         [Fact]

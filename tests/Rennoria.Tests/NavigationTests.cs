@@ -76,6 +76,22 @@ namespace Rennoria.Tests
             Assert.Equal(pages.OrderBy(t => t.Name), reached.OrderBy(t => t.Name));
         }
 
+        /// <summary>
+        /// The hub's advanced buttons (shown only behind the licence check) take these actions.
+        /// </summary>
+        [Fact]
+        public void AdvancedScriptingOpensTheScriptSelectionForEditingAndAdvancedTestingForRunning()
+        {
+            var nav = Ui.Navigation();
+
+            TestHelpers.GetPageAction(typeof(ScriptSelectionPage), true).Run();
+            Assert.True(Ui.Field<TestButton>(nav.CurrentPage, "loadScriptButtonInfo").Visible);
+            Assert.True(Ui.Field<TestButton>(nav.CurrentPage, "saveScriptButtonInfo").Visible);
+            Assert.False(Ui.Field<TestButton>(nav.CurrentPage, "runScriptButtonInfo").Visible);
+            TestHelpers.GetPageAction(typeof(ScriptSelectionPage)).Run();
+            Assert.True(Ui.Field<TestButton>(nav.CurrentPage, "runScriptButtonInfo").Visible);
+        }
+
         [Fact]
         public void TheTestStatusReportOpensTheSessionLogAndBackReturns()
         {

@@ -118,6 +118,7 @@ namespace DiagnosticPages
                 advancedScriptingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedScripting;
                 advancedScriptingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedScriptingButtonText;
                 advancedTestingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
+                advancedScriptingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage), true);
                 // The load-groups button is only shown in advanced mode and only when a hardware
                 // profile class other than zero is active; otherwise it keeps its designer
                 // visibility.

@@ -132,11 +132,13 @@ namespace DiagnosticPages
 
         /// <summary>
         /// What a button does when clicked: open a page, start a Windows tool, or test a
-        /// category.
+        /// category. Opening a page sets whether the catalogue is edited as a script
+        /// (Catalog.IsChanged), as the script selection page reads it.
         /// </summary>
         public sealed class ButtonAction
         {
             public Type Page;
+            public bool Scripting;
             public DeviceFeature? Feature;
             public DeviceCategory Category;
             public ItemLayout Layout;
@@ -216,9 +218,9 @@ namespace DiagnosticPages
         public static ButtonAction GetTestIDsFromGroupIDs(DeviceFeature feature) => GetFeatureAction(feature);
 
         /// <summary>
-        /// Opening a page.
+        /// Opening a page; scripting opens it for editing scripts.
         /// </summary>
-        public static ButtonAction GetPageAction(Type page) => new ButtonAction { Page = page };
+        public static ButtonAction GetPageAction(Type page, bool scripting = false) => new ButtonAction { Page = page, Scripting = scripting };
 
         /// <summary>
         /// The program each tool runs as, with its arguments; the first word is a file in the
@@ -264,6 +266,7 @@ namespace DiagnosticPages
         {
             if (action.Page != null)
             {
+                Catalog.IsChanged = action.Scripting;
                 AppFeatures.ms_NavigationManager.Navigate(action.Page, false);
             }
             else if (action.Feature != null)
