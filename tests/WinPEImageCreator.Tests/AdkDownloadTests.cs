@@ -18,7 +18,14 @@ namespace WinPEImageCreator.Tests
     [Collection("Program")]
     public class AdkDownloadTests
     {
-        private static void DownloadScenario(UiDriver Driver)
+        private static void DownloadScenario(UiDriver Driver) { GetAdk(Driver, false); }
+
+        private static void CancelScenario(UiDriver Driver) { GetAdk(Driver, true); }
+
+        /// <summary>
+        /// "Get ADK..." then Download, and Cancel once the download has begun when Cancel is set.
+        /// </summary>
+        private static void GetAdk(UiDriver Driver, bool Cancel)
         {
             List<ADKSelection.ADKSelectionOption> Options = new List<ADKSelection.ADKSelectionOption>();
             ADKSelect Choice = new ADKSelect(ref Options, -1, "");
@@ -29,6 +36,11 @@ namespace WinPEImageCreator.Tests
                 Driver.Out(string.Join(",", UiDriver.Find<ComboBox>(Window, "Combo_AdkSelect").Items.Cast<object>()));
                 Window.FormClosing += (s, e) => Driver.Out(UiDriver.Find<ProgressBar>(Window, "Bar_Current").Value + "/" + UiDriver.Find<ProgressBar>(Window, "Bar_Overall").Value);
                 Click(Window, "Button_Download");
+                if (Cancel)
+                {
+                    Driver.RunUntil(() => UiDriver.Find<ProgressBar>(Window, "Bar_Current").Value > 0);
+                    Click(Window, "Button_Cancel");
+                }
             };
             Click(Choice, "ButtonAuto");
             Driver.Out(UiDriver.Find<Button>(Choice, "ButtonAuto").Enabled.ToString());
@@ -41,14 +53,14 @@ namespace WinPEImageCreator.Tests
                 "</ADK_Link_URL><ADK_Patch>" + Patch + "</ADK_Patch></Versions></ADKElements>");
         }
 
-        [Fact]
-        public void KitIsListedFromItsConfigAndDownloadedWhole()
+        /// <summary>
+        /// Serves Setup to every request on 127.0.0.1, at the port given back.
+        /// </summary>
+        private static HttpListener Serve(byte[] Setup, out int Port)
         {
-            TestEnvironment.PrepareStart();
-            byte[] Setup = Enumerable.Range(0, 300000).Select(i => (byte)(i * 7)).ToArray();
             TcpListener Free = new TcpListener(IPAddress.Loopback, 0);
             Free.Start();
-            int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
+            Port = ((IPEndPoint)Free.LocalEndpoint).Port;
             Free.Stop();
             HttpListener Server = new HttpListener();
             Server.Prefixes.Add("http://127.0.0.1:" + Port + "/");
@@ -67,6 +79,15 @@ namespace WinPEImageCreator.Tests
                 }
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
+            return Server;
+        }
+
+        [Fact]
+        public void KitIsListedFromItsConfigAndDownloadedWhole()
+        {
+            TestEnvironment.PrepareStart();
+            byte[] Setup = Enumerable.Range(0, 300000).Select(i => (byte)(i * 7)).ToArray();
+            HttpListener Server = Serve(Setup, out int Port);
             Directory.CreateDirectory(Path.Combine(TestEnvironment.AppDir, "ADK", "Config"));
             WriteKit("Test", "8.1", "http://127.0.0.1:" + Port + "/kit/adksetup.exe", "10.1.19041.1");
             WriteKit("Unlinked", "8.1", "", "10.1.19041.1");
@@ -79,6 +100,30 @@ namespace WinPEImageCreator.Tests
                 Assert.Equal(Setup, File.ReadAllBytes(Path.Combine(TestEnvironment.TempDir, "ADK", "Download", "adksetup.exe")));
                 Assert.Equal("100/1000", Driver.Output[1]);
                 Assert.Equal("True", Driver.Output[2]);
+            }
+            finally
+            {
+                Server.Stop();
+                Directory.Delete(Path.Combine(TestEnvironment.AppDir, "ADK"), true);
+                Directory.Delete(Path.Combine(TestEnvironment.TempDir, "ADK"), true);
+            }
+        }
+
+        [Fact]
+        public void DownloadCancelledPartWayEndsNotCompletedAndStartsNoInstaller()
+        {
+            TestEnvironment.PrepareStart();
+            byte[] Setup = Enumerable.Range(0, 300000).Select(i => (byte)(i * 7)).ToArray();
+            HttpListener Server = Serve(Setup, out int Port);
+            Directory.CreateDirectory(Path.Combine(TestEnvironment.AppDir, "ADK", "Config"));
+            WriteKit("Test", "8.1", "http://127.0.0.1:" + Port + "/kit/adksetup.exe", "10.1.19041.1");
+            try
+            {
+                UiDriver Driver = TestEnvironment.RunScenario("AdkDownloadTests.CancelScenario");
+
+                Assert.True(new FileInfo(Path.Combine(TestEnvironment.TempDir, "ADK", "Download", "adksetup.exe")).Length < Setup.Length);
+                Assert.True(int.Parse(Driver.Output[1].Split('/')[0]) < 100, Driver.Output[1]);
+                Assert.Empty(Driver.Messages);
             }
             finally
             {

@@ -258,6 +258,7 @@ namespace WinPEImageCreator.ADK.Download
             }
 
             Button_Download.Enabled = false;
+            _AbortDownload = false;
             DownloadBackgroundWorker.RunWorkerAsync(Combo_AdkSelect.SelectedIndex);
         }
 
@@ -630,12 +631,12 @@ namespace WinPEImageCreator.ADK.Download
                         //Begins async response for http request, continues on a callback when one is received
                         System.IAsyncResult asyncResult = httpRequest.BeginGetResponse(new AsyncCallback(RespCallback), reqState);
 
-                        while ((_DownloadFailure == false) && (_CurrentDownloadComplete == false))
+                        while ((_DownloadFailure == false) && (_CurrentDownloadComplete == false) && (_AbortDownload == false))
                         {
                             Thread.Sleep(100);
                         }
 
-                        if (((HttpWebRequestState)asyncResult.AsyncState).totalBytes == 0)
+                        if ((((HttpWebRequestState)asyncResult.AsyncState).totalBytes == 0) || (_AbortDownload == true))
                         {
                             _DownloadFailure = true;
                         }
@@ -745,8 +746,8 @@ namespace WinPEImageCreator.ADK.Download
                     //Display the progress to the form
                     reqState.progCB(reqState.bytesRead, percentDone, transferRate);
 
-                    // Continue the async read passing the current state each loop
-                    if (_DownloadFailure == false)
+                    // Continue the async read passing the current state each loop, until cancelled
+                    if ((_DownloadFailure == false) && (_AbortDownload == false))
                     {
                         responseStream.BeginRead(reqState.bufferRead, 0, BUFFER_SIZE, ReadCallback, reqState);
                     }
