@@ -287,8 +287,7 @@ namespace WinPEImageCreator
                 if (CmdFile != Resources.StrSettingTypeRunme && CmdFile != Resources.StrSettingTypeStartnet)
                 {
                     string strWinPeShlIni = CommonSettings.ConfigurationDirectoryName + "\\" + Path.GetFileNameWithoutExtension(ConfigurationName) + "\\" + CommonSettings.Mounted_System32 + "\\" + CommonSettings.ScriptFileWinpeshl;
-                    // SaveToFile writes only over an existing file. When the file is absent
-                    // nothing is written and the dialog still closes.
+                    // SaveToFile creates the file, and its folder, when they are absent.
                     SaveToFile(strWinPeShlIni, textBoxStartnet.Text);
                 }
                 
@@ -307,21 +306,18 @@ namespace WinPEImageCreator
         #region "Configuration File Handling"
 
         /// <summary>
-        /// Returns false only when writing throws, after telling the user. A missing target counts
-        /// as success even though nothing is written.
+        /// Returns false only when writing throws, after telling the user. A missing file or folder
+        /// is created.
         /// </summary>
         public static bool SaveToFile(string filePath, string strContent)
         {
             bool bRetValue = true;
             try
             {
-                if (File.Exists(filePath))
-                {
-                    StreamWriter oWriter = new StreamWriter(filePath);
-                    oWriter.Write(strContent);
-                    oWriter.Close();
-
-                }
+                Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+                StreamWriter oWriter = new StreamWriter(filePath);
+                oWriter.Write(strContent);
+                oWriter.Close();
             }
             catch (Exception)
             {

@@ -142,6 +142,33 @@ namespace WinPEImageCreator.Tests
             Assert.Contains("Startnet|StartnetAllContents|wpeinit\r\nnet use", TestEnvironment.ReadConfiguration("Lab2"));
         }
 
+        private static void WinpeshlScenario(UiDriver Driver)
+        {
+            frmStandardMode Main = ShowMainWindow(Driver);
+            Select(Main, "Lab6");
+            Driver.Driving = Window =>
+            {
+                Driver.Out(UiDriver.Find<TextBox>(Window, "textBoxStartnet").Text);
+                UiDriver.Find<TextBox>(Window, "textBoxStartnet").Text = "[LaunchApps]\r\nx:\\shell.exe";
+                Click(Window, "saveAndCloseButton");
+            };
+            Click(Main, "buttonWinpeshl");
+            Click(Main, "buttonWinpeshl");
+            Main.Close();
+        }
+
+        [Fact]
+        public void WinpeshlEditOfANewConfigurationIsReadBack()
+        {
+            TestEnvironment.PrepareStart();
+            TestEnvironment.WriteConfiguration("Lab6");
+
+            UiDriver Driver = TestEnvironment.RunScenario("MainWindowTests.WinpeshlScenario");
+
+            Assert.Empty(Driver.Messages);
+            Assert.Equal(new[] { "", "[LaunchApps]\nx:\\shell.exe" }, Driver.Output);
+        }
+
         private static void RenameAndDeleteScenario(UiDriver Driver)
         {
             frmStandardMode Main = ShowMainWindow(Driver);
