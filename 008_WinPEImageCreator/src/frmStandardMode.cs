@@ -35,13 +35,15 @@ namespace WinPEImageCreator
                     ProductType = productType;
                     AppPath = Application.StartupPath + "\\VelvirelApps\\" + appDirectoryName;
                     WebPath = webPath;
-                    Version = "";
+                    // The main executable is named after the application's folder, like its licence.
+                    string MainExecutable = AppPath + "\\" + appDirectoryName + ".exe";
+                    Version = File.Exists(MainExecutable) ? (System.Diagnostics.FileVersionInfo.GetVersionInfo(MainExecutable).FileVersion ?? "") : "";
                     Present = Directory.Exists(AppPath);
                     LicenseFound = false;
                 }
 
                 /// <summary>
-                /// Sets LicenseFound when any unexpired licence for the product exists.
+                /// Sets LicenseFound when any unexpired licence for the product's version exists.
                 /// </summary>
                 public void ScanForLicense()
                 {
@@ -49,12 +51,12 @@ namespace WinPEImageCreator
                 }
 
                 /// <summary>
-                /// Unexpired licences of the product. "" gives all of them, "None" those usable
-                /// without a licence plug, and a plug serial those for that plug.
+                /// Unexpired licences of the product's version (none without one). "" gives all of them,
+                /// "None" those usable without a licence plug, and a plug serial those for that plug.
                 /// </summary>
                 public List<LicenseManagement.RAW_LICENSE_LIST> GetValidLicenses(string SerialNumber)
                 {
-                    return LicenseManagement.GetLicenses(ProductType, Version, SerialNumber).FindAll(License => !License.LicenseExpired);
+                    return Version == "" ? new List<LicenseManagement.RAW_LICENSE_LIST>() : LicenseManagement.GetLicenses(ProductType, Version, SerialNumber).FindAll(License => !License.LicenseExpired);
                 }
             }
         }

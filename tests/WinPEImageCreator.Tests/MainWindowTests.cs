@@ -209,7 +209,7 @@ namespace WinPEImageCreator.Tests
             Select(Main, "Lab4");
             Driver.Driving = Window =>
             {
-                Driver.Out(UiDriver.Find<Label>(Window, "label_PCC4W_LicStatus").Text + "|" + UiDriver.Find<CheckBox>(Window, "checkBox_PCC4W_Include").Enabled);
+                Driver.Out(UiDriver.Find<Label>(Window, "label_PCC4W_Version").Text + "|" + UiDriver.Find<Label>(Window, "label_PCC4W_LicStatus").Text + "|" + UiDriver.Find<CheckBox>(Window, "checkBox_PCC4W_Include").Enabled);
                 Window.Close();
             };
             Click(Main, "buttonApplications");
@@ -217,17 +217,19 @@ namespace WinPEImageCreator.Tests
         }
 
         [Fact]
-        public void LicensedApplicationCannotBeIncludedWithoutALicence()
+        public void PresentApplicationShowsItsVersionAndCannotBeIncludedWithoutALicence()
         {
             TestEnvironment.PrepareStart();
             TestEnvironment.WriteConfiguration("Lab4");
             Directory.CreateDirectory(Path.Combine(TestEnvironment.AppDir, "VelvirelApps", "PcCheckWindows"));
+            // xunit.core.dll (file version 2.9.3) stands for the application's executable.
+            File.Copy(Path.Combine(TestEnvironment.AppDir, "xunit.core.dll"), Path.Combine(TestEnvironment.AppDir, "VelvirelApps", "PcCheckWindows", "PcCheckWindows.exe"));
             try
             {
                 UiDriver Driver = TestEnvironment.RunScenario("MainWindowTests.ApplicationsScenario");
 
                 Assert.Equal(new[] { "ApplicationManager" }, Driver.Windows);
-                Assert.Equal(new[] { "No license Found|False" }, Driver.Output);
+                Assert.Equal(new[] { "Version: 2.9.3|No license Found|False" }, Driver.Output);
             }
             finally
             {
