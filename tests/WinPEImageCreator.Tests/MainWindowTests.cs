@@ -142,6 +142,33 @@ namespace WinPEImageCreator.Tests
             Assert.Contains("Startnet|StartnetAllContents|wpeinit\r\nnet use", TestEnvironment.ReadConfiguration("Lab2"));
         }
 
+        private static void WinpeshlScenario(UiDriver Driver)
+        {
+            frmStandardMode Main = ShowMainWindow(Driver);
+            Select(Main, "Lab6");
+            Driver.Driving = Window =>
+            {
+                Driver.Out(UiDriver.Find<TextBox>(Window, "textBoxStartnet").Text);
+                UiDriver.Find<TextBox>(Window, "textBoxStartnet").Text = "[LaunchApps]\r\nx:\\shell.exe";
+                Click(Window, "saveAndCloseButton");
+            };
+            Click(Main, "buttonWinpeshl");
+            Click(Main, "buttonWinpeshl");
+            Main.Close();
+        }
+
+        [Fact]
+        public void WinpeshlEditOfANewConfigurationIsReadBack()
+        {
+            TestEnvironment.PrepareStart();
+            TestEnvironment.WriteConfiguration("Lab6");
+
+            UiDriver Driver = TestEnvironment.RunScenario("MainWindowTests.WinpeshlScenario");
+
+            Assert.Empty(Driver.Messages);
+            Assert.Equal(new[] { "", "[LaunchApps]\nx:\\shell.exe" }, Driver.Output);
+        }
+
         private static void RenameAndDeleteScenario(UiDriver Driver)
         {
             frmStandardMode Main = ShowMainWindow(Driver);
@@ -182,7 +209,7 @@ namespace WinPEImageCreator.Tests
             Select(Main, "Lab4");
             Driver.Driving = Window =>
             {
-                Driver.Out(UiDriver.Find<Label>(Window, "label_PCC4W_LicStatus").Text + "|" + UiDriver.Find<CheckBox>(Window, "checkBox_PCC4W_Include").Enabled);
+                Driver.Out(UiDriver.Find<Label>(Window, "label_PCC4W_Version").Text + "|" + UiDriver.Find<Label>(Window, "label_PCC4W_LicStatus").Text + "|" + UiDriver.Find<CheckBox>(Window, "checkBox_PCC4W_Include").Enabled);
                 Window.Close();
             };
             Click(Main, "buttonApplications");
@@ -190,17 +217,19 @@ namespace WinPEImageCreator.Tests
         }
 
         [Fact]
-        public void LicensedApplicationCannotBeIncludedWithoutALicence()
+        public void PresentApplicationShowsItsVersionAndCannotBeIncludedWithoutALicence()
         {
             TestEnvironment.PrepareStart();
             TestEnvironment.WriteConfiguration("Lab4");
             Directory.CreateDirectory(Path.Combine(TestEnvironment.AppDir, "VelvirelApps", "PcCheckWindows"));
+            // xunit.core.dll (file version 2.9.3) stands for the application's executable.
+            File.Copy(Path.Combine(TestEnvironment.AppDir, "xunit.core.dll"), Path.Combine(TestEnvironment.AppDir, "VelvirelApps", "PcCheckWindows", "PcCheckWindows.exe"));
             try
             {
                 UiDriver Driver = TestEnvironment.RunScenario("MainWindowTests.ApplicationsScenario");
 
                 Assert.Equal(new[] { "ApplicationManager" }, Driver.Windows);
-                Assert.Equal(new[] { "No license Found|False" }, Driver.Output);
+                Assert.Equal(new[] { "Version: 2.9.3|No license Found|False" }, Driver.Output);
             }
             finally
             {
