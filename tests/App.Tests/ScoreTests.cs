@@ -20,10 +20,10 @@ namespace App.Tests
             "<Tests Group=\"13X\" Device=\"0\" Test=\"9\" PassValue=\"20\" NotAvailValue=\"7\" />" +
             "{0}</SystemScore>";
 
-        static List<short> Prepare(string questions = "")
+        static List<short> Prepare(string questions = "", string rules = Rules)
         {
             List<short> groups = new List<short>();
-            Assert.True(ScoreModel.Prepare(Files.Write(string.Format(Rules, questions)), ref groups));
+            Assert.True(ScoreModel.Prepare(Files.Write(string.Format(rules, questions)), ref groups));
             Files.LoadResults();
             return groups;
         }
@@ -118,10 +118,7 @@ namespace App.Tests
         [Fact]
         public void PerDeviceRuleAddsUpEveryDevice()
         {
-            List<short> groups = new List<short>();
-            string rules = string.Format(Rules.Replace("FailValue=\"5\"", "FailValue=\"5\" _bool_AddPerDevice=\"True\""), "");
-            Assert.True(ScoreModel.Prepare(Files.Write(rules), ref groups));
-            Files.LoadResults();
+            Prepare(rules: Rules.Replace("FailValue=\"5\"", "FailValue=\"5\" _bool_AddPerDevice=\"True\""));
             float score = 0;
             Assert.True(VelvirelReporting.CalculateScore(ref score));
             // Test 1 adds both devices (40 + 5); test 2 passed (30); test 9 has no result (7).
