@@ -206,6 +206,7 @@ namespace CSharpModule_Managed
                                         SourceRect = checked(new System.Drawing.Rectangle((xn * iHalfWidth), (yn * iHalfHeight), (i * iHalfWidth), (i * iHalfHeight)));
                                         DestRect = checked(new System.Drawing.Rectangle(0, 0, (i * iHalfWidth), (i * iHalfHeight)));
                                         GraphicsReference.DrawImage(oSourceBitmap, DestRect, SourceRect, System.Drawing.GraphicsUnit.Pixel);
+                                        GraphicsReference.Dispose();
 
                                         //
                                         // Check the specified window segment for codes.
@@ -251,6 +252,7 @@ namespace CSharpModule_Managed
                                                 QR_MatchList.Add(new QR_CODE_MATCHES(testString, xn, yn, i, i));
                                             }
                                         }
+                                        OriginalSegment.Dispose();
                                     }
                                 }
                             }
