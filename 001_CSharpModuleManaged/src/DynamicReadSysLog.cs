@@ -49,9 +49,8 @@ namespace CSharpModule_Managed
         private bool ReadMemDiagResult(uint days, IntPtr result)
         {
             EventLogReader mdReader;
-            // The window ends now and starts the given number of whole days earlier, in local
-            // time.
-            DateTime midStart = DateTime.Now.Subtract(new TimeSpan((int)days, 0, 0, 0));
+            // The window ends now and starts the given number of whole days earlier, in UTC.
+            DateTime midStart = DateTime.UtcNow.Subtract(new TimeSpan((int)days, 0, 0, 0));
             bool retStatus = false;
 
             // The format gives seven fractional digits plus two literal zeros and the offset, to
@@ -189,7 +188,7 @@ namespace CSharpModule_Managed
         //
         public bool FindDisplayCrashWarning(uint days, IntPtr result)
         {
-            DateTime propStart = DateTime.Now.Subtract(new TimeSpan((int)days, 0, 0, 0));
+            DateTime propStart = DateTime.UtcNow.Subtract(new TimeSpan((int)days, 0, 0, 0));
             bool ReturnValue = true;
 
             //
