@@ -121,6 +121,10 @@ namespace Rennoria.Tests
                 Assert.Equal(CoreStrings.StringIDs.SID_ScriptSelect_Test, button.TitleId);
                 Ui.Click(button);
                 Assert.IsType<GenericTestPage>(nav.CurrentPage);
+
+                // The server and TPM pages run the category that they count.
+                Assert.Equal(TestHelpers.DeviceCategory.Server, Ui.Field<TestButton>(new ServerTestPage(), "testButtonInfo").toExecute.Category);
+                Assert.Equal(TestHelpers.DeviceCategory.Tpm, Ui.Field<TestButton>(new TpmToolsPage(), "testButtonInfo").toExecute.Category);
             }
             finally
             {

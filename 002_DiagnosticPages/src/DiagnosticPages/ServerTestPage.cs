@@ -12,7 +12,7 @@ namespace DiagnosticPages
     internal partial class ServerTestPage : UserControl
     {
         /// <summary>
-        /// Holds Server for the count, while the button executes SystemBoard scripts.
+        /// Holds Server for both the count and the scripts the button executes.
         /// </summary>
         private TestHelpers.DeviceCategory scriptToLookFor;
         private IContainer components;
@@ -77,8 +77,8 @@ namespace DiagnosticPages
                 testButtonInfo.caption = StringIDs.SID_ScriptSelect_Test;
                 testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            // The executed list is the unfiltered SystemBoard category, not Server.
-            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceCategory.SystemBoard, TestHelpers.ScriptFilter.None);
+            // The executed list is the same Server category used for the count.
+            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(scriptToLookFor, TestHelpers.ScriptFilter.None);
 
             // Disable the tools that are not available
             if (!TestHelpers.IsFeatureAvailable(TestHelpers.DeviceFeature.EventViewer))
