@@ -12,7 +12,7 @@ namespace DiagnosticPages
     internal partial class TpmToolsPage : UserControl
     {
         /// <summary>
-        /// Holds Tpm for the count, while the button executes SystemBoard scripts.
+        /// Holds Tpm for the count and for the scripts the button executes.
         /// </summary>
         private TestHelpers.DeviceCategory scriptToLookFor;
         private IContainer components;
@@ -76,8 +76,8 @@ namespace DiagnosticPages
                 testButtonInfo.caption = StringIDs.SID_ScriptSelect_Test;
                 testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            // The executed list is SystemBoard with no filter, not the Tpm category counted above.
-            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceCategory.SystemBoard, TestHelpers.ScriptFilter.None);
+            // The executed list is the same Tpm category counted above.
+            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(scriptToLookFor, TestHelpers.ScriptFilter.None);
 
             // Disable the tools that are not available
             if (!TestHelpers.IsFeatureAvailable(TestHelpers.DeviceFeature.EventViewer))
