@@ -587,21 +587,22 @@ namespace Velvirel.Rennoria.Diagnostics
 
                     // Process Motherboard_Temperatures, also used for Temp percentage writing.
                     int total = 0;
+                    int count = 0;
                     foreach (CORE_SYSTEM_INFO_TEMPERATURE aTemp in aCORE_SYSTEM_INFO.Motherboard_Temperatures)
                     {
                         if (aTemp.Temperature > 0)
                         {
                             tTemps.Add(new Models.Temperatures(aTemp.Name, (int)aTemp.Temperature, Icons_SystemComponent(aTemp.SensorSource)));
                             total += aTemp.Temperature;
+                            count++;
                         }
                     }
 
-                    if (aCORE_SYSTEM_INFO.Motherboard_Temperatures.Count > 0)
+                    if (count > 0)
                     {
-                        MbdTempDefault = total / aCORE_SYSTEM_INFO.Motherboard_Temperatures.Count;
+                        MbdTempDefault = total / count;
                         // Min and max start from the average rather than zero, so both are bounded
-                        // by it. With all readings at zero, the low, average and high all come out
-                        // as zero.
+                        // by it. With no positive reading, the previous values stay as they were.
                         MbdTempMin = MbdTempDefault;
                         MbdTempMax = MbdTempDefault;
 
@@ -611,7 +612,7 @@ namespace Velvirel.Rennoria.Diagnostics
                             {
                                 MbdTempMax = aTemp.Temperature;
                             }
-                            if (aTemp.Temperature < MbdTempMin)
+                            if ((aTemp.Temperature > 0) && (aTemp.Temperature < MbdTempMin))
                             {
                                 MbdTempMin = aTemp.Temperature;
                             }
