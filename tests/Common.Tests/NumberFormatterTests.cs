@@ -21,6 +21,8 @@ public class NumberFormatterTests
     public void DecimalFormat_WithoutDigitCount_TakesThePlainPattern()
     {
         Assert.Equal("#3256#3265", Format("dx", 1500));
+        // A negative value takes the prefix of its magnitude rather than overflowing.
+        Assert.Equal("#3256#3265", Format("dx", -1500000));
     }
 
     [Fact]

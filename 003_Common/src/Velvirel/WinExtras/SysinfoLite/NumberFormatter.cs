@@ -85,9 +85,9 @@ namespace Velvirel.WinExtras.SysinfoLite
 				foreach (PrefixEntry candidate in array)
 				{
 					// The tables are ordered from largest to smallest, so the first factor not
-					// above the value wins. For example, 1536 with binary prefixes divides by 1024
+					// above the value's magnitude wins. For example, 1536 with binary prefixes divides by 1024
 					// to give 1.5 with the kibi symbol.
-					if (d / candidate.Factor >= decimal.One)
+					if (Math.Abs(d) / candidate.Factor >= decimal.One)
 					{
 						prefix = candidate;
 						break;
@@ -95,7 +95,7 @@ namespace Velvirel.WinExtras.SysinfoLite
 				}
 				if (prefix == null)
 				{
-					// Values below the smallest factor, which includes zero and negatives, use the
+					// Values below the smallest factor, which includes zero, use the
 					// last entry in the table.
 					prefix = array[array.Length - 1];
 				}
