@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Dynamic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime;
 using System.Runtime.CompilerServices;
@@ -81,19 +82,30 @@ namespace Velvirel.WinExtras.Reporting
 
 			public override int GetHashCode()
 			{
-				int num = 0;
+				int num = 17;
 				// GetFields() with no flags returns the public instance fields, so every field of
 				// this struct goes into the hash; a field added later is included automatically.
 				FieldInfo[] fields = GetType().GetFields();
 				foreach (FieldInfo fieldInfo in fields)
 				{
 					object value = fieldInfo.GetValue(this);
-					if (value != null)
+					List<KeyValuePair<string, string>> list = value as List<KeyValuePair<string, string>>;
+					unchecked
 					{
-						// XOR of the field hashes: two fields with equal hashes cancel to zero,
-						// and swapping the values of two fields of the same type leaves the result
-						// unchanged.
-						num ^= value.GetHashCode();
+						// Position-weighted combination of the field hashes; the list is hashed by
+						// its contents.
+						num *= 31;
+						if (list != null)
+						{
+							foreach (KeyValuePair<string, string> item in list)
+							{
+								num = num * 31 + item.GetHashCode();
+							}
+						}
+						else if (value != null)
+						{
+							num += value.GetHashCode();
+						}
 					}
 				}
 				return num;
@@ -110,20 +122,33 @@ namespace Velvirel.WinExtras.Reporting
 
 			public bool Equals(XmlReportSoftwareDetails other)
 			{
-				bool result = false;
-				// Equality compares hash codes only, so two different detail sets whose hashes
-				// collide are reported equal. The reference-type fields (the list and the strings)
-				// are hashed by their own GetHashCode, so for the list two separate but identical
-				// instances usually differ.
-				if (GetHashCode() == other.GetHashCode())
+				bool result = true;
+				// Equality compares every public field by value; the list is compared by its
+				// contents, in order.
+				FieldInfo[] fields = GetType().GetFields();
+				foreach (FieldInfo fieldInfo in fields)
 				{
-					result = true;
+					object value = fieldInfo.GetValue(this);
+					object otherValue = fieldInfo.GetValue(other);
+					List<KeyValuePair<string, string>> list = value as List<KeyValuePair<string, string>>;
+					List<KeyValuePair<string, string>> otherList = otherValue as List<KeyValuePair<string, string>>;
+					if (list != null && otherList != null)
+					{
+						if (!list.SequenceEqual(otherList))
+						{
+							result = false;
+						}
+					}
+					else if (!object.Equals(value, otherValue))
+					{
+						result = false;
+					}
 				}
 				return result;
 			}
 
 			/// <summary>
-			/// Both operators go through Equals and inherit its hash-only comparison.
+			/// Both operators go through Equals and inherit its field-by-field comparison.
 			/// </summary>
 			public static bool operator ==(XmlReportSoftwareDetails lhs, XmlReportSoftwareDetails rhs)
 			{
