@@ -88,6 +88,18 @@ public class NavigationTests : IDisposable
     }
 
     [Fact]
+    public void ThePageReturnedToIsNotDisposedByTheNextMove()
+    {
+        Control first = new ChildTestPage(), second = new GrandChildTestPage();
+        manager.Navigate(first);
+        manager.Navigate(second);
+        manager.Navigate(first);
+
+        manager.Navigate(new ChildTestPage());
+        Assert.False(first.IsDisposed);
+    }
+
+    [Fact]
     public void ANewPageDropsTheForwardJournal()
     {
         manager.Navigate(typeof(ChildTestPage));

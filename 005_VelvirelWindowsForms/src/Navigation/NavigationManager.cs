@@ -292,7 +292,7 @@ namespace Velvirel.Windows.Forms.Navigation
                     // The page about to drop out of the before-last slot is disposed only when it
                     // is not coming back as the new page, is not still held as the last page, and
                     // nothing is saved; while a page is saved, no dropped page is disposed.
-                    if (page != page_LastSub && page != page_BeforeLast && page_BeforeLast != null && page_Stored == null)
+                    if (page != page_LastSub && page != page_BeforeLast && page_BeforeLast != null && page_BeforeLast != page_Current && page_Stored == null)
                     {
                         page_BeforeLast.Dispose();
                     }
