@@ -243,7 +243,7 @@ EXPORT int CORE_FreeSimpleGroupList(void *groupList)
     return CORE_NO_ERROR;
 }
 
-EXPORT int CORE_AddToGroupIncludeList(unsigned short **groups, int count)
+EXPORT int CORE_AddToGroupIncludeList(const unsigned short *groups, int count)
 {
     (void)groups; (void)count;
     return CORE_NO_ERROR;

@@ -71,7 +71,7 @@ namespace CoreInterop
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_FreeSimpleGroupList")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN FreeSimpleGroupList(nint groupList);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_AddToGroupIncludeList")]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN AddToGroupIncludeList(out ushort[] groups, int count);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN AddToGroupIncludeList([System.Runtime.InteropServices.In] ushort[] groups, int count);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GatherListOfGroups")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GatherListOfGroups(ref NativeMethods.ValueBlock groups, int count);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetGroupNameString", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
@@ -237,7 +237,7 @@ namespace CoreInterop
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetSimpleGroupList(ref nint groupList) => GetSimpleGroupList(ref groupList);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_CheckForScriptGroups(ref nint groupList) => CheckForScriptGroups(ref groupList);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_FreeSimpleGroupList(nint groupList) => FreeSimpleGroupList(groupList);
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_AddToGroupIncludeList(out ushort[] groups, int count) => AddToGroupIncludeList(out groups, count);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_AddToGroupIncludeList(ushort[] groups, int count) => AddToGroupIncludeList(groups, count);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GatherListOfGroups(ref NativeMethods.ValueBlock groups, int count) => GatherListOfGroups(ref groups, count);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetGroupNameString(short group, System.Text.StringBuilder name, int bufferSize) => GetGroupNameString(group, name, bufferSize);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_LogMessage(Constants.ColorMode level, string source, ushort line, string message) => LogMessage(level, source, line, message);

@@ -42,7 +42,7 @@ namespace CoreInterop
         protected abstract CORE_RETURN Native_GetSimpleGroupList(ref nint groupList);
         protected abstract CORE_RETURN Native_CheckForScriptGroups(ref nint groupList);
         protected abstract CORE_RETURN Native_FreeSimpleGroupList(nint groupList);
-        protected abstract CORE_RETURN Native_AddToGroupIncludeList(out ushort[] groups, int count);
+        protected abstract CORE_RETURN Native_AddToGroupIncludeList(ushort[] groups, int count);
         protected abstract CORE_RETURN Native_GatherListOfGroups(ref NativeMethods.ValueBlock groups, int count);
         protected abstract CORE_RETURN Native_GetGroupNameString(short group, StringBuilder name, int bufferSize);
         protected abstract CORE_RETURN Native_LogMessage(Constants.ColorMode level, string source, ushort line, string message);
@@ -543,13 +543,11 @@ namespace CoreInterop
 
         public CORE_RETURN CORE_GetGroupNameString(short Group, ref string grpStr) => ReadText(ref grpStr, name => Native_GetGroupNameString(Group, name, BufferLength));
 
-        /// <summary>The engine fills an array it allocates; the list is replaced by the IDs it gives back.</summary>
+        /// <summary>The engine reads the given IDs and adds them to its include list.</summary>
         public CORE_RETURN CORE_AddToGroupIncludeList(ref List<short> GroupList)
         {
-            CORE_RETURN ret = Native_AddToGroupIncludeList(out ushort[] groups, GroupList?.Count ?? 0);
-            if (groups != null)
-                GroupList = new List<short>(Array.ConvertAll(groups, g => (short)g));
-            return ret;
+            ushort[] groups = GroupList?.ConvertAll(g => (ushort)g).ToArray();
+            return Native_AddToGroupIncludeList(groups, groups?.Length ?? 0);
         }
 
         /// <summary>The engine fills a block of 41 IDs; the unused ones stay 0.</summary>
