@@ -175,7 +175,7 @@ namespace CoreInterop
 		/// </summary>        
 		[DllImport("Interface\\ARM64\\CORE.dll", ExactSpelling = false)]
 		private static extern CORE_RETURN CORE_AddToGroupIncludeList(
-			out UInt16[] nGroupIdList, int nElements);
+			[In] UInt16[] nGroupIdList, int nElements);
 		
 		/// <summary>		
 		/// CORE_GatherListOfGroups
@@ -676,7 +676,7 @@ namespace CoreInterop
 		protected override CORE_RETURN Native_GetSimpleGroupList(ref nint groupList) => CORE_GetSimpleGroupList(ref groupList);
 		protected override CORE_RETURN Native_CheckForScriptGroups(ref nint groupList) => CORE_CheckForScriptGroups(ref groupList);
 		protected override CORE_RETURN Native_FreeSimpleGroupList(nint groupList) => CORE_FreeSimpleGroupList(groupList);
-		protected override CORE_RETURN Native_AddToGroupIncludeList(out ushort[] groups, int count) => CORE_AddToGroupIncludeList(out groups, count);
+		protected override CORE_RETURN Native_AddToGroupIncludeList(ushort[] groups, int count) => CORE_AddToGroupIncludeList(groups, count);
 		protected override CORE_RETURN Native_GatherListOfGroups(ref NativeMethods.ValueBlock groups, int count) => CORE_GatherListOfGroups(ref groups, count);
 		protected override CORE_RETURN Native_GetGroupNameString(short group, StringBuilder name, int bufferSize) => CORE_GetGroupNameString(group, name, bufferSize);
 		protected override CORE_RETURN Native_LogMessage(Constants.ColorMode level, string source, ushort line, string message) => CORE_LogMessage(level, source, line, message);
