@@ -59,7 +59,7 @@ namespace Velvirel.WinExtras.CORE.Configuration
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class CORE_ConfigurationCategoryInfo
     {
-        [System.Xml.Serialization.XmlElementAttribute("CategoryImage", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public System.Drawing.Image CategoryImage { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("CategoryImageFilename", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
