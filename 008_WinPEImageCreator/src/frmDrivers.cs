@@ -243,9 +243,10 @@ namespace WinPEImageCreator
                     strSettingValue = "";
                 }                
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                CustomMsgBox.Show(ex.Message, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The caller shows the message and skips the save.
+                throw;
             }
         }
 
@@ -273,9 +274,10 @@ namespace WinPEImageCreator
 
             try
             {
-                // If no force-unsigned entry exists, Find returns null and this access throws. The
-                // catch below then reports it, and the driver list is never cleared or filled.
-                if (ConfigurationDataList.Find(q => q.strSettingName.Equals(Properties.Resources.StrConfigNameForForceUnsigned)).strSettingValue == "True")
+                // If no force-unsigned entry exists, Find returns null and the checkbox is left
+                // unchecked.
+                ConfigurationData ForceUnsignedData = ConfigurationDataList.Find(q => q.strSettingName.Equals(Properties.Resources.StrConfigNameForForceUnsigned));
+                if (ForceUnsignedData != null && ForceUnsignedData.strSettingValue == "True")
                 {
                     checkBoxForceLoad.Checked = true;
                 }
@@ -378,8 +380,8 @@ namespace WinPEImageCreator
 
                 GetSelectedConfigurationsDetails();
 
-                // GetSelectedConfigurationsDetails reports its own errors and returns normally, so
-                // this save still runs with whatever list it built.
+                // GetSelectedConfigurationsDetails passes its errors on, so this save runs only when
+                // the list was built.
                 ConfigurationDataManager.SaveConfigurationData(ConfigurationDataList, ConfigurationName);
 
                 Close();

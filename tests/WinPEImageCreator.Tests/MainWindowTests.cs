@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using System.Xml;
 using WinPEImageCreator.Common;
 using Xunit;
 
@@ -140,6 +141,35 @@ namespace WinPEImageCreator.Tests
             Assert.Equal(new[] { "frmDrivers", "frmStartnet" }, Driver.Windows);
             Assert.Equal(new[] { "Drivers|ForceUnsigned|True", "Drivers|DriverPath|/drivers/net.inf" }, TestEnvironment.ReadConfiguration("Lab2").Where(Setting => Setting.StartsWith("Drivers|")));
             Assert.Contains("Startnet|StartnetAllContents|wpeinit\r\nnet use", TestEnvironment.ReadConfiguration("Lab2"));
+        }
+
+        private static void DriversWithoutForceUnsignedScenario(UiDriver Driver)
+        {
+            frmStandardMode Main = ShowMainWindow(Driver);
+            Select(Main, "Lab7");
+            Driver.Driving = Window => Click(Window, "saveAndCloseButton");
+            Click(Main, "buttonDrivers");
+            Main.Close();
+        }
+
+        [Fact]
+        public void DriverPathsWithoutAForceUnsignedSettingAreKept()
+        {
+            TestEnvironment.PrepareStart();
+            TestEnvironment.WriteConfiguration("Lab7");
+            // A configuration without the force-unsigned setting, holding a driver path in its place.
+            string ConfigFile = Path.Combine(TestEnvironment.AppDir, "Configurations", "Lab7.xml");
+            XmlDocument Config = new XmlDocument();
+            Config.Load(ConfigFile);
+            XmlNode ForceUnsigned = Config.SelectSingleNode("//ConfigurationData[strSettingName='ForceUnsigned']");
+            ForceUnsigned["strSettingName"].InnerText = "DriverPath";
+            ForceUnsigned["strSettingValue"].InnerText = "/drivers/net.inf";
+            Config.Save(ConfigFile);
+
+            UiDriver Driver = TestEnvironment.RunScenario("MainWindowTests.DriversWithoutForceUnsignedScenario");
+
+            Assert.Empty(Driver.Messages);
+            Assert.Equal(new[] { "Drivers|ForceUnsigned|False", "Drivers|DriverPath|/drivers/net.inf" }, TestEnvironment.ReadConfiguration("Lab7").Where(Setting => Setting.StartsWith("Drivers|")));
         }
 
         private static void WinpeshlScenario(UiDriver Driver)
