@@ -183,9 +183,10 @@ namespace WinPEImageCreator
                     }
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                CustomMsgBox.Show(ex.Message, Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // The caller shows the message and skips the save.
+                throw;
 
             }
         }
@@ -288,7 +289,10 @@ namespace WinPEImageCreator
                 {
                     string strWinPeShlIni = CommonSettings.ConfigurationDirectoryName + "\\" + Path.GetFileNameWithoutExtension(ConfigurationName) + "\\" + CommonSettings.Mounted_System32 + "\\" + CommonSettings.ScriptFileWinpeshl;
                     // SaveToFile creates the file, and its folder, when they are absent.
-                    SaveToFile(strWinPeShlIni, textBoxStartnet.Text);
+                    if (!SaveToFile(strWinPeShlIni, textBoxStartnet.Text))
+                    {
+                        return;
+                    }
                 }
                 
                 // Close is reached only if no exception was thrown above. A failure shows the
