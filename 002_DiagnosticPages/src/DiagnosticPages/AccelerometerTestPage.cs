@@ -8,7 +8,7 @@ using Velvirel.Windows.Forms;
 using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
-    [PageTitle(618, 619, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_ACC_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_ACC_AdvancedWindows, false)]
     [ParentPage(typeof(HardwareTestsPage))]
     internal partial class AccelerometerTestPage : UserControl
     {

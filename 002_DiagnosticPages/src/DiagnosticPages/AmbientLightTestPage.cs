@@ -8,7 +8,7 @@ using Velvirel.Windows.Forms;
 using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
-    [PageTitle(622, 623, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_AMB_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_AMB_AdvancedWindows, false)]
     [ParentPage(typeof(HardwareTestsPage))]
     internal partial class AmbientLightTestPage : UserControl
     {

@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(SystemTestPage)), PageTitle(490, 0x1eb, false)]
+    [ParentPage(typeof(SystemTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_AU3_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_AU3_AdvancedWindows, false)]
     internal partial class Au3TestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

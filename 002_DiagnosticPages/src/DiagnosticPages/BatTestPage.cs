@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(SystemTestPage)), PageTitle(0x1ee, 0x1ef, false)]
+    [ParentPage(typeof(SystemTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_BAT_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_BAT_AdvancedWindows, false)]
     internal partial class BatTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

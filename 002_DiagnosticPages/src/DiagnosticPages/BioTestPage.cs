@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(0x250, 0x251, false)]
+    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_BIO_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_BIO_AdvancedWindows, false)]
     internal partial class BioTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

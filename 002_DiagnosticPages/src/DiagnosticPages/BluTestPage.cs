@@ -6,8 +6,8 @@ namespace DiagnosticPages
 	using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
 	[ParentPage(typeof(BusesPage))]
-	[PageTitle((StringIDs)580,
-		(StringIDs)581, false)]
+	[PageTitle(StringIDs.SID_BLU_AdvancedWindowsTitle,
+		StringIDs.SID_BLU_AdvancedWindows, false)]
 	internal partial class BluTestPage : UserControl
 	{
 		/// <summary>

@@ -13,7 +13,7 @@ namespace DiagnosticPages
 {
     #region buses_page
 
-    [Velvirel.Windows.Forms.Navigation.PageTitle(550, 551)]
+    [Velvirel.Windows.Forms.Navigation.PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_COMMS_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_COMMS_AdvancedWindows)]
     [Velvirel.Windows.Forms.Navigation.ParentPage(typeof(HomePage))]
     partial class BusesPage : System.Windows.Forms.UserControl
     {

@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(0x254, 0x255, false)]
+    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_CAP_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_CAP_AdvancedWindows, false)]
     internal partial class CapTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

@@ -7,8 +7,8 @@ namespace DiagnosticPages
 	using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
 	[ParentPage(typeof(SystemTestPage))]
-    [PageTitle((StringIDs)771,
-		(StringIDs)772, false)]
+    [PageTitle(StringIDs.SID_CNT_AdvancedWindowsTitle,
+		StringIDs.SID_CNT_AdvancedWindows, false)]
     internal partial class CntToolsPage : UserControl
     {
         /// <summary>

@@ -9,7 +9,7 @@ using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
     [ParentPage(typeof(HardwareTestsPage))]
-    [PageTitle(626, 627, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_CMP_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_CMP_AdvancedWindows, false)]
     internal partial class CompassTestPage : UserControl
     {
         /// <summary>

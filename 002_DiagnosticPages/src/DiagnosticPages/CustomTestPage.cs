@@ -7,7 +7,7 @@ using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 namespace DiagnosticPages;
 
 [ParentPage(typeof(HomePage))]
-[PageTitle(642, 643, false)]
+[PageTitle(StringIDs.SID_MAIN_CUSTOM_AdvancedWindowsTitle, StringIDs.SID_MAIN_CUSTOM_AdvancedWindows, false)]
 internal partial class CustomTestPage : UserControl
 {
     private TestHelpers.ItemLayout itemLayout;

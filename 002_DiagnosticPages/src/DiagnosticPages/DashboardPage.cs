@@ -9,7 +9,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace DiagnosticPages;
 
 [ParentPage(typeof(HomePage2))]
-[PageTitle(124, 125, false)]
+[PageTitle(CoreStrings.StringIDs.SID_HealthTitle, CoreStrings.StringIDs.SID_HealthSystem, false)]
 internal partial class DashboardPage : UserControl
 {
 	private enum SampleState

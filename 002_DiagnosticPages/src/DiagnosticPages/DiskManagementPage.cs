@@ -13,7 +13,7 @@ namespace DiagnosticPages
 {
     #region disk_management_page
 
-    [Velvirel.Windows.Forms.Navigation.PageTitle(546, 547)]
+    [Velvirel.Windows.Forms.Navigation.PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_OPT_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_OPT_AdvancedWindows)]
     [Velvirel.Windows.Forms.Navigation.ParentPage(typeof(DiskPage))]
     partial class DiskManagementPage : UserControl
     {

@@ -5,7 +5,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 namespace DiagnosticPages
 {
     [Velvirel.Windows.Forms.Navigation.ParentPageAttribute(typeof(HomePage))]
-    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(506, 507, false)]
+    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_STORAGE_MEDIA_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_STORAGE_MEDIA_AdvancedWindows, false)]
     internal partial class DiskPage : UserControl
     {
         private ItemLayout _itemLayout;

@@ -7,8 +7,8 @@ namespace DiagnosticPages
 	using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
 	[ParentPage(typeof(HomePage2))]
-	[PageTitle((StringIDs)722,
-		(StringIDs)723, false)]
+	[PageTitle(StringIDs.SID_ScriptSelectTitle,
+		StringIDs.SID_ScriptSelect, false)]
 	internal partial class GenericTestPage : UserControl
 	{
 		/// <summary>

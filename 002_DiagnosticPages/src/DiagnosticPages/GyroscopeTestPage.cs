@@ -8,7 +8,7 @@ using Velvirel.Windows.Forms;
 using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
-    [PageTitle(630, 631, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_GYR_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_GYR_AdvancedWindows, false)]
     [ParentPage(typeof(HardwareTestsPage))]
     internal partial class GyroscopeTestPage : UserControl
     {

@@ -9,7 +9,7 @@ using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
     [ParentPage(typeof(HardwareTestsPage))]
-    [PageTitle(634, 635, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_HWM_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_HWM_AdvancedWindows, false)]
     internal partial class HardwareMonitorTestPage : UserControl
     {
         /// <summary>

@@ -10,7 +10,7 @@ using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
     [ParentPage(typeof(HomePage))]
-    [PageTitle(608, 609, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_MAIN_SENSORS_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_MAIN_SENSORS_AdvancedWindows, false)]
     internal partial class HardwareTestsPage : UserControl
     {
         private TestHelpers.ItemLayout itemLayout;

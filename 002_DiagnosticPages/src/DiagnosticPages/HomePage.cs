@@ -6,7 +6,7 @@ using static DiagnosticPages.TestHelpers;
 namespace DiagnosticPages
 {
     [Velvirel.Windows.Forms.Navigation.ParentPageAttribute(typeof(HomePage2))]
-    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(274, 273, false)]
+    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiagnosticToolsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiagnosticTools, false)]
     internal partial class HomePage : UserControl
     {
         private enum HomeLayout

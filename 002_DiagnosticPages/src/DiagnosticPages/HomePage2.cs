@@ -16,7 +16,7 @@ namespace DiagnosticPages
     /// <summary>
     /// Home user control
     /// </summary>
-    [PageTitle(236, 234, true)]
+    [PageTitle(CoreStrings.StringIDs.SID_StartPageTitle, CoreStrings.StringIDs.SID_StartPage, true)]
     internal partial class HomePage2 : UserControl
     {
         /// <summary>

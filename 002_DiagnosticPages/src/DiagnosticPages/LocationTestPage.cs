@@ -9,7 +9,7 @@ using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
     [ParentPage(typeof(HardwareTestsPage))]
-    [PageTitle(638, 639, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_LOC_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_LOC_AdvancedWindows, false)]
     internal partial class LocationTestPage : UserControl
     {
         /// <summary>

@@ -3,8 +3,8 @@ using System;
 namespace DiagnosticPages
 {
 	[Velvirel.Windows.Forms.Navigation.PageTitleAttribute(
-		465,
-		466,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_MEM_AdvancedWindowsTitle,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_MEM_AdvancedWindows,
 		false)]
 	[Velvirel.Windows.Forms.Navigation.ParentPage(typeof(SystemTestPage))]
 

@@ -1,8 +1,8 @@
 namespace DiagnosticPages
 {
 	[Velvirel.Windows.Forms.Navigation.PageTitleAttribute(
-		457,
-		458,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_MO2_AdvancedWindowsTitle,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_MO2_AdvancedWindows,
 		false)]
 	[Velvirel.Windows.Forms.Navigation.ParentPage(typeof(SystemTestPage))]
 

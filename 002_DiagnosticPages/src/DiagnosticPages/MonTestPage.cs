@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(0x1f2, 0x1f3, false)]
+    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_MON_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_MON_AdvancedWindows, false)]
     internal partial class MonTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

@@ -5,7 +5,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 namespace DiagnosticPages
 {
     [Velvirel.Windows.Forms.Navigation.ParentPageAttribute(typeof(BusesPage))]
-    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(568, 569, false)]
+    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(Velvirel.Rennoria.CoreStrings.StringIDs.SID_NI2_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_NI2_AdvancedWindows, false)]
     internal partial class NetworkPage : UserControl
     {
         private DeviceCategory _category;

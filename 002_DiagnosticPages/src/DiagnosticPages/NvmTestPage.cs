@@ -9,8 +9,8 @@ namespace DiagnosticPages
 
 	[ParentPage(typeof(DiskPage))]
     [PageTitle(
-        (StringIDs)538,
-        (StringIDs)539,
+        StringIDs.SID_NVM_AdvancedWindowsTitle,
+        StringIDs.SID_NVM_AdvancedWindows,
         false)]
     internal partial class NvmTestPage : UserControl
     {

@@ -9,7 +9,7 @@ using Velvirel.Windows.Forms;
 using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
-    [PageTitle(469, 470, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_OS2_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_OS2_AdvancedWindows, false)]
     [ParentPage(typeof(SystemTestPage))]
     internal partial class OperatingSystemTestPage : UserControl
     {

@@ -8,8 +8,8 @@ namespace DiagnosticPages
 
     [ParentPage(typeof(PeripheralsTestPage))]
     [PageTitle(
-        (StringIDs)756,
-        (StringIDs)757,
+        StringIDs.SID_PDV_AdvancedWindowsTitle,
+        StringIDs.SID_PDV_AdvancedWindows,
         false)]
     internal partial class PdvTestPage : UserControl
     {

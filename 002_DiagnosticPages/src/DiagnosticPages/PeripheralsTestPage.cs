@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace DiagnosticPages
 {
 	[Velvirel.Windows.Forms.Navigation.PageTitleAttribute(
-		585,
-		584,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_PERIPHERALS_AdvancedWindowsTitle,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_PERIPHERALS_AdvancedWindows,
 		false)]
 	[Velvirel.Windows.Forms.Navigation.ParentPage(typeof(HomePage))]
 	internal partial class PeripheralsTestPage : System.Windows.Forms.UserControl

@@ -5,8 +5,8 @@ namespace DiagnosticPages
 {
 	[Velvirel.Windows.Forms.Navigation.ParentPage(typeof(SystemTestPage))]
 	[Velvirel.Windows.Forms.Navigation.PageTitleAttribute(
-		461,
-		462,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_PRC_AdvancedWindowsTitle,
+		Velvirel.Rennoria.CoreStrings.StringIDs.SID_PRC_AdvancedWindows,
 		false)]
 
 	internal partial class ProcessTestPage : System.Windows.Forms.UserControl

@@ -5,7 +5,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(DiskPage)), PageTitle(530, 0x213, false)]
+    [ParentPage(typeof(DiskPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_RAI_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_RAI_AdvancedWindows, false)]
     internal partial class RaiTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

@@ -10,7 +10,7 @@ using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
 namespace DiagnosticPages;
 
-[PageTitle(4, 1, false)]
+[PageTitle(StringIDs.SID_ViewLogErrorCodeTitle, 1, false)]
 internal partial class ResultDetailsPage : UserControl
 {
     private static TestReportPage.TestRowData selectedRow;

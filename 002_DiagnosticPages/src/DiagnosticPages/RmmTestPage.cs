@@ -6,7 +6,7 @@ namespace DiagnosticPages
     using System.IO;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(DiskPage)), PageTitle(0x20e, 0x20f, false)]
+    [ParentPage(typeof(DiskPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_RMM_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_RMM_AdvancedWindows, false)]
     internal partial class RmmTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

@@ -8,7 +8,7 @@ namespace DiagnosticPages
     using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
     [ParentPage(typeof(HomePage))]
-    [PageTitle((StringIDs)296, (StringIDs)298, false)]
+    [PageTitle(StringIDs.SID_AdvancedTestingTitle, StringIDs.SID_AdvancedTesting, false)]
     internal partial class ScriptSelectionPage : UserControl
     {
         /// <summary>

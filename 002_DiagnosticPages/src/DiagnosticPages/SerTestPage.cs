@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [PageTitle(0x23c, 0x23d, false), ParentPage(typeof(BusesPage))]
+    [PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SER_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_SER_AdvancedWindows, false), ParentPage(typeof(BusesPage))]
     internal partial class SerTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

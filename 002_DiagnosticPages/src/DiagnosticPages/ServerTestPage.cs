@@ -7,8 +7,8 @@ namespace DiagnosticPages
     using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
     [ParentPage(typeof(SystemTestPage))]
-    [PageTitle((StringIDs)477,
-        (StringIDs)478, false)]
+    [PageTitle(StringIDs.SID_SRV_AdvancedWindowsTitle,
+        StringIDs.SID_SRV_AdvancedWindows, false)]
     internal partial class ServerTestPage : UserControl
     {
         /// <summary>

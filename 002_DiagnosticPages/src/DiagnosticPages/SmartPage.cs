@@ -8,7 +8,7 @@ namespace DiagnosticPages
 {
     using Velvirel.Rennoria.SMART_Window;
 
-    [PageTitle(248, 249, true)]
+    [PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SMART_PageTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_SMART_Page, true)]
     [ParentPage(typeof(DiskPage))]
     partial class SmartPage : System.Windows.Forms.UserControl
     {

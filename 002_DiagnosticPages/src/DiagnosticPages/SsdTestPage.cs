@@ -5,7 +5,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [PageTitle(0x216, 0x217, false), ParentPage(typeof(DiskPage))]
+    [PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SSD_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_SSD_AdvancedWindows, false), ParentPage(typeof(DiskPage))]
     internal partial class SsdTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

@@ -13,7 +13,7 @@ namespace DiagnosticPages
 {
     #region desktop_body_page
 
-    [Velvirel.Windows.Forms.Navigation.PageTitle(448, 449)]
+    [Velvirel.Windows.Forms.Navigation.PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_SYSTEM_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_SYSTEM_AdvancedWindows)]
     [Velvirel.Windows.Forms.Navigation.ParentPage(typeof(HomePage))]
     partial class SystemTestPage : UserControl
     {

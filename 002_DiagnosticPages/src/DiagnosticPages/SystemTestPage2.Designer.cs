@@ -5,7 +5,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace DiagnosticPages
 {
-    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(518, 519, false)]
+    [Velvirel.Windows.Forms.Navigation.PageTitleAttribute(Velvirel.Rennoria.CoreStrings.StringIDs.SID_HDN_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_HDN_AdvancedWindows, false)]
     [Velvirel.Windows.Forms.Navigation.ParentPageAttribute(typeof(DiskPage))]
     internal partial class SystemTestPage2 : UserControl
     {

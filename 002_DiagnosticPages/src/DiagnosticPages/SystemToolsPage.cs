@@ -9,7 +9,7 @@ using Velvirel.Windows.Forms.Navigation;
 namespace DiagnosticPages
 {
     [ParentPage(typeof(SystemTestPage))]
-    [PageTitle(473, 474, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_SY2_AdvancedWindowsTitle, CoreStrings.StringIDs.SID_SY2_AdvancedWindows, false)]
     internal partial class SystemToolsPage : UserControl
     {
         /// <summary>

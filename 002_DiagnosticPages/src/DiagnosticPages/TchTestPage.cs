@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(0x25c, 0x25d, false)]
+    [ParentPage(typeof(PeripheralsTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_TCH_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_TCH_AdvancedWindows, false)]
     internal partial class TchTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

@@ -11,7 +11,7 @@ using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
 namespace DiagnosticPages;
 
-[PageTitle(402, 1, false)]
+[PageTitle(StringIDs.SID_ViewSessionLogTitle, 1, false)]
 internal partial class TestReportPage : UserControl
 {
     public struct TestRowData

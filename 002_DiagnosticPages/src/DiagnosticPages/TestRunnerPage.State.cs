@@ -13,7 +13,7 @@ namespace DiagnosticPages
 {
     #region test_script_progress_page
 
-    [Velvirel.Windows.Forms.Navigation.PageTitle(3, 1)]
+    [Velvirel.Windows.Forms.Navigation.PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_TestStatusTitle, 1)]
     partial class TestRunnerPage : UserControl
     {
         /// <summary>

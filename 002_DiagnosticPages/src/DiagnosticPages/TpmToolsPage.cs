@@ -7,8 +7,8 @@ namespace DiagnosticPages
     using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
     [ParentPage(typeof(SystemTestPage))]
-    [PageTitle((StringIDs)768,
-        (StringIDs)767, false)]
+    [PageTitle(StringIDs.SID_TPM_AdvancedWindowsTitle,
+        StringIDs.SID_TPM_AdvancedWindows, false)]
     internal partial class TpmToolsPage : UserControl
     {
         /// <summary>

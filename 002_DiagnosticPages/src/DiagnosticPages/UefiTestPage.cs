@@ -12,7 +12,7 @@ using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
 namespace DiagnosticPages;
 
-[PageTitle(656, 657, false)]
+[PageTitle(StringIDs.SID_MAIN_UEFI_AdvancedWindowsTitle, StringIDs.SID_MAIN_UEFI_AdvancedWindows, false)]
 [ParentPage(typeof(HomePage))]
 internal partial class UefiTestPage : UserControl
 {

@@ -6,7 +6,7 @@ using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 namespace DiagnosticPages;
 
 [ParentPage(typeof(BusesPage))]
-[PageTitle(576, 577, false)]
+[PageTitle(StringIDs.SID_USB_AdvancedWindowsTitle, StringIDs.SID_USB_AdvancedWindows, false)]
 internal partial class UsbTestPage : UserControl
 {
 	private TestHelpers.DeviceCategory deviceCategory = TestHelpers.DeviceCategory.caw;

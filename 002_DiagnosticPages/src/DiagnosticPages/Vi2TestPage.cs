@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(SystemTestPage)), PageTitle(0x1f6, 0x1f7, false)]
+    [ParentPage(typeof(SystemTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_VI2_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_VI2_AdvancedWindows, false)]
     internal partial class Vi2TestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;

@@ -11,7 +11,7 @@ namespace DiagnosticPages
     using Velvirel.WinExtras.CORE;
     using Velvirel.WinExtras.CORE.Native.Wireless;
 
-    [PageTitle(251, 250, false)]
+    [PageTitle(CoreStrings.StringIDs.SID_Wireless_PageTitle, CoreStrings.StringIDs.SID_Wireless_Page, false)]
     [ParentPage(typeof(BusesPage))]
     partial class WirelessPage : UserControl
     {

@@ -4,7 +4,7 @@ namespace DiagnosticPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ParentPage(typeof(CustomTestPage)), PageTitle(0x28c, 0x28d, false)]
+    [ParentPage(typeof(CustomTestPage)), PageTitle(Velvirel.Rennoria.CoreStrings.StringIDs.SID_ZZZ_AdvancedWindowsTitle, Velvirel.Rennoria.CoreStrings.StringIDs.SID_ZZZ_AdvancedWindows, false)]
     internal partial class ZzzTestPage : UserControl
     {
         private TestHelpers.DeviceCategory category;
