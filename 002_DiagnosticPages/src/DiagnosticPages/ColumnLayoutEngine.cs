@@ -76,13 +76,13 @@ namespace DiagnosticPages
         }
 
         /// <summary>
-        /// Lays out the container's children over its whole client area. The computed footprint is
-        /// not used here, and returning true asks the parent to lay itself out again.
+        /// Lays out the container's children over its whole client area. The footprint ComputeLayout
+        /// returns is not used here, and returning true asks the parent to lay itself out again.
         /// </summary>
         public override bool Layout(object container, LayoutEventArgs layoutEventArgs)
         {
             System.Windows.Forms.Control p = ((Control)container);
-            Size footprint = ComputeLayout(p, p.ClientRectangle, false);
+            ComputeLayout(p, p.ClientRectangle, false);
             return true;
         }
     }

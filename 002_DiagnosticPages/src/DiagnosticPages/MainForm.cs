@@ -118,7 +118,7 @@ namespace DiagnosticPages
                 // Setting TopMost and then clearing it again lifts the window above others without
                 // keeping it always on top.
                 TopMost = true;
-                bool result = Focus();
+                Focus();
                 BringToFront();
                 TopMost = false;
                 navigationWindow.ApplicationName_Set(AppFeatures.AppTitle);

@@ -61,7 +61,7 @@ internal partial class ResultDetailsPage : UserControl
         }
         catch (Exception ex)
         {
-            CoreFunctions.CORE_TIMED_DLG_RESULT dlgResult = CoreFunctions.CORE_ShowTimedMessage("Failed to get Winpe Info: " + ex.Message, AppFeatures.AppTitle, 16u, 30000);
+            CoreFunctions.CORE_ShowTimedMessage("Failed to get Winpe Info: " + ex.Message, AppFeatures.AppTitle, 16u, 30000);
         }
         try
         {
@@ -69,7 +69,7 @@ internal partial class ResultDetailsPage : UserControl
         }
         catch (Exception ex2)
         {
-            CoreFunctions.CORE_TIMED_DLG_RESULT dlgResult2 = CoreFunctions.CORE_ShowTimedMessage("Failed to get OS info: " + ex2.Message, AppFeatures.AppTitle, 16u, 30000);
+            CoreFunctions.CORE_ShowTimedMessage("Failed to get OS info: " + ex2.Message, AppFeatures.AppTitle, 16u, 30000);
         }
     }
 

@@ -35,11 +35,11 @@ namespace DiagnosticPages
 				try
 				{
 				    //  See if the key was matched.
-					if ((((int)(IntPtr)m.WParam) & 0xffff) == (int)Keys.F9)
+					if ((((int)m.WParam) & 0xffff) == (int)Keys.F9)
 					{
                         string filepath = "";
 						
-                        bool captured = Velvirel.WinExtras.CORE.CoreFunctions.CORE_CaptureScreen(ref filepath);
+                        Velvirel.WinExtras.CORE.CoreFunctions.CORE_CaptureScreen(ref filepath);
 
                         // F9 is consumed whether or not the capture succeeded, so the focused
                         // control never receives it.

@@ -35,10 +35,10 @@ namespace DiagnosticPages
         {
             InitializeComponent();
             // The three information groups are gathered first so the drive list and attributes are
-            // available. Their return values are not checked.
-            CoreFunctions.CORE_RETURN cccInfo3 = CoreFunctions.CORE_GatherInformationGroup(TestHelpers.GetGroupName(TestHelpers.DeviceCategory.DiskDrives));
-            CoreFunctions.CORE_RETURN cccInfo1 = CoreFunctions.CORE_GatherInformationGroup(TestHelpers.GetGroupName(TestHelpers.DeviceCategory.SmartStatus));
-            CoreFunctions.CORE_RETURN cccInfo2 = CoreFunctions.CORE_GatherInformationGroup(TestHelpers.GetGroupName(TestHelpers.DeviceCategory.StorageControllers));
+            // available. Their return values are discarded.
+            CoreFunctions.CORE_GatherInformationGroup(TestHelpers.GetGroupName(TestHelpers.DeviceCategory.DiskDrives));
+            CoreFunctions.CORE_GatherInformationGroup(TestHelpers.GetGroupName(TestHelpers.DeviceCategory.SmartStatus));
+            CoreFunctions.CORE_GatherInformationGroup(TestHelpers.GetGroupName(TestHelpers.DeviceCategory.StorageControllers));
             smartModel = new SMART_Model();
             // The grid and combo box are bound before the drive list is filled, so the added
             // drives appear through list change notices.

@@ -410,8 +410,6 @@ namespace Velvirel.Rennoria.Diagnostics
         /// <returns>True if the information was collected, false if not.</returns>
         public bool UpdateIndicators()
         {
-            bool bAnimate = true;
-
             string aName = string.Empty;
 
             // A fresh struct on every call, so nothing read on an earlier pass carries into this
@@ -788,7 +786,7 @@ namespace Velvirel.Rennoria.Diagnostics
                     }
 
                     // Success always returns true, whether or not any sensor lists were filled.
-                    return bAnimate;
+                    return true;
                 }
                 else
                 {

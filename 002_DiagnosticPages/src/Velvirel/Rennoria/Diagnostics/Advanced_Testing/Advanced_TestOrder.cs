@@ -258,7 +258,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 foo_OrderedTests.Insert(i - 1, tmpDetails);
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
-                ListViewItem li_new = Advanced_TestList.Items.Insert(i-1,li);
+                Advanced_TestList.Items.Insert(i-1,li);
                 Advanced_TestList.EnsureVisible(i-1);
                 //Set Button Status
                 SetOrderEnable(li);
@@ -283,7 +283,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 foo_OrderedTests.Insert(i + 1, tmpDetails);
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
-                ListViewItem li_new = Advanced_TestList.Items.Insert(i+1, li);
+                Advanced_TestList.Items.Insert(i+1, li);
                 Advanced_TestList.EnsureVisible(i+1);
                 //Set Button Status
                 SetOrderEnable(li);
@@ -310,7 +310,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
 
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
-                ListViewItem li_new = Advanced_TestList.Items.Add(li);
+                Advanced_TestList.Items.Add(li);
                 Advanced_TestList.EnsureVisible(Advanced_TestList.Items.Count-1);
                 //Set Button Status
                 SetOrderEnable(li);
