@@ -10,7 +10,7 @@ using StringIDs = Velvirel.Rennoria.CoreStrings.StringIDs;
 
 namespace DiagnosticPages;
 
-[PageTitle(4, 1, false)]
+[PageTitle(StringIDs.SID_ViewLogErrorCodeTitle, 1, false)]
 internal partial class ResultDetailsPage : UserControl
 {
     private static TestReportPage.TestRowData selectedRow;
@@ -61,7 +61,7 @@ internal partial class ResultDetailsPage : UserControl
         }
         catch (Exception ex)
         {
-            CoreFunctions.CORE_TIMED_DLG_RESULT dlgResult = CoreFunctions.CORE_ShowTimedMessage("Failed to get Winpe Info: " + ex.Message, AppFeatures.AppTitle, 16u, 30000);
+            CoreFunctions.CORE_ShowTimedMessage("Failed to get Winpe Info: " + ex.Message, AppFeatures.AppTitle, 16u, 30000);
         }
         try
         {
@@ -69,7 +69,7 @@ internal partial class ResultDetailsPage : UserControl
         }
         catch (Exception ex2)
         {
-            CoreFunctions.CORE_TIMED_DLG_RESULT dlgResult2 = CoreFunctions.CORE_ShowTimedMessage("Failed to get OS info: " + ex2.Message, AppFeatures.AppTitle, 16u, 30000);
+            CoreFunctions.CORE_ShowTimedMessage("Failed to get OS info: " + ex2.Message, AppFeatures.AppTitle, 16u, 30000);
         }
     }
 
