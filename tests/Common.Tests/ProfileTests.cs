@@ -24,6 +24,6 @@ public class ProfileTests
         Assert.True(SysinfoLite_Interface.LoadStrings(-1));
         // Registered under the default application id 15 and read back from the engine.
         Assert.Equal("#2222", CoreFunctions.CORE_Get_S((int)StringTable.StringIDs.SID_Processor, 15));
-        Assert.Equal("#946", StringTable.cr(StringTable.StringIDs.SID_SystemComponentsHeading));
+        Assert.Equal("#946", StringTable.GetString(StringTable.StringIDs.SID_SystemComponentsHeading));
     }
 }

@@ -17,7 +17,7 @@ namespace Common
 		/// </summary>
 		public SysinfoLite_Asset CreateAsset(ManagementObject managementObject)
 		{
-			SysinfoLite_Asset asset = AssetHelper.Create(DeviceCategories.AudioCategory, StringTable.cr(SID.SID_AudioInterfaceHeading), AssetHelper.Text(managementObject, "Name"), Resources.SpeakerIcon);
+			SysinfoLite_Asset asset = AssetHelper.Create(DeviceCategories.AudioCategory, StringTable.GetString(SID.SID_AudioInterfaceHeading), AssetHelper.Text(managementObject, "Name"), Resources.SpeakerIcon);
 			AssetHelper.Add(asset, SID.SID_ManufacturerName, AssetHelper.Maker(managementObject, "Manufacturer"));
 			AssetHelper.Add(asset, SID.SID_ProductName, AssetHelper.Text(managementObject, "ProductName"));
 			return asset;

@@ -21,7 +21,7 @@ namespace Common
 			SysinfoLite_Asset asset;
 			if (managementObject.ClassPath.ClassName == "Win32_DesktopMonitor")
 			{
-				asset = AssetHelper.Create(DeviceCategories.DisplayCategory, StringTable.cr(SID.SID_Monitor), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_MonitorIcon);
+				asset = AssetHelper.Create(DeviceCategories.DisplayCategory, StringTable.GetString(SID.SID_Monitor), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_MonitorIcon);
 				AssetHelper.Add(asset, SID.SID_ManufacturerName, AssetHelper.Maker(managementObject, "MonitorManufacturer"));
 				if (managementObject["PixelsPerXLogicalInch"] != null)
 				{
@@ -29,7 +29,7 @@ namespace Common
 				}
 				return asset;
 			}
-			asset = AssetHelper.Create(DeviceCategories.DisplayCategory, StringTable.cr(SID.SID_VideoCard), AssetHelper.Text(managementObject, "Name"), Resources.DisplayAdapter);
+			asset = AssetHelper.Create(DeviceCategories.DisplayCategory, StringTable.GetString(SID.SID_VideoCard), AssetHelper.Text(managementObject, "Name"), Resources.DisplayAdapter);
 			AssetHelper.Add(asset, SID.SID_ManufacturerName, AssetHelper.Maker(managementObject, "AdapterCompatibility"));
 			AssetHelper.Add(asset, SID.SID_VideoMemory, SID.SID_NBinaryScalarBytes, managementObject, "AdapterRAM");
 			AssetHelper.Add(asset, SID.SID_CurrentDisplayMode, AssetHelper.Text(managementObject, "VideoModeDescription"));

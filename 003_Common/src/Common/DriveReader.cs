@@ -20,11 +20,11 @@ namespace Common
 			SysinfoLite_Asset asset;
 			if (managementObject.ClassPath.ClassName == "Win32_FloppyDrive")
 			{
-				asset = AssetHelper.Create(DeviceCategories.StorageCategory, StringTable.cr(SID.SID_FloppyDrive), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_FloppyDriveIcon);
+				asset = AssetHelper.Create(DeviceCategories.StorageCategory, StringTable.GetString(SID.SID_FloppyDrive), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_FloppyDriveIcon);
 			}
 			else
 			{
-				asset = AssetHelper.Create(DeviceCategories.StorageCategory, StringTable.cr(SID.SID_CDStrokeDvdDriveHeading), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_CDDriveIcon);
+				asset = AssetHelper.Create(DeviceCategories.StorageCategory, StringTable.GetString(SID.SID_CDStrokeDvdDriveHeading), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_CDDriveIcon);
 				AssetHelper.Add(asset, SID.SID_ProductRevision, AssetHelper.Text(managementObject, "MfrAssignedRevisionLevel"));
 			}
 			AssetHelper.Add(asset, SID.SID_ManufacturerName, AssetHelper.Maker(managementObject, "Manufacturer"));

@@ -23,18 +23,18 @@ namespace Common
 			switch (managementObject.ClassPath.ClassName)
 			{
 			case "Win32_POTSModem":
-				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.cr(SID.SID_Modem), name, Resources.SystemInfo_ModemIcon);
+				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.GetString(SID.SID_Modem), name, Resources.SystemInfo_ModemIcon);
 				AssetHelper.Add(asset, SID.SID_MaxBaudRate, SID.SID_NBaud, managementObject, "MaxBaudRateToSerialPort");
 				break;
 			case "Win32_SerialPort":
-				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.cr(SID.SID_Serial), name, Resources.SystemInfo_SerialConnectorIcon);
+				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.GetString(SID.SID_Serial), name, Resources.SystemInfo_SerialConnectorIcon);
 				AssetHelper.Add(asset, SID.SID_MaxBaudRate, SID.SID_NBaud, managementObject, "MaxBaudRate");
 				break;
 			case "Win32_ParallelPort":
-				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.cr(SID.SID_ParalellPort), name, Resources.SystemInfo_SerialConnectorIcon);
+				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.GetString(SID.SID_ParalellPort), name, Resources.SystemInfo_SerialConnectorIcon);
 				break;
 			default:
-				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.cr(SID.SID_NetworkAdapterHeading), name, Resources.SystemInfo_PciNetworkCardIcon);
+				asset = AssetHelper.Create(DeviceCategories.CommunicationCategory, StringTable.GetString(SID.SID_NetworkAdapterHeading), name, Resources.SystemInfo_PciNetworkCardIcon);
 				AssetHelper.Add(asset, SID.SID_AdapterType, AssetHelper.Text(managementObject, "AdapterType"));
 				AssetHelper.Add(asset, SID.SID_MacAddress, AssetHelper.Text(managementObject, "MACAddress"));
 				AssetHelper.Add(asset, SID.SID_PowerManagementSupported, AssetHelper.YesNo(managementObject, "PowerManagementSupported"));

@@ -17,7 +17,7 @@ namespace Common
 		/// </summary>
 		public SysinfoLite_Asset CreateAsset(ManagementObject managementObject)
 		{
-			SysinfoLite_Asset asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.cr(SID.SID_Processor), AssetHelper.Text(managementObject, "Name"), Resources.ProcessorIcon);
+			SysinfoLite_Asset asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.GetString(SID.SID_Processor), AssetHelper.Text(managementObject, "Name"), Resources.ProcessorIcon);
 			AssetHelper.Add(asset, SID.SID_ManufacturerName, AssetHelper.Maker(managementObject, "Manufacturer"));
 			AssetHelper.Add(asset, SID.SID_Architecture, ArchitectureName(managementObject["Architecture"]));
 			// MaxClockSpeed is in MHz.
@@ -35,17 +35,17 @@ namespace Common
 			switch ((DeviceState)System.Convert.ToInt32(architecture))
 			{
 			case DeviceState.State0:
-				return StringTable.cr(SID.SID_X86);
+				return StringTable.GetString(SID.SID_X86);
 			case DeviceState.State1:
-				return StringTable.cr(SID.SID_Mips);
+				return StringTable.GetString(SID.SID_Mips);
 			case DeviceState.State2:
-				return StringTable.cr(SID.SID_Alpha);
+				return StringTable.GetString(SID.SID_Alpha);
 			case DeviceState.State3:
-				return StringTable.cr(SID.SID_PowerPC);
+				return StringTable.GetString(SID.SID_PowerPC);
 			case DeviceState.State6:
-				return StringTable.cr(SID.SID_IntelItanium);
+				return StringTable.GetString(SID.SID_IntelItanium);
 			case DeviceState.State9:
-				return StringTable.cr(SID.SID_X64);
+				return StringTable.GetString(SID.SID_X64);
 			}
 			return string.Empty;
 		}

@@ -30,20 +30,20 @@ namespace Common
 			switch (managementObject.ClassPath.ClassName)
 			{
 			case "Win32_BaseBoard":
-				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.cr(SID.SID_Motherboard), AssetHelper.Text(managementObject, "Product"), Resources.SystemMotherboard);
+				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.GetString(SID.SID_Motherboard), AssetHelper.Text(managementObject, "Product"), Resources.SystemMotherboard);
 				AssetHelper.Add(asset, SID.SID_ProductRevision, AssetHelper.Text(managementObject, "Version"));
 				break;
 			case "Win32_BIOS":
-				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.cr(SID.SID_BIOS), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_BiosIcon);
+				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.GetString(SID.SID_BIOS), AssetHelper.Text(managementObject, "Name"), Resources.SystemInfo_BiosIcon);
 				AssetHelper.Add(asset, SID.SID_ProductRevision, AssetHelper.Text(managementObject, "SMBIOSBIOSVersion"));
 				break;
 			default:
-				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.cr(SID.SID_MemoryModuleHeading), AssetHelper.Text(managementObject, "DeviceLocator"), Resources.SystemRam);
+				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.GetString(SID.SID_MemoryModuleHeading), AssetHelper.Text(managementObject, "DeviceLocator"), Resources.SystemRam);
 				AssetHelper.Add(asset, SID.SID_Size, SID.SID_NBinaryScalarBytes, managementObject, "Capacity");
 				ComponentKind kind = (ComponentKind)System.Convert.ToUInt16(managementObject["MemoryType"]);
 				if (kind >= ComponentKind.Value2 && kind <= ComponentKind.Value20)
 				{
-					AssetHelper.Add(asset, SID.SID_Type, StringTable.cr(memoryTypes[(int)kind]));
+					AssetHelper.Add(asset, SID.SID_Type, StringTable.GetString(memoryTypes[(int)kind]));
 				}
 				// The form factor code is a MemoryPackage; its name comes from the resources.
 				FieldInfo package = typeof(MemoryPackage).GetField(((MemoryPackage)System.Convert.ToInt32(managementObject["FormFactor"])).ToString());

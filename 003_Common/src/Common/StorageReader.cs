@@ -46,7 +46,7 @@ namespace Common
 				heading = SID.SID_SSDHeading;
 				icon = Resources.SystemInfo_SSD_Icon;
 			}
-			SysinfoLite_Asset asset = AssetHelper.Create(DeviceCategories.StorageCategory, StringTable.cr(heading), model, icon);
+			SysinfoLite_Asset asset = AssetHelper.Create(DeviceCategories.StorageCategory, StringTable.GetString(heading), model, icon);
 			AssetHelper.Add(asset, SID.SID_ManufacturerName, AssetHelper.Maker(managementObject, "Manufacturer"));
 			AssetHelper.Add(asset, SID.SID_ProductRevision, AssetHelper.Text(managementObject, "FirmwareRevision"));
 			AssetHelper.Add(asset, SID.SID_SerialNumber, AssetHelper.Text(managementObject, "SerialNumber"));

@@ -14,7 +14,7 @@ namespace Common
 		/// The text for an id: from the engine once it holds the table, from the local table
 		/// before that or while the engine shuts down. An id with no entry gives "".
 		/// </summary>
-		public static string cr(StringTable.StringIDs id)
+		public static string GetString(StringTable.StringIDs id)
 		{
 			string text = "";
 			if (!stringsLoaded || CoreFunctions.CORE_CheckForShutdown())
@@ -39,7 +39,7 @@ namespace Common
 		/// Hands the main table to the engine under the application id (-1 keeps the default).
 		/// Returns true once the engine holds it; a failed load is tried again on the next call.
 		/// </summary>
-		public static bool cr(int appIdOverride)
+		public static bool Load(int appIdOverride)
 		{
 			if (!stringsLoaded)
 			{

@@ -22,17 +22,17 @@ namespace Common
 			switch (managementObject.ClassPath.ClassName)
 			{
 			case "Win32_Keyboard":
-				asset = AssetHelper.Create(DeviceCategories.OtherCategory, StringTable.cr(SID.SID_Keyboard), AssetHelper.Text(managementObject, "Description"), Resources.SystemInfo_KeyboardIcon);
+				asset = AssetHelper.Create(DeviceCategories.OtherCategory, StringTable.GetString(SID.SID_Keyboard), AssetHelper.Text(managementObject, "Description"), Resources.SystemInfo_KeyboardIcon);
 				break;
 			case "Win32_PointingDevice":
 				string maker = AssetHelper.Maker(managementObject, "Manufacturer");
 				object buttons = managementObject["NumberOfButtons"];
 				string description = (buttons != null) ? AssetHelper.Format(SID.SID_ManufacturerNButtonMouse, maker, buttons) : AssetHelper.Format(SID.SID_ManufacturerMouse, maker);
-				asset = AssetHelper.Create(DeviceCategories.OtherCategory, StringTable.cr(SID.SID_Mouse), description, Resources.SystemInfo_MouseIcon);
+				asset = AssetHelper.Create(DeviceCategories.OtherCategory, StringTable.GetString(SID.SID_Mouse), description, Resources.SystemInfo_MouseIcon);
 				AssetHelper.Add(asset, SID.SID_NumberOfButtons, AssetHelper.Text(managementObject, "NumberOfButtons"));
 				break;
 			default:
-				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.cr(SID.SID_TPM), AssetHelper.Text(managementObject, "ManufacturerIdTxt"), Resources.SystemMotherboard);
+				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.GetString(SID.SID_TPM), AssetHelper.Text(managementObject, "ManufacturerIdTxt"), Resources.SystemMotherboard);
 				AssetHelper.Add(asset, SID.SID_SpecVersion, AssetHelper.Text(managementObject, "SpecVersion"));
 				AssetHelper.Add(asset, SID.SID_ManufacturerVersion, AssetHelper.Text(managementObject, "ManufacturerVersion"));
 				break;

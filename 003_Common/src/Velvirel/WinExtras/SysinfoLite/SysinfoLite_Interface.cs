@@ -30,7 +30,7 @@ namespace Velvirel.WinExtras.SysinfoLite
 		/// </summary>
 		public static bool LoadStrings(int StringAppIDOverride = -1)
 		{
-			return StringTable.cr(StringAppIDOverride);
+			return StringTable.Load(StringAppIDOverride);
 		}
 	}
 }

@@ -81,7 +81,7 @@ namespace Common
         {
             if (value.Length > 0)
             {
-                asset.AddFeature(StringTable.cr(label), value);
+                asset.AddFeature(StringTable.GetString(label), value);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Common
         /// </summary>
         public static string Format(StringTable.StringIDs pattern, params object[] args)
         {
-            return string.Format(new Velvirel.WinExtras.SysinfoLite.NumberFormatter(), StringTable.cr(pattern), args);
+            return string.Format(new Velvirel.WinExtras.SysinfoLite.NumberFormatter(), StringTable.GetString(pattern), args);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace Common
         /// </summary>
         public static string YesNo(ManagementObject managementObject, string property)
         {
-            return StringTable.cr(true.Equals(managementObject[property]) ? StringTable.StringIDs.SID_Yes : StringTable.StringIDs.SID_No);
+            return StringTable.GetString(true.Equals(managementObject[property]) ? StringTable.StringIDs.SID_Yes : StringTable.StringIDs.SID_No);
         }
     }
 
