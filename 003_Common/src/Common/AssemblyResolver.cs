@@ -13,10 +13,10 @@ namespace Common
 		/// </summary>
 		static AssemblyResolver()
 		{
-			AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(cu);
-			AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ct);
+			AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(OnResourceResolve);
+			AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
-			string assemblyName = ct(executingAssembly);
+			string assemblyName = GetAssemblyName(executingAssembly);
 			loadedAssembly = Assembly.Load(assemblyName);
 		}
 
@@ -29,7 +29,7 @@ namespace Common
 		/// <summary>
 		/// The name of the assembly to load: this assembly's own full name.
 		/// </summary>
-		private static string ct(Assembly assembly)
+		private static string GetAssemblyName(Assembly assembly)
 		{
 			return assembly.FullName;
 		}
@@ -37,7 +37,7 @@ namespace Common
 		/// <summary>
 		/// An assembly asked for under the loaded assembly's name is answered with it.
 		/// </summary>
-		private static Assembly ct(object sender, ResolveEventArgs args)
+		private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
 		{
 			return (loadedAssembly != null && args.Name == loadedAssembly.FullName) ? loadedAssembly : null;
 		}
@@ -45,7 +45,7 @@ namespace Common
 		/// <summary>
 		/// A resource that could not be found is looked up in the loaded assembly.
 		/// </summary>
-		private static Assembly cu(object sender, ResolveEventArgs args)
+		private static Assembly OnResourceResolve(object sender, ResolveEventArgs args)
 		{
 			return loadedAssembly;
 		}

@@ -51,7 +51,7 @@ namespace Common
 		/// answer (no such class, no rights, or no WMI at all, as under Mono) adds nothing, so the
 		/// list may be partial or empty.
 		/// </summary>
-		public static IList<SysinfoLite_Asset> hq()
+		public static IList<SysinfoLite_Asset> Capture()
 		{
 			List<SysinfoLite_Asset> assets = new List<SysinfoLite_Asset>();
 			foreach ((string Scope, string Query, IAssetFactory Reader) source in sources)

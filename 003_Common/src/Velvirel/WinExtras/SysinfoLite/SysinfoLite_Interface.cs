@@ -22,7 +22,7 @@ namespace Velvirel.WinExtras.SysinfoLite
 		/// </summary>
 		public static IList<SysinfoLite_Asset> CaptureLocalisedProfile()
 		{
-			return AssetCatalog.hq();
+			return AssetCatalog.Capture();
 		}
 
 		/// <summary>
