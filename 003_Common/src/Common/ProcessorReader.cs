@@ -34,17 +34,17 @@ namespace Common
 		{
 			switch ((DeviceState)System.Convert.ToInt32(architecture))
 			{
-			case DeviceState.State0:
+			case DeviceState.X86:
 				return StringTable.GetString(SID.SID_X86);
-			case DeviceState.State1:
+			case DeviceState.Mips:
 				return StringTable.GetString(SID.SID_Mips);
-			case DeviceState.State2:
+			case DeviceState.Alpha:
 				return StringTable.GetString(SID.SID_Alpha);
-			case DeviceState.State3:
+			case DeviceState.PowerPC:
 				return StringTable.GetString(SID.SID_PowerPC);
-			case DeviceState.State6:
+			case DeviceState.Itanium:
 				return StringTable.GetString(SID.SID_IntelItanium);
-			case DeviceState.State9:
+			case DeviceState.X64:
 				return StringTable.GetString(SID.SID_X64);
 			}
 			return string.Empty;

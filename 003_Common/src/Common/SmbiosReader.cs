@@ -41,7 +41,7 @@ namespace Common
 				asset = AssetHelper.Create(DeviceCategories.SystemCategory, StringTable.GetString(SID.SID_MemoryModuleHeading), AssetHelper.Text(managementObject, "DeviceLocator"), Resources.SystemRam);
 				AssetHelper.Add(asset, SID.SID_Size, SID.SID_NBinaryScalarBytes, managementObject, "Capacity");
 				ComponentKind kind = (ComponentKind)System.Convert.ToUInt16(managementObject["MemoryType"]);
-				if (kind >= ComponentKind.Value2 && kind <= ComponentKind.Value20)
+				if (kind >= ComponentKind.Dram && kind <= ComponentKind.DdrDram)
 				{
 					AssetHelper.Add(asset, SID.SID_Type, StringTable.GetString(memoryTypes[(int)kind]));
 				}

@@ -150,39 +150,39 @@ namespace Common
     // ReSharper disable InconsistentNaming
     internal enum ComponentKind : ushort
     {
-        Value0=0,
-        Value1=1,
-        Value2=2,
-        Value3=3,
-        Value4=4,
-        Value5=5,
-        Value6=6,
-        Value7=7,
-        Value8=8,
-        Value9=9,
-        Value10=10,
-        Value11=11,
-        Value12=12,
-        Value13=13,
-        Value14=14,
-        Value15=15,
-        Value16=16,
-        Value17=17,
-        Value18=18,
-        Value19=19,
-        Value20=20
+        Unknown=0,
+        Other=1,
+        Dram=2,
+        SynchronousDram=3,
+        CacheDram=4,
+        EdoDram=5,
+        Edram=6,
+        Vram=7,
+        Sram=8,
+        Ram=9,
+        Rom=10,
+        Flash=11,
+        Eeprom=12,
+        Feprom=13,
+        Eprom=14,
+        Cdram=15,
+        ThreeDram=16,
+        Sdram=17,
+        Sgram=18,
+        Rdram=19,
+        DdrDram=20
     }
     // ReSharper restore InconsistentNaming
 
     
     internal enum DeviceState
     {
-        State0=0,
-        State1=1,
-        State2=2,
-        State3=3,
-        State6=6,
-        State9=9
+        X86=0,
+        Mips=1,
+        Alpha=2,
+        PowerPC=3,
+        Itanium=6,
+        X64=9
     }
 
     /// <summary>
