@@ -142,11 +142,11 @@ namespace App
             float number, limit;
             switch (rule.ScoreType)
             {
-                case ScoreAttribute.ScoreMode.None:
+                case ScoreAttribute.ScoreMode.Boolean:
                     return value == "1" || value.ToLower() == "true";
-                case ScoreAttribute.ScoreMode.Average:
+                case ScoreAttribute.ScoreMode.Value:
                     return float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number) && float.TryParse(rule.TestString, NumberStyles.Float, CultureInfo.InvariantCulture, out limit) && number >= limit;
-                case ScoreAttribute.ScoreMode.Maximum:
+                case ScoreAttribute.ScoreMode.String:
                     return string.Equals(value, rule.TestString, System.StringComparison.OrdinalIgnoreCase);
                 default:
                     return value != rule.TestString;
@@ -189,7 +189,7 @@ namespace App
                 // do.
                 Group = PlaceholderTransport.MakeGroup12(group);
                 Attribute = attribute;
-                ScoreType = ScoreMode.None;
+                ScoreType = ScoreMode.Boolean;
                 PassValue = passValue;
                 TestString = "";
                 FailValue = 0f;
@@ -223,7 +223,7 @@ namespace App
             {
                 Group = PlaceholderTransport.MakeGroup12(group);
                 Attribute = attribute;
-                ScoreType = ScoreMode.None;
+                ScoreType = ScoreMode.Boolean;
                 PassValue = passValue;
                 TestString = "";
                 FailValue = 0f;
@@ -272,10 +272,10 @@ namespace App
 
             public enum ScoreMode
             {
-                None = 0,
-                Standard = 1,
-                Average = 2,
-                Maximum = 3,
+                Boolean = 0,
+                Fail = 1,
+                Value = 2,
+                String = 3,
             }
         }
 

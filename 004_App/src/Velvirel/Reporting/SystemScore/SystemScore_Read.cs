@@ -12,7 +12,7 @@ namespace Velvirel.Reporting.SystemScore
     public class SystemScore_Read
     {
         /// <summary>
-        /// Maps each score mode to the token written in the XML ScoreType attribute. Standard and
+        /// Maps each score mode to the token written in the XML ScoreType attribute. Fail and
         /// any unlisted value both give "FAIL".
         /// </summary>
         internal static string ScoreModeToText(ScoreModel.ScoreAttribute.ScoreMode ScoreType)
@@ -21,16 +21,16 @@ namespace Velvirel.Reporting.SystemScore
 
             switch (ScoreType)
             {
-                case ScoreModel.ScoreAttribute.ScoreMode.None:
+                case ScoreModel.ScoreAttribute.ScoreMode.Boolean:
                     ReturnString = "BOOLEAN";
                     break;
-                case ScoreModel.ScoreAttribute.ScoreMode.Standard:
+                case ScoreModel.ScoreAttribute.ScoreMode.Fail:
                     ReturnString = "FAIL";
                     break;
-                case ScoreModel.ScoreAttribute.ScoreMode.Average:
+                case ScoreModel.ScoreAttribute.ScoreMode.Value:
                     ReturnString = "VALUE";
                     break;
-                case ScoreModel.ScoreAttribute.ScoreMode.Maximum:
+                case ScoreModel.ScoreAttribute.ScoreMode.String:
                     ReturnString = "STRING";
                     break;
                 default:
@@ -42,26 +42,26 @@ namespace Velvirel.Reporting.SystemScore
         }
 
         /// <summary>
-        /// Reverses ScoreModeToText, ignoring case. An unknown token falls back to Standard. A null
+        /// Reverses ScoreModeToText, ignoring case. An unknown token falls back to Fail. A null
         /// string throws at ToLower.
         /// </summary>
         internal static ScoreModel.ScoreAttribute.ScoreMode ParseScoreMode(string ScoreType)
         {
-            ScoreModel.ScoreAttribute.ScoreMode ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+            ScoreModel.ScoreAttribute.ScoreMode ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Fail;
 
                 switch (ScoreType.ToLower())
                 {
                     case "boolean":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.None;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Boolean;
                         break;
                     case "fail":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Fail;
                         break;
                     case "value":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Average;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Value;
                         break;
                     case "string":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Maximum;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.String;
                         break;
                 }
             return (ReturnValue);
@@ -238,7 +238,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Attribute = 0;
                 _PassValue = 0;
                 _FailValue = 0;
-                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Fail;
                 _ScoreCheck = "";
 
                 Group       = GroupStr;
@@ -256,7 +256,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Attribute = 0;
                 _PassValue = 0;
                 _FailValue = 0;
-                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Fail;
                 _ScoreCheck = "";
             }
 
