@@ -1869,7 +1869,7 @@ namespace App
 
         /// <summary>
         /// Resolves one export and wraps it in a delegate of type T. The export name comes from
-        /// ResourceLoader.gm for the given index, so each field must be bound with the index that
+        /// ResourceLoader.GetString for the given index, so each field must be bound with the index that
         /// matches its own numeric suffix. T must be a non-generic delegate type whose parameters
         /// and return type match the native function exactly. Marshal.GetDelegateForFunctionPointer
         /// rejects generic delegate types, which is why every signature above has its own named
@@ -1884,7 +1884,7 @@ namespace App
             // class, and C# will not convert Delegate to an arbitrary class type directly. No
             // calling-convention attribute is set, so the delegate uses the platform default
             // (stdcall on 32-bit Windows), and the native exports must use the same convention.
-            return (T)(object)Marshal.GetDelegateForFunctionPointer(GetProcAddress(moduleHandle, ResourceLoader.gm(nameIndex)), typeof(T));
+            return (T)(object)Marshal.GetDelegateForFunctionPointer(GetProcAddress(moduleHandle, ResourceLoader.GetString(nameIndex)), typeof(T));
         }
 
         /// <summary>

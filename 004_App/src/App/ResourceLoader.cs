@@ -10,7 +10,5 @@ namespace App
         {
             return "#" + index.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-
-        internal static string gm(int index) => GetString(index);
     }
 }
