@@ -4,8 +4,8 @@ using Velvirel.WinExtras.Uploader;
 namespace App
 {
     /// <summary>
-    /// Empty subclass of ModuleBase. ResultUploader picks it for ServiceType.uHttpWebDav and relies
-    /// on ModuleBase for UploadFile and CancelUpload.
+    /// WebDAV upload. ResultUploader picks it for ServiceType.uHttpWebDav; CancelUpload comes from
+    /// ModuleBase.
     /// </summary>
     internal class WebDavTransport : ModuleBase
     {
@@ -33,7 +33,7 @@ namespace App
     }
 
     /// <summary>
-    /// Empty subclass of ModuleBase. ResultUploader creates it for both uFTP and uFTPS.
+    /// FTP upload. ResultUploader creates it for both uFTP and uFTPS.
     /// </summary>
     internal class FtpTransport : ModuleBase
     {
