@@ -145,8 +145,8 @@ namespace CSharpModule_Managed
                     // 480. A remainder is dropped, so up to GridX-1 pixels on the right edge are
                     // never searched. A GridX of zero gives infinity, and the checked cast throws.
                     // That lands in the catch and the method returns false.
-                    int iHalfWidth = checked((int)Math.Floor((double)iFullWidth / (double)GridX));
-                    int iHalfHeight = checked((int)Math.Floor((double)iFullHeight / (double)GridY));
+                    int iCellWidth = checked((int)Math.Floor((double)iFullWidth / (double)GridX));
+                    int iCellHeight = checked((int)Math.Floor((double)iFullHeight / (double)GridY));
 
                     //
                     // The basic algorithm.  Since our grid may have odd (2x 3y) number of units,
@@ -201,10 +201,10 @@ namespace CSharpModule_Managed
                                         //
                                         // The smaller the size, the faster the check, so we have a few different search widows to locate codes.
                                         //
-                                        OriginalSegment = checked(new System.Drawing.Bitmap((i * iHalfWidth), (i * iHalfHeight)));
+                                        OriginalSegment = checked(new System.Drawing.Bitmap((i * iCellWidth), (i * iCellHeight)));
                                         GraphicsReference = Graphics.FromImage(OriginalSegment);
-                                        SourceRect = checked(new System.Drawing.Rectangle((xn * iHalfWidth), (yn * iHalfHeight), (i * iHalfWidth), (i * iHalfHeight)));
-                                        DestRect = checked(new System.Drawing.Rectangle(0, 0, (i * iHalfWidth), (i * iHalfHeight)));
+                                        SourceRect = checked(new System.Drawing.Rectangle((xn * iCellWidth), (yn * iCellHeight), (i * iCellWidth), (i * iCellHeight)));
+                                        DestRect = checked(new System.Drawing.Rectangle(0, 0, (i * iCellWidth), (i * iCellHeight)));
                                         GraphicsReference.DrawImage(oSourceBitmap, DestRect, SourceRect, System.Drawing.GraphicsUnit.Pixel);
                                         GraphicsReference.Dispose();
 
@@ -224,7 +224,7 @@ namespace CSharpModule_Managed
 
                                             // True here means "add it". It is cleared only when an
                                             // equal string already sits in an overlapping window.
-                                            bool alreadyAdded = true;
+                                            bool isNew = true;
 
                                             foreach (QR_CODE_MATCHES matchItem in QR_MatchList)
                                             {
@@ -239,12 +239,12 @@ namespace CSharpModule_Managed
                                                     ((yn + i) > matchItem.Y) &&
                                                     ((yn) < (matchItem.Y + matchItem.CY)))
                                                 {
-                                                    alreadyAdded = false;
+                                                    isNew = false;
                                                     break;
                                                 }
                                             }
 
-                                            if (alreadyAdded)
+                                            if (isNew)
                                             {
                                                 // Positions are stored in grid units. A caller
                                                 // wanting pixels must multiply by the cell size
@@ -290,19 +290,18 @@ namespace CSharpModule_Managed
                         // Each node is a separate HGlobal block. The caller owns the list and must
                         // release it with QR_FreeFound.
                         IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(QR_CODE_MATCHES)));
-                        IntPtr newIntPtr = new IntPtr(intPtr.ToInt64());
                         // Passing false is correct here because the target block is freshly
                         // allocated and holds no earlier structure to release.
-                        Marshal.StructureToPtr(array[i], newIntPtr, false);
+                        Marshal.StructureToPtr(array[i], intPtr, false);
                         if (i > 0)
                         {
-                            array[checked(i - 1)].pNext = newIntPtr;
+                            array[checked(i - 1)].pNext = intPtr;
                         }
                         else
                         {
                             // Element 0 is marshalled last, so the head is known only at the end
                             // of the loop.
-                            ReturnListPtr = newIntPtr;
+                            ReturnListPtr = intPtr;
                         }
                     }
                 }
@@ -322,10 +321,10 @@ namespace CSharpModule_Managed
             // QR_Read builds it.
             while (pList != IntPtr.Zero)
             {
-                QR_CODE_MATCHES qR_CODE_MATCHES = ((QR_CODE_MATCHES)Marshal.PtrToStructure(pList, typeof(QR_CODE_MATCHES)));
+                QR_CODE_MATCHES node = ((QR_CODE_MATCHES)Marshal.PtrToStructure(pList, typeof(QR_CODE_MATCHES)));
                 // pNext is read before the block is freed, because the block cannot be read
                 // afterwards.
-                IntPtr pNext = qR_CODE_MATCHES.pNext;
+                IntPtr pNext = node.pNext;
                 Marshal.FreeHGlobal(pList);
                 pList = pNext;
             }

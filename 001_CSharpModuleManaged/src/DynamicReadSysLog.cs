@@ -56,14 +56,14 @@ namespace CSharpModule_Managed
             // The format gives seven fractional digits plus two literal zeros and the offset, to
             // fit the SystemTime comparison in the XPath query.
             string mdStart = midStart.ToString("yyyy-MM-ddTHH:mm:ss.fffffff00K");
-            string eventString2 = string.Format(
+            string eventQuery = string.Format(
                 "*[System/Provider/@Name=\"Microsoft-Windows-MemoryDiagnostics-Results\"] and *[System[TimeCreated[@SystemTime >= '{0}']]]",
                 mdStart
                 );
 
             try
             {
-                mdReader = new EventLogReader(new EventLogQuery("System", PathType.LogName, eventString2));
+                mdReader = new EventLogReader(new EventLogQuery("System", PathType.LogName, eventQuery));
 
                 EventLogPropertySelector eventLogPropertySelector = new EventLogPropertySelector(new string[]
                 {
