@@ -6,23 +6,23 @@ namespace App
     internal class PluginLoader
     {
         private readonly int ums;
-        NativeLibrary dllVersion;
+        NativeLibrary library;
         /// <summary>
         /// Loads the named native library. When no module handle results, the wrapper is cleared to
         /// null.
         /// </summary>
-        internal PluginLoader(string aesCode)
+        internal PluginLoader(string libraryPath)
         {
-            dllVersion = new NativeLibrary(aesCode);
+            library = new NativeLibrary(libraryPath);
 
-            if (dllVersion.moduleHandle != IntPtr.Zero)
+            if (library.moduleHandle != IntPtr.Zero)
             {
-                ums = dllVersion.Export2915();
+                ums = library.Export2915();
                 NativeLibrary.FreeLibrary(new IntPtr(ums));
             }
             else
             {
-                dllVersion = null;
+                library = null;
             }
         }
 

@@ -7,10 +7,10 @@ namespace App
     {
         private void CreateQuestionControls()
         {
-            ContollerArray = new QuestionRow[questions.Length];
+            QuestionRows = new QuestionRow[questions.Length];
             for (int i = 0; i < questions.Length; i++)
             {
-                ContollerArray[i] = new QuestionRow(questions[i]);
+                QuestionRows[i] = new QuestionRow(questions[i]);
             }
         }
 
@@ -19,8 +19,8 @@ namespace App
         /// </summary>
         private void ArrangeQuestionControls()
         {
-            QuestionControlTable.RowCount = ContollerArray.Length;
-            foreach (QuestionRow row in ContollerArray)
+            QuestionControlTable.RowCount = QuestionRows.Length;
+            foreach (QuestionRow row in QuestionRows)
             {
                 if (row.RowLayout != null)
                 {
@@ -37,7 +37,7 @@ namespace App
         {
             for (int i = 0; i < questions.Length; i++)
             {
-                questions[i].Threshold = ContollerArray[i].Points();
+                questions[i].Threshold = QuestionRows[i].Points();
             }
         }
 

@@ -5,7 +5,7 @@ namespace App
 {
     partial class QuestionEditorForm : Form
     {
-        QuestionRow[] ContollerArray;
+        QuestionRow[] QuestionRows;
         ScoreModel.ScoreQuestion[] questions;
 
         // Some control information

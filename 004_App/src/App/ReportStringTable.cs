@@ -16,7 +16,7 @@ namespace App
         {
         }
 
-        private static Int32 resourceIndex = 14;
+        private static Int32 appId = 14;
         private static Boolean returnIdNames = false;
 
         /// <summary>
@@ -274,25 +274,25 @@ namespace App
             new StringEntry(StringIDs_Static.SSID_Exiting,         "Exiting{0}"), 
         };
 
-        private static Boolean stateFlag = false;
+        private static Boolean loaded = false;
 
         #endregion
 
         /// <summary>
-        /// Hands the table to the engine under the application ID (resourceIndex, or the override
+        /// Hands the table to the engine under the application ID (appId, or the override
         /// when it is not -1). Once the engine holds it, later calls succeed without a second copy.
         /// </summary>
         internal static Boolean Load(Int32 AppNameOverride)
         {
             if (AppNameOverride != -1)
             {
-                resourceIndex = AppNameOverride;
+                appId = AppNameOverride;
             }
-            if (!stateFlag)
+            if (!loaded)
             {
-                stateFlag = CoreFunctions.CORE_LoadAppStrings(BuildStringList(), resourceIndex) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR;
+                loaded = CoreFunctions.CORE_LoadAppStrings(BuildStringList(), appId) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR;
             }
-            return stateFlag;
+            return loaded;
         }
 
         /// <summary>
@@ -305,9 +305,9 @@ namespace App
             {
                 return ID.ToString();
             }
-            if (stateFlag)
+            if (loaded)
             {
-                return CoreFunctions.CORE_Get_S((int)ID, resourceIndex);
+                return CoreFunctions.CORE_Get_S((int)ID, appId);
             }
             foreach (StringEntry entry in stringTable)
             {

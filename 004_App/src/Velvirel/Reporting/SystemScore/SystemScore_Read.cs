@@ -417,7 +417,7 @@ namespace Velvirel.Reporting.SystemScore
             short _Test;
             float _PassScore;
             float _NotAvailScore;
-            float _FailSCore;
+            float _FailScore;
             Boolean _AddPerDev;
 
             public SystemScore_Tests_XmlRead(string GroupStr, string DeviceStr, string TestStr, string PassScoreStr,
@@ -428,7 +428,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Test = 0;
                 _PassScore = 0;
                 _NotAvailScore = 0;
-                _FailSCore = 0;
+                _FailScore = 0;
 
                 Group   = GroupStr;
                 Device  = DeviceStr;
@@ -446,7 +446,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Test = 0;
                 _PassScore = 0;
                 _NotAvailScore = 0;
-                _FailSCore = 0;
+                _FailScore = 0;
             }
 
             /// <summary>
@@ -455,7 +455,7 @@ namespace Velvirel.Reporting.SystemScore
             internal ScoreModel.ScoreTest ToScoreTest()
             {
 
-                return (new ScoreModel.ScoreTest(_Group, _Device, _Test, _PassScore, _FailSCore, _NotAvailScore) { AddPerDevice = _AddPerDev });
+                return (new ScoreModel.ScoreTest(_Group, _Device, _Test, _PassScore, _FailScore, _NotAvailScore) { AddPerDevice = _AddPerDev });
 
             }
 
@@ -553,13 +553,13 @@ namespace Velvirel.Reporting.SystemScore
             {
                 get
                 {
-                    return (_FailSCore.ToString("0.00"));
+                    return (_FailScore.ToString("0.00"));
                 }
                 set
                 {
                     float NewValue = 0;
                     bool ret = float.TryParse(value, out NewValue);
-                    _FailSCore = NewValue;
+                    _FailScore = NewValue;
                 }
             }
             [XmlAttribute]

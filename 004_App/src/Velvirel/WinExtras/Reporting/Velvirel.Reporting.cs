@@ -692,16 +692,16 @@ namespace App
 			/// The second and third parameters are stored in CellWidth and Padding, and GridSize is
 			/// always 16 whatever is passed.
 			/// </summary>
-			internal ReportLayout(List<LayoutCell> iDefinitions = null, double iRMargin = 8.0, int iNumTables = 3)
+			internal ReportLayout(List<LayoutCell> iDefinitions = null, double cellWidth = 8.0, int padding = 3)
 			{
 				Cells = new List<LayoutCell>();
 				if (iDefinitions != null)
 				{
 					Cells.AddRange(iDefinitions);
 				}
-				CellWidth = iRMargin;
+				CellWidth = cellWidth;
 				GridSize = 16;
-				Padding = iNumTables;
+				Padding = padding;
 			}
 
 			internal struct LayoutCell
