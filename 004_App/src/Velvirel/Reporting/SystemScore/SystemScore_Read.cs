@@ -75,7 +75,7 @@ namespace Velvirel.Reporting.SystemScore
         /// </summary>
         internal static string QuestionKindToText(ScoreModel.ScoreQuestion.QuestionKind ScoreType)
         {
-            string ReturnString =""; ;
+            string ReturnString ="";
 
             switch (ScoreType)
             {
@@ -288,7 +288,7 @@ namespace Velvirel.Reporting.SystemScore
                     short NewValue = 0;
                     // X or x is read as the digit 0, so "12X" parses as 120. A failed parse leaves
                     // 0, which is then passed to MakeGroup12.
-                    bool ret = short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
+                    short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
                     _Group = PlaceholderTransport.MakeGroup12(NewValue);
 
                 }
@@ -317,7 +317,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     Int32 NewValue = 0;
-                    bool ret = Int32.TryParse(value, out NewValue);
+                    Int32.TryParse(value, out NewValue);
                     _Attribute = NewValue;
                 }
             }
@@ -333,7 +333,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _PassValue = NewValue;
                 }
             }
@@ -349,7 +349,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _FailValue = NewValue;
                 }
             }
@@ -480,7 +480,7 @@ namespace Velvirel.Reporting.SystemScore
                 {
                     short NewValue = 0;
                     // X or x is read as 0 before parsing, so "12X" gives 120.
-                    bool ret = short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
+                    short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
                     _Group = PlaceholderTransport.MakeGroup12(NewValue);
 
                 }
@@ -527,7 +527,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _PassScore = NewValue;
                 }
             }
@@ -542,7 +542,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _NotAvailScore = NewValue;
                 }
             }
@@ -558,7 +558,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _FailScore = NewValue;
                 }
             }
@@ -626,7 +626,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _Score = NewValue;
                 }
             }
@@ -803,7 +803,7 @@ namespace Velvirel.Reporting.SystemScore
                 }
                 set
                 {
-                    _QuestionType = ParseQuestionKind(value); ;
+                    _QuestionType = ParseQuestionKind(value);
                 }
             }
 
@@ -833,7 +833,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     int NewValue = 0;
-                    bool ret = int.TryParse(value, out NewValue);
+                    int.TryParse(value, out NewValue);
                     _UpperRange = NewValue;
                 }
             }
@@ -848,7 +848,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _LowerScore = NewValue;
                 }
             }
@@ -863,7 +863,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _UpperScore = NewValue;
                 }
             }

@@ -459,7 +459,7 @@ namespace App
 			// the log call.
 			if (!flag)
 			{
-				CoreFunctions.CORE_RETURN num = CoreFunctions.CORE_LogMessage(CoreFunctions.CORE_MESSAGE_TYPE.CORE_TYPE_ERROR, ResourceLoader.GetString(39920) + Color + ResourceLoader.GetString(40001));
+				CoreFunctions.CORE_LogMessage(CoreFunctions.CORE_MESSAGE_TYPE.CORE_TYPE_ERROR, ResourceLoader.GetString(39920) + Color + ResourceLoader.GetString(40001));
 			}
 		}
 

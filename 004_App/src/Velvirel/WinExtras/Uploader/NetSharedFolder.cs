@@ -92,7 +92,7 @@ namespace Velvirel.WinExtras.Uploader
 
             if (result != 0)
             {
-                throw new System.ComponentModel.Win32Exception(result, $@"{JobStrings.NetFailed}");
+                throw new System.ComponentModel.Win32Exception(result, JobStrings.NetFailed);
             }
         }
         public void Dispose()
