@@ -90,8 +90,7 @@ namespace Velvirel.WinExtras.SysinfoLite
 				throw new ArgumentException(StringDecoder.dh(3111), StringDecoder.dh(3212));
 			}
 			int num;
-			int index = this.Category.Index;
-			num = index.CompareTo(sysinfoLite_Asset.Category.Index);
+			num = this.Category.Index.CompareTo(sysinfoLite_Asset.Category.Index);
 			if (num == 0)
 			{
 				// Type uses the culture-sensitive string.CompareTo and throws if this asset's Type
