@@ -25,7 +25,7 @@ namespace Velvirel.WinExtras.SysinfoLite
 		{
 			get
 			{
-				return this.index != -1;
+				return this.index != (int)DeviceCategoryIndexes.Invalid;
 			}
 		}
 
