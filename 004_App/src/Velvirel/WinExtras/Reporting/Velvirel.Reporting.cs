@@ -692,7 +692,7 @@ namespace App
 			/// The second and third parameters are stored in CellWidth and Padding, and GridSize is
 			/// always 16 whatever is passed.
 			/// </summary>
-			internal ReportLayout(List<LayoutCell> iDefinitions = null, double cellWidth = 8.0, int padding = 3)
+			internal ReportLayout(List<LayoutCell> iDefinitions = null, double cellWidth = DefaultCellWidth, int padding = 3)
 			{
 				Cells = new List<LayoutCell>();
 				if (iDefinitions != null)
@@ -700,7 +700,7 @@ namespace App
 					Cells.AddRange(iDefinitions);
 				}
 				CellWidth = cellWidth;
-				GridSize = 16;
+				GridSize = DefaultGridSize;
 				Padding = padding;
 			}
 
