@@ -22,7 +22,7 @@ namespace Velvirel.WinExtras.SysinfoLite
 		/// </summary>
 		public static IList<SysinfoLite_Asset> CaptureLocalisedProfile()
 		{
-			return AssetCatalog.hq();
+			return AssetCatalog.Capture();
 		}
 
 		/// <summary>
@@ -30,7 +30,7 @@ namespace Velvirel.WinExtras.SysinfoLite
 		/// </summary>
 		public static bool LoadStrings(int StringAppIDOverride = -1)
 		{
-			return StringTable.cr(StringAppIDOverride);
+			return StringTable.Load(StringAppIDOverride);
 		}
 	}
 }

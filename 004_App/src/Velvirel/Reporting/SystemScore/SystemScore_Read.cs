@@ -12,7 +12,7 @@ namespace Velvirel.Reporting.SystemScore
     public class SystemScore_Read
     {
         /// <summary>
-        /// Maps each score mode to the token written in the XML ScoreType attribute. Standard and
+        /// Maps each score mode to the token written in the XML ScoreType attribute. Fail and
         /// any unlisted value both give "FAIL".
         /// </summary>
         internal static string ScoreModeToText(ScoreModel.ScoreAttribute.ScoreMode ScoreType)
@@ -21,16 +21,16 @@ namespace Velvirel.Reporting.SystemScore
 
             switch (ScoreType)
             {
-                case ScoreModel.ScoreAttribute.ScoreMode.None:
+                case ScoreModel.ScoreAttribute.ScoreMode.Boolean:
                     ReturnString = "BOOLEAN";
                     break;
-                case ScoreModel.ScoreAttribute.ScoreMode.Standard:
+                case ScoreModel.ScoreAttribute.ScoreMode.Fail:
                     ReturnString = "FAIL";
                     break;
-                case ScoreModel.ScoreAttribute.ScoreMode.Average:
+                case ScoreModel.ScoreAttribute.ScoreMode.Value:
                     ReturnString = "VALUE";
                     break;
-                case ScoreModel.ScoreAttribute.ScoreMode.Maximum:
+                case ScoreModel.ScoreAttribute.ScoreMode.String:
                     ReturnString = "STRING";
                     break;
                 default:
@@ -42,26 +42,26 @@ namespace Velvirel.Reporting.SystemScore
         }
 
         /// <summary>
-        /// Reverses ScoreModeToText, ignoring case. An unknown token falls back to Standard. A null
+        /// Reverses ScoreModeToText, ignoring case. An unknown token falls back to Fail. A null
         /// string throws at ToLower.
         /// </summary>
         internal static ScoreModel.ScoreAttribute.ScoreMode ParseScoreMode(string ScoreType)
         {
-            ScoreModel.ScoreAttribute.ScoreMode ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+            ScoreModel.ScoreAttribute.ScoreMode ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Fail;
 
                 switch (ScoreType.ToLower())
                 {
                     case "boolean":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.None;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Boolean;
                         break;
                     case "fail":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Fail;
                         break;
                     case "value":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Average;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Value;
                         break;
                     case "string":
-                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.Maximum;
+                        ReturnValue = ScoreModel.ScoreAttribute.ScoreMode.String;
                         break;
                 }
             return (ReturnValue);
@@ -75,7 +75,7 @@ namespace Velvirel.Reporting.SystemScore
         /// </summary>
         internal static string QuestionKindToText(ScoreModel.ScoreQuestion.QuestionKind ScoreType)
         {
-            string ReturnString =""; ;
+            string ReturnString ="";
 
             switch (ScoreType)
             {
@@ -238,7 +238,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Attribute = 0;
                 _PassValue = 0;
                 _FailValue = 0;
-                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Fail;
                 _ScoreCheck = "";
 
                 Group       = GroupStr;
@@ -256,7 +256,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Attribute = 0;
                 _PassValue = 0;
                 _FailValue = 0;
-                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Standard;
+                _ScoreType = ScoreModel.ScoreAttribute.ScoreMode.Fail;
                 _ScoreCheck = "";
             }
 
@@ -288,7 +288,7 @@ namespace Velvirel.Reporting.SystemScore
                     short NewValue = 0;
                     // X or x is read as the digit 0, so "12X" parses as 120. A failed parse leaves
                     // 0, which is then passed to MakeGroup12.
-                    bool ret = short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
+                    short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
                     _Group = PlaceholderTransport.MakeGroup12(NewValue);
 
                 }
@@ -317,7 +317,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     Int32 NewValue = 0;
-                    bool ret = Int32.TryParse(value, out NewValue);
+                    Int32.TryParse(value, out NewValue);
                     _Attribute = NewValue;
                 }
             }
@@ -333,7 +333,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _PassValue = NewValue;
                 }
             }
@@ -349,7 +349,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _FailValue = NewValue;
                 }
             }
@@ -417,7 +417,7 @@ namespace Velvirel.Reporting.SystemScore
             short _Test;
             float _PassScore;
             float _NotAvailScore;
-            float _FailSCore;
+            float _FailScore;
             Boolean _AddPerDev;
 
             public SystemScore_Tests_XmlRead(string GroupStr, string DeviceStr, string TestStr, string PassScoreStr,
@@ -428,7 +428,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Test = 0;
                 _PassScore = 0;
                 _NotAvailScore = 0;
-                _FailSCore = 0;
+                _FailScore = 0;
 
                 Group   = GroupStr;
                 Device  = DeviceStr;
@@ -446,7 +446,7 @@ namespace Velvirel.Reporting.SystemScore
                 _Test = 0;
                 _PassScore = 0;
                 _NotAvailScore = 0;
-                _FailSCore = 0;
+                _FailScore = 0;
             }
 
             /// <summary>
@@ -455,7 +455,7 @@ namespace Velvirel.Reporting.SystemScore
             internal ScoreModel.ScoreTest ToScoreTest()
             {
 
-                return (new ScoreModel.ScoreTest(_Group, _Device, _Test, _PassScore, _FailSCore, _NotAvailScore) { AddPerDevice = _AddPerDev });
+                return (new ScoreModel.ScoreTest(_Group, _Device, _Test, _PassScore, _FailScore, _NotAvailScore) { AddPerDevice = _AddPerDev });
 
             }
 
@@ -480,7 +480,7 @@ namespace Velvirel.Reporting.SystemScore
                 {
                     short NewValue = 0;
                     // X or x is read as 0 before parsing, so "12X" gives 120.
-                    bool ret = short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
+                    short.TryParse(value.Replace('X', '0').Replace('x', '0'), out NewValue);
                     _Group = PlaceholderTransport.MakeGroup12(NewValue);
 
                 }
@@ -527,7 +527,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _PassScore = NewValue;
                 }
             }
@@ -542,7 +542,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _NotAvailScore = NewValue;
                 }
             }
@@ -553,13 +553,13 @@ namespace Velvirel.Reporting.SystemScore
             {
                 get
                 {
-                    return (_FailSCore.ToString("0.00"));
+                    return (_FailScore.ToString("0.00"));
                 }
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
-                    _FailSCore = NewValue;
+                    float.TryParse(value, out NewValue);
+                    _FailScore = NewValue;
                 }
             }
             [XmlAttribute]
@@ -626,7 +626,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _Score = NewValue;
                 }
             }
@@ -803,7 +803,7 @@ namespace Velvirel.Reporting.SystemScore
                 }
                 set
                 {
-                    _QuestionType = ParseQuestionKind(value); ;
+                    _QuestionType = ParseQuestionKind(value);
                 }
             }
 
@@ -833,7 +833,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     int NewValue = 0;
-                    bool ret = int.TryParse(value, out NewValue);
+                    int.TryParse(value, out NewValue);
                     _UpperRange = NewValue;
                 }
             }
@@ -848,7 +848,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _LowerScore = NewValue;
                 }
             }
@@ -863,7 +863,7 @@ namespace Velvirel.Reporting.SystemScore
                 set
                 {
                     float NewValue = 0;
-                    bool ret = float.TryParse(value, out NewValue);
+                    float.TryParse(value, out NewValue);
                     _UpperScore = NewValue;
                 }
             }

@@ -459,7 +459,7 @@ namespace App
 			// the log call.
 			if (!flag)
 			{
-				CoreFunctions.CORE_RETURN num = CoreFunctions.CORE_LogMessage(CoreFunctions.CORE_MESSAGE_TYPE.CORE_TYPE_ERROR, ResourceLoader.GetString(39920) + Color + ResourceLoader.GetString(40001));
+				CoreFunctions.CORE_LogMessage(CoreFunctions.CORE_MESSAGE_TYPE.CORE_TYPE_ERROR, ResourceLoader.GetString(39920) + Color + ResourceLoader.GetString(40001));
 			}
 		}
 
@@ -692,16 +692,16 @@ namespace App
 			/// The second and third parameters are stored in CellWidth and Padding, and GridSize is
 			/// always 16 whatever is passed.
 			/// </summary>
-			internal ReportLayout(List<LayoutCell> iDefinitions = null, double iRMargin = 8.0, int iNumTables = 3)
+			internal ReportLayout(List<LayoutCell> iDefinitions = null, double cellWidth = DefaultCellWidth, int padding = 3)
 			{
 				Cells = new List<LayoutCell>();
 				if (iDefinitions != null)
 				{
 					Cells.AddRange(iDefinitions);
 				}
-				CellWidth = iRMargin;
-				GridSize = 16;
-				Padding = iNumTables;
+				CellWidth = cellWidth;
+				GridSize = DefaultGridSize;
+				Padding = padding;
 			}
 
 			internal struct LayoutCell
