@@ -10,7 +10,5 @@ namespace CoreInterop
         {
             return "#" + index.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-
-        internal static string ck(int index) => GetString(index);
     }
 }

@@ -247,7 +247,7 @@ namespace Velvirel.WinExtras.CORE.Configuration
                     {
                         // Unlisted types, OptionInvalid among them, get a resource string as their
                         // value instead of the Value argument, which is ignored.
-                        OptionValue = CoreInterop.EmbeddedResourceCache.ck(574);
+                        OptionValue = CoreInterop.EmbeddedResourceCache.GetString(574);
                         break;
                     }
             }

@@ -57,13 +57,13 @@ namespace Velvirel.WinExtras.CORE.Native.Wireless
             {
                 // Each string comes from the embedded resource cache by a fixed index. Changing an
                 // index changes which label appears in the XML for that authentication type.
-                StrAuthUnknown = CoreInterop.EmbeddedResourceCache.ck(483);
-                StrAuthShared = CoreInterop.EmbeddedResourceCache.ck(498);
-                StrAuthOpen = CoreInterop.EmbeddedResourceCache.ck(527);
-                StrAuthWpa2 = CoreInterop.EmbeddedResourceCache.ck(536);
-                StrAuthPsk = CoreInterop.EmbeddedResourceCache.ck(545);
-                StrAuthWpa = CoreInterop.EmbeddedResourceCache.ck(552);
-                StrAuthWpaPsk = CoreInterop.EmbeddedResourceCache.ck(559);
+                StrAuthUnknown = CoreInterop.EmbeddedResourceCache.GetString(483);
+                StrAuthShared = CoreInterop.EmbeddedResourceCache.GetString(498);
+                StrAuthOpen = CoreInterop.EmbeddedResourceCache.GetString(527);
+                StrAuthWpa2 = CoreInterop.EmbeddedResourceCache.GetString(536);
+                StrAuthPsk = CoreInterop.EmbeddedResourceCache.GetString(545);
+                StrAuthWpa = CoreInterop.EmbeddedResourceCache.GetString(552);
+                StrAuthWpaPsk = CoreInterop.EmbeddedResourceCache.GetString(559);
             }
             else
             {
