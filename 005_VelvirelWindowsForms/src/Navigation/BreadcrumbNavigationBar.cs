@@ -54,7 +54,7 @@ namespace Velvirel.Windows.Forms.Navigation
                         {
                             if (navigationManager.CurrentPage != null)
                             {
-                                bool enabled1 = false;
+                                bool anyTitle = false;
                                 bool first = true;
                                 // Lineage is ordered root first, so links read from the outermost
                                 // parent down to the current page.
@@ -73,37 +73,37 @@ namespace Velvirel.Windows.Forms.Navigation
                                         seperator.Text = AssemblyLoading.StringResourceLoader.bw(16);
                                         Controls.Add(seperator);
                                     }
-                                    LinkLabel lbl2;
-                                    lbl2 = new LinkLabel();
-                                    lbl2.Anchor = AnchorStyles.Left;
-                                    lbl2.AutoSize = true;
-                                    lbl2.Click += lbl2_Click;
-                                    lbl2.Margin = Padding.Empty;
-                                    lbl2.Padding = Padding.Empty;
-                                    lbl2.Tag = item;
-                                    lbl2.Text = GetPageText(item);
-                                    if (lbl2.Text.Trim().Length > 0)
+                                    LinkLabel link;
+                                    link = new LinkLabel();
+                                    link.Anchor = AnchorStyles.Left;
+                                    link.AutoSize = true;
+                                    link.Click += Link_Click;
+                                    link.Margin = Padding.Empty;
+                                    link.Padding = Padding.Empty;
+                                    link.Tag = item;
+                                    link.Text = GetPageText(item);
+                                    if (link.Text.Trim().Length > 0)
                                     {
-                                        enabled1 = true;
+                                        anyTitle = true;
                                     }
                                     // The link for the page already shown is disabled and bold, so
                                     // it cannot navigate to itself.
                                     if (navigationManager.CurrentPage.GetType() == item)
                                     {
-                                        lbl2.Enabled = false;
-                                        lbl2.Font = new Font(Font, FontStyle.Bold);
+                                        link.Enabled = false;
+                                        link.Font = new Font(Font, FontStyle.Bold);
                                     }
                                     else
                                     {
-                                        lbl2.Enabled = true;
-                                        lbl2.Font = Font;
+                                        link.Enabled = true;
+                                        link.Font = Font;
                                     }
-                                    Controls.Add(lbl2);
+                                    Controls.Add(link);
                                     first = false;
                                 }
                                 // If every title in the lineage is blank, the bar is emptied
                                 // completely, including the leading label.
-                                if (!enabled1)
+                                if (!anyTitle)
                                 {
                                     Controls.Clear();
                                 }
@@ -146,12 +146,12 @@ namespace Velvirel.Windows.Forms.Navigation
             return NavigationManager.GetPageCondensedTitle(childType);
         }
 
-        private void lbl2_Click(object sender, EventArgs e)
+        private void Link_Click(object sender, EventArgs e)
         {
-            LinkLabel sender2 = (LinkLabel)sender;
+            LinkLabel link = (LinkLabel)sender;
             if (navigationManager != null)
             {
-                Type t = sender2.Tag as Type;
+                Type t = link.Tag as Type;
                 // When LimitNavigation is set, it must approve the target. A false result cancels
                 // the click.
                 if (navigationManager.LimitNavigation != null)
