@@ -58,8 +58,8 @@ public class NavigationTests : IDisposable
         Assert.True(manager.CurrentPage.Visible);
         Assert.Same(window, manager.CurrentPage.Parent.Parent.Parent);
         Assert.Equal("T20", Find<Label>("activePageTitleLabel").Text);
-        Assert.Equal("T2", Tool("toolStripButton1").Text);
-        Assert.True(Tool("toolStripButton1").Enabled);
+        Assert.Equal("T2", Tool("HomeButton").Text);
+        Assert.True(Tool("HomeButton").Enabled);
     }
 
     [Fact]
@@ -141,13 +141,13 @@ public class NavigationTests : IDisposable
         Type asked = null;
         manager.LimitNavigation = (destination, valid) => { asked = destination; return false; };
 
-        Tool("toolStripButton1").PerformClick();
+        Tool("HomeButton").PerformClick();
         Assert.Equal(typeof(HomeTestPage), asked);
         Tool("BackButton").PerformClick();
         Assert.Same(child, manager.CurrentPage);
 
         manager.LimitNavigation = (destination, valid) => true;
-        Tool("toolStripButton1").PerformClick();
+        Tool("HomeButton").PerformClick();
         Assert.IsType<HomeTestPage>(manager.CurrentPage);
     }
 
@@ -159,7 +159,7 @@ public class NavigationTests : IDisposable
 
         Assert.False(manager.CurrentPage.Enabled);
         Assert.False(Tool("BackButton").Enabled);
-        Assert.False(Tool("toolStripButton1").Enabled);
+        Assert.False(Tool("HomeButton").Enabled);
         manager.Navigate(typeof(GrandChildTestPage));
         Assert.IsType<ChildTestPage>(manager.CurrentPage);
 

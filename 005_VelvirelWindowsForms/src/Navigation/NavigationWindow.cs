@@ -32,13 +32,13 @@ namespace Velvirel.Windows.Forms.Navigation {
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
     private System.Windows.Forms.Label activePageTitleLabel;
     private BreadcrumbNavigationBar pageHistBreadcrumb;
-    private System.Windows.Forms.ToolStripButton toolStripButton1;
+    private System.Windows.Forms.ToolStripButton HomeButton;
     private System.Windows.Forms.ToolStripLabel toolStripLabel1;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
     private System.Windows.Forms.ToolStripLabel toolStripLabel2;
-    private System.Windows.Forms.ToolStripLabel toolStripLabel4;
+    private System.Windows.Forms.ToolStripLabel SpacerLabel;
     private System.Windows.Forms.ToolStripButton UefiLink;
     private System.Windows.Forms.StatusStrip statusStrip1;
     private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
@@ -52,8 +52,8 @@ namespace Velvirel.Windows.Forms.Navigation {
       // DesignMode is false during construction even inside the designer, so this block runs there
       // too.
       if (!this.DesignMode) {
-        this.toolStripButton1.Text = NavigationManager.StringCallback(NavigationManager.StringIds.Home);
-        this.toolStripButton1.ToolTipText = NavigationManager.StringCallback(NavigationManager.StringIds.Home);
+        this.HomeButton.Text = NavigationManager.StringCallback(NavigationManager.StringIds.Home);
+        this.HomeButton.ToolTipText = NavigationManager.StringCallback(NavigationManager.StringIds.Home);
         this.ForwardButton.ToolTipText = NavigationManager.StringCallback(NavigationManager.StringIds.Forward);
         this.BackButton.ToolTipText = NavigationManager.StringCallback(NavigationManager.StringIds.Back);
         this.AboutButton.ToolTipText = NavigationManager.StringCallback(NavigationManager.StringIds.About);
@@ -65,7 +65,7 @@ namespace Velvirel.Windows.Forms.Navigation {
           this.UefiLink.Image = Image.FromFile(icon_filename);
         }
         this.UefiLink.Visible = false;
-        this.toolStripLabel4.Text = @"";
+        this.SpacerLabel.Text = @"";
         formatButtons();
       }
     }
@@ -164,7 +164,7 @@ namespace Velvirel.Windows.Forms.Navigation {
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void toolStripButton1_Click(object sender, System.EventArgs e) {
+    private void HomeButton_Click(object sender, System.EventArgs e) {
       // When LimitNavigation is set, it can veto the move; the true argument is passed along with
       // the target type.
       if (m_NavMan.homePage != null) {
@@ -483,15 +483,15 @@ namespace Velvirel.Windows.Forms.Navigation {
         if (m_NavMan.CanNavigate == true) {
           if (m_NavMan.CurrentPage != null) {
             // Disable home link when already on home page
-            this.toolStripButton1.Enabled = (m_NavMan.homePage != m_NavMan.CurrentPage.GetType());
+            this.HomeButton.Enabled = (m_NavMan.homePage != m_NavMan.CurrentPage.GetType());
           } else {
-            this.toolStripButton1.Enabled = false;
+            this.HomeButton.Enabled = false;
           }
         } else {
-          this.toolStripButton1.Enabled = false;
+          this.HomeButton.Enabled = false;
         }
       } else {
-        this.toolStripButton1.Enabled = false;
+        this.HomeButton.Enabled = false;
       }
     }
 
@@ -508,7 +508,7 @@ namespace Velvirel.Windows.Forms.Navigation {
 
     private void formatButtons() {
       // Sums the widths and padding of every item that is currently shown on the toolbar, then
-      // gives whatever is left to toolStripLabel4 so the items after it sit at the right edge. For
+      // gives whatever is left to SpacerLabel so the items after it sit at the right edge. For
       // example, with a width of 800, padding of 0, items totalling 400 and label padding of 6,
       // the label gets 800 − 400 − 6 − 5 = 389. The extra 5 is slack so the toolbar does not
       // overflow.
@@ -524,7 +524,7 @@ namespace Velvirel.Windows.Forms.Navigation {
         innerWindow += UefiLink.Width + UefiLink.Padding.Horizontal;
       if (null != m_NavMan) {
         if (m_NavMan.homePage != null) {
-          innerWindow += toolStripButton1.Width + toolStripButton1.Padding.Horizontal;
+          innerWindow += HomeButton.Width + HomeButton.Padding.Horizontal;
         }
       }
       innerWindow += toolStripSeparator3.Width + toolStripSeparator3.Padding.Horizontal;
@@ -537,8 +537,8 @@ namespace Velvirel.Windows.Forms.Navigation {
 
       // AutoSize is turned off here, or the label would size itself to its empty text and ignore
       // the width set on the next line.
-      toolStripLabel4.AutoSize = false;
-      toolStripLabel4.Width = mainWindow - innerWindow - toolStripLabel4.Padding.Horizontal - 5;
+      SpacerLabel.AutoSize = false;
+      SpacerLabel.Width = mainWindow - innerWindow - SpacerLabel.Padding.Horizontal - 5;
 
       NavigationToolBar.PerformLayout();
     }
@@ -599,7 +599,7 @@ namespace Velvirel.Windows.Forms.Navigation {
       this.BackButton = new System.Windows.Forms.ToolStripButton();
       this.ForwardButton = new System.Windows.Forms.ToolStripButton();
       this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-      this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+      this.HomeButton = new System.Windows.Forms.ToolStripButton();
       this.UefiLink = new System.Windows.Forms.ToolStripButton();
       this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
       this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
@@ -607,7 +607,7 @@ namespace Velvirel.Windows.Forms.Navigation {
       this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
       this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
       this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
-      this.toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
+      this.SpacerLabel = new System.Windows.Forms.ToolStripLabel();
       this.toolStripContainer1.ContentPanel.SuspendLayout();
       this.toolStripContainer1.TopToolStripPanel.SuspendLayout();
       this.toolStripContainer1.SuspendLayout();
@@ -688,7 +688,7 @@ namespace Velvirel.Windows.Forms.Navigation {
             this.BackButton,
             this.ForwardButton,
             this.toolStripSeparator1,
-            this.toolStripButton1,
+            this.HomeButton,
             this.UefiLink,
             this.toolStripSeparator3,
             this.toolStripSeparator4,
@@ -696,7 +696,7 @@ namespace Velvirel.Windows.Forms.Navigation {
             this.toolStripSeparator2,
             this.toolStripLabel1,
             this.toolStripLabel2,
-            this.toolStripLabel4});
+            this.SpacerLabel});
       this.NavigationToolBar.Name = "NavigationToolBar";
       // 
       // BackButton
@@ -718,11 +718,11 @@ namespace Velvirel.Windows.Forms.Navigation {
       this.toolStripSeparator1.Name = "toolStripSeparator1";
       resources.ApplyResources(this.toolStripSeparator1, "toolStripSeparator1");
       // 
-      // toolStripButton1
+      // HomeButton
       // 
-      resources.ApplyResources(this.toolStripButton1, "toolStripButton1");
-      this.toolStripButton1.Name = "toolStripButton1";
-      this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+      resources.ApplyResources(this.HomeButton, "HomeButton");
+      this.HomeButton.Name = "HomeButton";
+      this.HomeButton.Click += new System.EventHandler(this.HomeButton_Click);
       // 
       // UefiLink
       // 
@@ -766,10 +766,10 @@ namespace Velvirel.Windows.Forms.Navigation {
       this.toolStripLabel2.Name = "toolStripLabel2";
       resources.ApplyResources(this.toolStripLabel2, "toolStripLabel2");
       // 
-      // toolStripLabel4
+      // SpacerLabel
       // 
-      this.toolStripLabel4.Name = "toolStripLabel4";
-      resources.ApplyResources(this.toolStripLabel4, "toolStripLabel4");
+      this.SpacerLabel.Name = "SpacerLabel";
+      resources.ApplyResources(this.SpacerLabel, "SpacerLabel");
       // 
       // NavigationWindow
       // 
