@@ -709,7 +709,7 @@ namespace CoreInterop
         public CORE_RETURN CORE_CreateSystemXml(string pFilename) => Native_CreateSystemXml(pFilename);
 
         /// <summary>Goes to CORE_FaultReport_Full, with this layer as the source and 0 as the code.</summary>
-        public CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY pScriptDetails, string pFunctionError) => Native_FaultReport_Full((Constants.FieldType)pScriptDetails, LogSource, 0, pFunctionError);
+        public CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY Severity, string pFunctionError) => Native_FaultReport_Full((Constants.FieldType)Severity, LogSource, 0, pFunctionError);
 
         public CORE_RETURN CORE_GetCfgSettings(ref CORE_CFG_SETTINGS pCfg)
         {

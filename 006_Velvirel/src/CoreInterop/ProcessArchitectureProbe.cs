@@ -153,7 +153,7 @@ namespace CoreInterop
         internal static CORE_RETURN CORE_CreatePDFReport(string pFilename) => SelectedDevice.CORE_CreatePDFReport(pFilename);
         internal static CORE_RETURN CORE_ShowPDFDialog(string pFilename, String pTitle) => SelectedDevice.CORE_ShowPDFDialog(pFilename, pTitle);
         internal static CORE_RETURN CORE_CreateSystemXml(string pFilename) => SelectedDevice.CORE_CreateSystemXml(pFilename);
-        internal static CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY pScriptDetails, string pFunctionError) => SelectedDevice.CORE_FaultReport(pScriptDetails, pFunctionError);
+        internal static CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY Severity, string pFunctionError) => SelectedDevice.CORE_FaultReport(Severity, pFunctionError);
         internal static CORE_RETURN CORE_GetCfgSettings(ref CORE_CFG_SETTINGS pCfg) => SelectedDevice.CORE_GetCfgSettings(ref pCfg);
         internal static CORE_RETURN CORE_AddToPredefinedTestList(string Filename, string Name, string Description) => SelectedDevice.CORE_AddToPredefinedTestList(Filename, Name, Description);
         internal static CORE_RETURN CORE_GetUserDefinedFields(ref List<CORE_USER_DEFINED_FIELDS> ppUser) => SelectedDevice.CORE_GetUserDefinedFields(ref ppUser);

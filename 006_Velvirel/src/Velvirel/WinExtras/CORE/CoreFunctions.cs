@@ -557,14 +557,14 @@ namespace Velvirel.WinExtras.CORE
         /// This function will force the core app to report a fault, it can only be called from within the interface driver application. Calling this function
         /// will automatically cause the core app to exit.
         /// </summary>
-        /// <param name="pScriptDetails">The severity of the fault</param>
+        /// <param name="Severity">The severity of the fault</param>
         /// <param name="pFunctionError">The reason for calling the fault function</param>
         /// <returns>Core return code</returns>
-        public static CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY pScriptDetails, string pFunctionError)
+        public static CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY Severity, string pFunctionError)
         {
             // Per its doc comment, the application exits after this call, so nothing placed after
             // it in the caller should be relied on to run.
-            return ProcessArchitectureProbe.CORE_FaultReport(pScriptDetails, pFunctionError);
+            return ProcessArchitectureProbe.CORE_FaultReport(Severity, pFunctionError);
         }
 
         /// <summary>
