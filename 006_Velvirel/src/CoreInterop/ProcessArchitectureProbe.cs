@@ -50,7 +50,7 @@ namespace CoreInterop
             /// IsWow64Process2 returns. For example, 0x8664 is AMD64 and 0xaa64 is ARM64.
             /// </summary>
             Unspecified = 0x0, Host = 0x1, I386 = 0x14c, R4000 = 0x162, R10000 = 0x166, WceMipsV2 = 0x168, Alpha = 0x169, SH3 = 0x184, SH3Dsp = 0x1a2, SH3E = 0x1a3, SH4 = 0x1a4, SH5 = 0x1a6, ARM2 = 0x1a8, ARMThumb = 0x1c0, ARMNT = 0x1c2, AM33 = 0x1c4, PowerPC = 0x1d3, PowerPCFP = 0x1f0, IA64 = 0x1f1, MIPS16 = 0x200, MIPS16Alt = 0x266,
-            MIPSFPU16 = 0x284, EBC = 0x366, M32R = 0x466, SH5Alt = 0x284, AMD64Alt = 0x520, CEE = 0xcef, TriCore = 0xebc, AMD64 = 0x8664, ARM64Alt = 0x9041, ARM642 = 0xaa64, RiscV = 0xc0ee,
+            MIPSFPU16 = 0x284, EBC = 0x366, M32R = 0x466, SH5Alt = 0x284, AMD64Alt = 0x520, CEE = 0xcef, TriCore = 0xebc, AMD64 = 0x8664, ARM64Alt = 0x9041, ARM64 = 0xaa64, RiscV = 0xc0ee,
         }
 
         #endregion Private fields and enums
@@ -90,7 +90,7 @@ namespace CoreInterop
                     case MachineType.I386: return ProcessorArchitecture.x86;
                     case MachineType.AMD64: return ProcessorArchitecture.x64;
                     case MachineType.ARMNT: return ProcessorArchitecture.ARM;
-                    case MachineType.ARM642: return ProcessorArchitecture.ARM64;
+                    case MachineType.ARM64: return ProcessorArchitecture.ARM64;
                     default: return ProcessorArchitecture.Unknown;
                 }
             }
