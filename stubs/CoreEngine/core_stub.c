@@ -172,9 +172,9 @@ EXPORT int CORE_GetLoadedGroups(void **groups)
     return CORE_NO_ERROR;
 }
 
-EXPORT int CORE_GetNode(void **node, short group, short test, short index)
+EXPORT int CORE_GetNode(void **node, short group, short test, short device)
 {
-    (void)group; (void)test; (void)index;
+    (void)group; (void)test; (void)device;
     *node = NULL;
     return CORE_NO_ERROR;
 }
@@ -186,16 +186,16 @@ EXPORT int CORE_GetSummaryResult(int *result, short group, short test)
     return CORE_NO_ERROR;
 }
 
-EXPORT int CORE_GetTestResults(void **results, short group, short test, short index)
+EXPORT int CORE_GetTestResults(void **results, short group, short test, short device)
 {
-    (void)group; (void)test; (void)index;
+    (void)group; (void)test; (void)device;
     *results = NULL;
     return CORE_NO_ERROR;
 }
 
-EXPORT int CORE_RemoveTestResult(short group, short test, short index)
+EXPORT int CORE_RemoveTestResult(short group, short test, short device)
 {
-    (void)group; (void)test; (void)index;
+    (void)group; (void)test; (void)device;
     return CORE_NO_ERROR;
 }
 
@@ -287,9 +287,9 @@ EXPORT int CORE_LoadUEFIResultsFile(const char16 *fileName)
     return CORE_GENERAL_ERROR;
 }
 
-EXPORT int CORE_GetLoadedTests(void **tests, int flag)
+EXPORT int CORE_GetLoadedTests(void **tests, int addAllTests)
 {
-    (void)flag;
+    (void)addAllTests;
     *tests = NULL;
     return CORE_NO_ERROR;
 }
@@ -349,9 +349,9 @@ EXPORT int CORE_ResetLoadedTests(void *destination)
     return CORE_NO_ERROR;
 }
 
-EXPORT int CORE_SetSimpleTestList(short group, short test, short state)
+EXPORT int CORE_SetSimpleTestList(short group, short test, short device)
 {
-    (void)group; (void)test; (void)state;
+    (void)group; (void)test; (void)device;
     return CORE_NO_ERROR;
 }
 
@@ -375,9 +375,9 @@ EXPORT int CORE_SaveTestListToScript(const char16 *fileName, const char16 *name,
     return CORE_NO_ERROR;
 }
 
-EXPORT int CORE_PopulateDefaultTestParams(unsigned short group, unsigned short test, void **parameters, int flag)
+EXPORT int CORE_PopulateDefaultTestParams(unsigned short group, unsigned short test, void **parameters, int performValidation)
 {
-    (void)group; (void)test; (void)flag;
+    (void)group; (void)test; (void)performValidation;
     *parameters = NULL;
     return CORE_NO_ERROR;
 }
@@ -561,9 +561,9 @@ EXPORT int CORE_GetOsPlatform(void)
     return 0;
 }
 
-EXPORT int CORE_CreateSupportPack(const char16 *fileName, int flag)
+EXPORT int CORE_CreateSupportPack(const char16 *fileName, int showOptions)
 {
-    (void)fileName; (void)flag;
+    (void)fileName; (void)showOptions;
     return CORE_GENERAL_ERROR;
 }
 

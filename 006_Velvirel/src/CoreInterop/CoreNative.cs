@@ -44,13 +44,13 @@ namespace CoreInterop
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetLoadedGroups")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetLoadedGroups(ref nint groups);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetNode")]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetNode(ref nint node, short group, short test, short index);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetNode(ref nint node, short group, short test, short device);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetSummaryResult")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetSummaryResult(out Velvirel.WinExtras.CORE.CoreFunctions.CORE_RESULT_TYPE_NATIVE result, short group, short test);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetTestResults")]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetTestResults(ref nint results, short group, short test, short index);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetTestResults(ref nint results, short group, short test, short device);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_RemoveTestResult")]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN RemoveTestResult(short group, short test, short index);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN RemoveTestResult(short group, short test, short device);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_ClearResults")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN ClearResults();
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GatherInformation")]
@@ -85,17 +85,17 @@ namespace CoreInterop
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_LoadUEFIResultsFile", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN LoadUefiResultsFile([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string fileName);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetLoadedTests")]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetLoadedTests(out nint tests, bool flag);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetLoadedTests(out nint tests, bool addAllTests);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_ConvertTestScriptToList")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN ConvertTestScriptToList([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string scriptFile, ref int count, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool flag);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_ResetLoadedTests")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN ResetLoadedTests(ref NativeMethods.ReportDestination destination);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_SetSimpleTestList")]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN SetSimpleTestList(short group, short test, short state);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN SetSimpleTestList(short group, short test, short device);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_SaveTestListToScript")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN SaveTestListToScript([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string fileName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string description, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string extra);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_PopulateDefaultTestParams")]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool flag);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool performValidation);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetTestParameterDescription")]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN GetTestParameterDescription(ushort group, ushort test, ref NativeMethods.ReportHeader header, ref nint description);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_SetTestParameter")]
@@ -149,7 +149,7 @@ namespace CoreInterop
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_GetOsPlatform")]
         private static extern Constants.TrayState GetOsPlatform();
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_CreateSupportPack", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN CreateSupportPack([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string fileName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool flag);
+        private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN CreateSupportPack([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string fileName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool showOptions);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_IsUEFIEnabled", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN IsUefiEnabled(ref int enabled, ref int secureBoot);
         [System.Runtime.InteropServices.DllImport("Interface\\x64\\CORE.dll", EntryPoint = "CORE_UEFI_LaunchTool", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
@@ -226,10 +226,10 @@ namespace CoreInterop
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_InitialisationReady() => InitialisationReady();
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_StartPostInitialisationProcesses(out ushort result) => StartPostInitialisationProcesses(out result);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetLoadedGroups(ref nint groups) => GetLoadedGroups(ref groups);
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetNode(ref nint node, short group, short test, short index) => GetNode(ref node, group, test, index);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetNode(ref nint node, short group, short test, short device) => GetNode(ref node, group, test, device);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetSummaryResult(out Velvirel.WinExtras.CORE.CoreFunctions.CORE_RESULT_TYPE_NATIVE result, short group, short test) => GetSummaryResult(out result, group, test);
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short index) => GetTestResults(ref results, group, test, index);
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_RemoveTestResult(short group, short test, short index) => RemoveTestResult(group, test, index);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short device) => GetTestResults(ref results, group, test, device);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_RemoveTestResult(short group, short test, short device) => RemoveTestResult(group, test, device);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_ClearResults() => ClearResults();
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GatherInformation(nint context) => GatherInformation(context);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GatherInformationGroup(short group) => GatherInformationGroup(group);
@@ -244,12 +244,12 @@ namespace CoreInterop
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_RegisterOutputFile(string fileName) => RegisterOutputFile(fileName);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetResultsXmlFilename(System.Text.StringBuilder fileName, int bufferSize) => GetResultsXmlFilename(fileName, bufferSize);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_LoadUEFIResultsFile(string fileName) => LoadUefiResultsFile(fileName);
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetLoadedTests(out nint tests, bool flag) => GetLoadedTests(out tests, flag);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetLoadedTests(out nint tests, bool addAllTests) => GetLoadedTests(out tests, addAllTests);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_ConvertTestScriptToList(string scriptFile, ref int count, bool flag) => ConvertTestScriptToList(scriptFile, ref count, flag);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_ResetLoadedTests(ref NativeMethods.ReportDestination destination) => ResetLoadedTests(ref destination);
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_SetSimpleTestList(short group, short test, short state) => SetSimpleTestList(group, test, state);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_SetSimpleTestList(short group, short test, short device) => SetSimpleTestList(group, test, device);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_SaveTestListToScript(string fileName, string name, string description, string extra) => SaveTestListToScript(fileName, name, description, extra);
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool flag) => PopulateDefaultTestParams(group, test, ref parameters, flag);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool performValidation) => PopulateDefaultTestParams(group, test, ref parameters, performValidation);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_GetTestParameterDescription(ushort group, ushort test, ref NativeMethods.ReportHeader header, ref nint description) => GetTestParameterDescription(group, test, ref header, ref description);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_SetTestParameter(ushort group, ushort test, nint parameter, string value, ref nint error) => SetTestParameter(group, test, parameter, value, ref error);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_StartTesting(out ushort result) => StartTesting(out result);
@@ -276,7 +276,7 @@ namespace CoreInterop
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_IsWindowsPe() => IsWindowsPe();
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_IsWindows10() => IsWindows10();
         protected override Constants.TrayState Native_GetOsPlatform() => GetOsPlatform();
-        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_CreateSupportPack(string fileName, bool flag) => CreateSupportPack(fileName, flag);
+        protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_CreateSupportPack(string fileName, bool showOptions) => CreateSupportPack(fileName, showOptions);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_IsUEFIEnabled(ref int enabled, ref int secureBoot) => IsUefiEnabled(ref enabled, ref secureBoot);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_UEFI_LaunchTool(string toolName) => UefiLaunchTool(toolName);
         protected override Velvirel.WinExtras.CORE.CoreFunctions.CORE_RETURN Native_UEFI_GetToolList(ref nint toolList) => UefiGetToolList(ref toolList);

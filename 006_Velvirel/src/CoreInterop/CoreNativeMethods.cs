@@ -591,7 +591,7 @@ namespace CoreInterop
 		/// CORE_GetEuroVersion
 		/// </summary>        
 		[DllImport("Interface\\ARM64\\CORE.dll", CharSet = CharSet.Unicode, ExactSpelling = false)]
-		private static extern CORE_RETURN CORE_GetEuroVersion([MarshalAs(UnmanagedType.LPWStr)] string szEuroProd, ref int A, ref int B, ref int C, ref int D);
+		private static extern CORE_RETURN CORE_GetEuroVersion([MarshalAs(UnmanagedType.LPWStr)] string szEuroProd, ref int major, ref int minor, ref int build, ref int revision);
 		
 		/// <summary>		
 		/// CORE_CheckLicenseSupportExpiry
@@ -665,10 +665,10 @@ namespace CoreInterop
 		protected override CORE_RETURN Native_InitialisationReady() => CORE_InitialisationReady();
 		protected override CORE_RETURN Native_StartPostInitialisationProcesses(out ushort result) => CORE_StartPostInitialisationProcesses(out result);
 		protected override CORE_RETURN Native_GetLoadedGroups(ref nint groups) => CORE_GetLoadedGroups(ref groups);
-		protected override CORE_RETURN Native_GetNode(ref nint node, short group, short test, short index) => CORE_GetNode(ref node, group, test, index);
+		protected override CORE_RETURN Native_GetNode(ref nint node, short group, short test, short device) => CORE_GetNode(ref node, group, test, device);
 		protected override CORE_RETURN Native_GetSummaryResult(out CORE_RESULT_TYPE_NATIVE result, short group, short test) => CORE_GetSummaryResult(out result, group, test);
-		protected override CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short index) => CORE_GetTestResults(ref results, group, test, index);
-		protected override CORE_RETURN Native_RemoveTestResult(short group, short test, short index) => CORE_RemoveTestResult(group, test, index);
+		protected override CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short device) => CORE_GetTestResults(ref results, group, test, device);
+		protected override CORE_RETURN Native_RemoveTestResult(short group, short test, short device) => CORE_RemoveTestResult(group, test, device);
 		protected override CORE_RETURN Native_ClearResults() => CORE_ClearResults();
 		protected override CORE_RETURN Native_GatherInformation(nint context) => CORE_GatherInformation(context);
 		protected override CORE_RETURN Native_GatherInformationGroup(short group) => CORE_GatherInformationGroup(group);
@@ -683,12 +683,12 @@ namespace CoreInterop
 		protected override CORE_RETURN Native_RegisterOutputFile(string fileName) => CORE_RegisterOutputFile(fileName);
 		protected override CORE_RETURN Native_GetResultsXmlFilename(StringBuilder fileName, int bufferSize) => CORE_GetResultsXmlFilename(fileName, bufferSize);
 		protected override CORE_RETURN Native_LoadUEFIResultsFile(string fileName) => CORE_LoadUEFIResultsFile(fileName);
-		protected override CORE_RETURN Native_GetLoadedTests(out nint tests, bool flag) => CORE_GetLoadedTests(out tests, flag);
+		protected override CORE_RETURN Native_GetLoadedTests(out nint tests, bool addAllTests) => CORE_GetLoadedTests(out tests, addAllTests);
 		protected override CORE_RETURN Native_ConvertTestScriptToList(string scriptFile, ref int count, bool flag) => CORE_ConvertTestScriptToList(scriptFile, ref count, flag);
 		protected override CORE_RETURN Native_ResetLoadedTests(ref NativeMethods.ReportDestination destination) => CORE_ResetLoadedTests(ref destination);
-		protected override CORE_RETURN Native_SetSimpleTestList(short group, short test, short state) => CORE_SetSimpleTestList(group, test, state);
+		protected override CORE_RETURN Native_SetSimpleTestList(short group, short test, short device) => CORE_SetSimpleTestList(group, test, device);
 		protected override CORE_RETURN Native_SaveTestListToScript(string fileName, string name, string description, string extra) => CORE_SaveTestListToScript(fileName, name, description, extra);
-		protected override CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool flag) => CORE_PopulateDefaultTestParams(group, test, ref parameters, flag);
+		protected override CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool performValidation) => CORE_PopulateDefaultTestParams(group, test, ref parameters, performValidation);
 		protected override CORE_RETURN Native_GetTestParameterDescription(ushort group, ushort test, ref NativeMethods.ReportHeader header, ref nint description) => CORE_GetTestParameterDescription(group, test, ref header, ref description);
 		protected override CORE_RETURN Native_SetTestParameter(ushort group, ushort test, nint parameter, string value, ref nint error) => CORE_SetTestParameter(group, test, parameter, value, ref error);
 		protected override CORE_RETURN Native_StartTesting(out ushort result) => CORE_StartTesting(out result);
@@ -715,7 +715,7 @@ namespace CoreInterop
 		protected override CORE_RETURN Native_IsWindowsPe() => CORE_IsWindowsPe();
 		protected override CORE_RETURN Native_IsWindows10() => CORE_IsWindows10();
 		protected override Constants.TrayState Native_GetOsPlatform() => CORE_GetOsPlatform();
-		protected override CORE_RETURN Native_CreateSupportPack(string fileName, bool flag) => CORE_CreateSupportPack(fileName, flag);
+		protected override CORE_RETURN Native_CreateSupportPack(string fileName, bool showOptions) => CORE_CreateSupportPack(fileName, showOptions);
 		protected override CORE_RETURN Native_IsUEFIEnabled(ref int enabled, ref int secureBoot) => CORE_IsUEFIEnabled(ref enabled, ref secureBoot);
 		protected override CORE_RETURN Native_UEFI_LaunchTool(string toolName) => CORE_UEFI_LaunchTool(toolName);
 		protected override CORE_RETURN Native_UEFI_GetToolList(ref nint toolList) => CORE_UEFI_GetToolList(ref toolList);

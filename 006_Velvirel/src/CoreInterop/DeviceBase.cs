@@ -31,10 +31,10 @@ namespace CoreInterop
         protected abstract CORE_RETURN Native_InitialisationReady();
         protected abstract CORE_RETURN Native_StartPostInitialisationProcesses(out ushort result);
         protected abstract CORE_RETURN Native_GetLoadedGroups(ref nint groups);
-        protected abstract CORE_RETURN Native_GetNode(ref nint node, short group, short test, short index);
+        protected abstract CORE_RETURN Native_GetNode(ref nint node, short group, short test, short device);
         protected abstract CORE_RETURN Native_GetSummaryResult(out CORE_RESULT_TYPE_NATIVE result, short group, short test);
-        protected abstract CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short index);
-        protected abstract CORE_RETURN Native_RemoveTestResult(short group, short test, short index);
+        protected abstract CORE_RETURN Native_GetTestResults(ref nint results, short group, short test, short device);
+        protected abstract CORE_RETURN Native_RemoveTestResult(short group, short test, short device);
         protected abstract CORE_RETURN Native_ClearResults();
         protected abstract CORE_RETURN Native_GatherInformation(nint context);
         protected abstract CORE_RETURN Native_GatherInformationGroup(short group);
@@ -49,12 +49,12 @@ namespace CoreInterop
         protected abstract CORE_RETURN Native_RegisterOutputFile(string fileName);
         protected abstract CORE_RETURN Native_GetResultsXmlFilename(StringBuilder fileName, int bufferSize);
         protected abstract CORE_RETURN Native_LoadUEFIResultsFile(string fileName);
-        protected abstract CORE_RETURN Native_GetLoadedTests(out nint tests, bool flag);
+        protected abstract CORE_RETURN Native_GetLoadedTests(out nint tests, bool addAllTests);
         protected abstract CORE_RETURN Native_ConvertTestScriptToList(string scriptFile, ref int count, bool flag);
         protected abstract CORE_RETURN Native_ResetLoadedTests(ref NativeMethods.ReportDestination destination);
-        protected abstract CORE_RETURN Native_SetSimpleTestList(short group, short test, short state);
+        protected abstract CORE_RETURN Native_SetSimpleTestList(short group, short test, short device);
         protected abstract CORE_RETURN Native_SaveTestListToScript(string fileName, string name, string description, string extra);
-        protected abstract CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool flag);
+        protected abstract CORE_RETURN Native_PopulateDefaultTestParams(ushort group, ushort test, ref nint parameters, bool performValidation);
         protected abstract CORE_RETURN Native_GetTestParameterDescription(ushort group, ushort test, ref NativeMethods.ReportHeader header, ref nint description);
         protected abstract CORE_RETURN Native_SetTestParameter(ushort group, ushort test, nint parameter, string value, ref nint error);
         protected abstract CORE_RETURN Native_StartTesting(out ushort result);
@@ -81,7 +81,7 @@ namespace CoreInterop
         protected abstract CORE_RETURN Native_IsWindowsPe();
         protected abstract CORE_RETURN Native_IsWindows10();
         protected abstract Constants.TrayState Native_GetOsPlatform();
-        protected abstract CORE_RETURN Native_CreateSupportPack(string fileName, bool flag);
+        protected abstract CORE_RETURN Native_CreateSupportPack(string fileName, bool showOptions);
         protected abstract CORE_RETURN Native_IsUEFIEnabled(ref int enabled, ref int secureBoot);
         protected abstract CORE_RETURN Native_UEFI_LaunchTool(string toolName);
         protected abstract CORE_RETURN Native_UEFI_GetToolList(ref nint toolList);
