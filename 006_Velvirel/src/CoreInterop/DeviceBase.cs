@@ -204,109 +204,109 @@ namespace CoreInterop
         internal static CORE_NODE ReadNode(NativeMethods.DocumentInfo node)
         {
             CORE_NODE result = new CORE_NODE();
-            result.CategoryID = node.Left;
-            result.GroupID = node.Top;
-            result.DeviceID = node.Right;
-            result.TestID = node.Bottom;
-            result.NodeType = (CORE_NODE_TYPE)node.Mode;
-            result.pName = node.Name;
-            result.SysState = (CORE_NODE_SYSINFO_TYPES)node.Kind;
-            result.IconFilename_48 = node.Path;
-            result.IconFilename_32 = node.Folder;
-            result.AdditionalNeeds = new CORE_NODE_NEEDS { Advanced = node.Callback.IsEnabled, Interactive = node.Callback.IsVisible, Media = node.Callback.IsLocked, Hardware = node.Callback.IsDirty, Beta = node.Callback.IsSaved, Hidden = node.Callback.IsReady };
-            result.Device_Type = (CORE_DEVICE_TYPE)node.Option;
-            result.SubdeviceList = ReadList<NativeMethods.StatusInfo, CORE_SUBDEVICE>(node.Handle1, s => s.Handle2,
-                s => new CORE_SUBDEVICE { SubdeviceID = s.Code, pName = s.Message, AttributeList = ReadAttributes(s.Handle1) });
-            result.AttributeList = ReadAttributes(node.Handle2);
-            result.pAppUse = node.Handle3;
-            result.DocumentationText = ReadTexts(node.Handle4);
-            result.ChildNodes = ReadList<NativeMethods.DocumentInfo, CORE_NODE>(node.Handle5, n => n.Handle6, ReadNode);
+            result.CategoryID = node.CategoryID;
+            result.GroupID = node.GroupID;
+            result.DeviceID = node.DeviceID;
+            result.TestID = node.TestID;
+            result.NodeType = (CORE_NODE_TYPE)node.NodeType;
+            result.pName = node.pName;
+            result.SysState = (CORE_NODE_SYSINFO_TYPES)node.SysState;
+            result.IconFilename_48 = node.IconFilename_48;
+            result.IconFilename_32 = node.IconFilename_32;
+            result.AdditionalNeeds = new CORE_NODE_NEEDS { Advanced = node.AdditionalNeeds.Advanced, Interactive = node.AdditionalNeeds.Interactive, Media = node.AdditionalNeeds.Media, Hardware = node.AdditionalNeeds.Hardware, Beta = node.AdditionalNeeds.Beta, Hidden = node.AdditionalNeeds.Hidden };
+            result.Device_Type = (CORE_DEVICE_TYPE)node.Device_Type;
+            result.SubdeviceList = ReadList<NativeMethods.StatusInfo, CORE_SUBDEVICE>(node.SubdeviceList, s => s.Next,
+                s => new CORE_SUBDEVICE { SubdeviceID = s.SubdeviceID, pName = s.pName, AttributeList = ReadAttributes(s.AttributeList) });
+            result.AttributeList = ReadAttributes(node.AttributeList);
+            result.pAppUse = node.pAppUse;
+            result.DocumentationText = ReadTexts(node.DocumentationText);
+            result.ChildNodes = ReadList<NativeMethods.DocumentInfo, CORE_NODE>(node.ChildNodes, n => n.Next, ReadNode);
             return result;
         }
 
         internal static NativeMethods.DocumentInfo WriteNode(CORE_NODE node)
         {
             NativeMethods.DocumentInfo result = new NativeMethods.DocumentInfo();
-            result.Left = node.CategoryID;
-            result.Top = node.GroupID;
-            result.Right = node.DeviceID;
-            result.Bottom = node.TestID;
-            result.Mode = (Constants.PaperSource)node.NodeType;
-            result.Name = node.pName;
-            result.Kind = (Constants.PageFormat)node.SysState;
-            result.Path = node.IconFilename_48;
-            result.Folder = node.IconFilename_32;
-            result.Callback = new NativeMethods.DocumentFlags { IsEnabled = node.AdditionalNeeds.Advanced, IsVisible = node.AdditionalNeeds.Interactive, IsLocked = node.AdditionalNeeds.Media, IsDirty = node.AdditionalNeeds.Hardware, IsSaved = node.AdditionalNeeds.Beta, IsReady = node.AdditionalNeeds.Hidden };
-            result.Option = (Constants.Orientation)node.Device_Type;
-            result.Handle3 = node.pAppUse;
+            result.CategoryID = node.CategoryID;
+            result.GroupID = node.GroupID;
+            result.DeviceID = node.DeviceID;
+            result.TestID = node.TestID;
+            result.NodeType = (Constants.PaperSource)node.NodeType;
+            result.pName = node.pName;
+            result.SysState = (Constants.PageFormat)node.SysState;
+            result.IconFilename_48 = node.IconFilename_48;
+            result.IconFilename_32 = node.IconFilename_32;
+            result.AdditionalNeeds = new NativeMethods.DocumentFlags { Advanced = node.AdditionalNeeds.Advanced, Interactive = node.AdditionalNeeds.Interactive, Media = node.AdditionalNeeds.Media, Hardware = node.AdditionalNeeds.Hardware, Beta = node.AdditionalNeeds.Beta, Hidden = node.AdditionalNeeds.Hidden };
+            result.Device_Type = (Constants.Orientation)node.Device_Type;
+            result.pAppUse = node.pAppUse;
             return result;
         }
 
         internal static List<CORE_ATTRIBUTE> ReadAttributes(nint head)
         {
-            return ReadList<NativeMethods.WindowInfo, CORE_ATTRIBUTE>(head, a => a.Handle,
-                a => new CORE_ATTRIBUTE { TagID = a.Id, pName = a.Title, pValue = a.ClassName, Advanced = a.Left != 0, Identifier = a.Top != 0 });
+            return ReadList<NativeMethods.WindowInfo, CORE_ATTRIBUTE>(head, a => a.Next,
+                a => new CORE_ATTRIBUTE { TagID = a.TagID, pName = a.pName, pValue = a.pValue, Advanced = a.Advanced != 0, Identifier = a.Identifier != 0 });
         }
 
         internal static List<CORE_DESCRIPT_TEXT> ReadTexts(nint head)
         {
-            return ReadList<NativeMethods.MessageInfo, CORE_DESCRIPT_TEXT>(head, t => t.Handle, t => new CORE_DESCRIPT_TEXT((CORE_DESCRIPT_TEXT_TYPE)t.Kind, t.Text));
+            return ReadList<NativeMethods.MessageInfo, CORE_DESCRIPT_TEXT>(head, t => t.Next, t => new CORE_DESCRIPT_TEXT((CORE_DESCRIPT_TEXT_TYPE)t.Type, t.Text));
         }
 
         internal static List<CORE_SIMPLE_GROUP_LIST> ReadSimpleGroups(nint head)
         {
-            return ReadList<NativeMethods.ItemState, CORE_SIMPLE_GROUP_LIST>(head, g => g.Handle,
-                g => new CORE_SIMPLE_GROUP_LIST { GroupID = g.Flags, GroupLoaded = g.IsEnabled, GroupGathered = g.IsVisible });
+            return ReadList<NativeMethods.ItemState, CORE_SIMPLE_GROUP_LIST>(head, g => g.Next,
+                g => new CORE_SIMPLE_GROUP_LIST { GroupID = g.GroupID, GroupLoaded = g.GroupLoaded, GroupGathered = g.GroupGathered });
         }
 
         internal static List<CORE_TESTLIST_PARAM> ReadParams(nint head)
         {
-            return ReadList<NativeMethods.ReportHeader, CORE_TESTLIST_PARAM>(head, p => p.Handle,
-                p => new CORE_TESTLIST_PARAM { ParamID = p.Count, ParamName = p.Path, ParamValue = p.Folder, Min = p.Name, Max = p.Extension, ParamType = (CORE_PARAM_TYPE)p.Format, Hidden = p.IsEnabled });
+            return ReadList<NativeMethods.ReportHeader, CORE_TESTLIST_PARAM>(head, p => p.Next,
+                p => new CORE_TESTLIST_PARAM { ParamID = p.ParamID, ParamName = p.ParamName, ParamValue = p.ParamValue, Min = p.Min, Max = p.Max, ParamType = (CORE_PARAM_TYPE)p.ParamType, Hidden = p.Hidden });
         }
 
         internal static List<CORE_SYSTEM_INFO_TEMPERATURE> ReadTemperatures(nint head)
         {
-            return ReadList<NativeMethods.ReportGroup, CORE_SYSTEM_INFO_TEMPERATURE>(head, s => s.Handle,
-                s => new CORE_SYSTEM_INFO_TEMPERATURE { Temperature = s.Level, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+            return ReadList<NativeMethods.ReportGroup, CORE_SYSTEM_INFO_TEMPERATURE>(head, s => s.Next,
+                s => new CORE_SYSTEM_INFO_TEMPERATURE { Temperature = s.Temperature, Name = s.Name, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.SensorSource });
         }
 
         internal static List<CORE_SYSTEM_INFO_SPEED> ReadSpeeds(nint head)
         {
-            return ReadList<NativeMethods.ReportColumn, CORE_SYSTEM_INFO_SPEED>(head, s => s.Handle,
-                s => new CORE_SYSTEM_INFO_SPEED { Speed = s.Index, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+            return ReadList<NativeMethods.ReportColumn, CORE_SYSTEM_INFO_SPEED>(head, s => s.Next,
+                s => new CORE_SYSTEM_INFO_SPEED { Speed = s.Speed, Name = s.Name, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.SensorSource });
         }
 
         internal static List<CORE_SYSTEM_INFO_VOLTAGE> ReadVoltages(nint head)
         {
-            return ReadList<NativeMethods.ReportParameter, CORE_SYSTEM_INFO_VOLTAGE>(head, s => s.Handle,
-                s => new CORE_SYSTEM_INFO_VOLTAGE { Voltage = s.Rank, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+            return ReadList<NativeMethods.ReportParameter, CORE_SYSTEM_INFO_VOLTAGE>(head, s => s.Next,
+                s => new CORE_SYSTEM_INFO_VOLTAGE { Voltage = s.Voltage, Name = s.Name, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.SensorSource });
         }
 
         internal static List<CORE_SYSTEM_INFO_POWER> ReadPowers(nint head)
         {
-            return ReadList<NativeMethods.ReportFilter, CORE_SYSTEM_INFO_POWER>(head, s => s.Handle,
-                s => new CORE_SYSTEM_INFO_POWER { Power = s.Rank, Name = s.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.Kind });
+            return ReadList<NativeMethods.ReportFilter, CORE_SYSTEM_INFO_POWER>(head, s => s.Next,
+                s => new CORE_SYSTEM_INFO_POWER { Power = s.Power, Name = s.Name, SensorSource = (CORE_SYSTEM_INFO_SOURCE)s.SensorSource });
         }
 
         internal static List<CORE_CONFIG_FILE_CATEGORIES> ReadCategories(nint head)
         {
-            return ReadList<NativeMethods.DataSource, CORE_CONFIG_FILE_CATEGORIES>(head, c => c.Handle2, c => new CORE_CONFIG_FILE_CATEGORIES
+            return ReadList<NativeMethods.DataSource, CORE_CONFIG_FILE_CATEGORIES>(head, c => c.Next, c => new CORE_CONFIG_FILE_CATEGORIES
             {
                 Id = c.Id,
-                ImageFilename = c.Name,
-                Name = c.Path,
+                ImageFilename = c.ImageFilename,
+                Name = c.Name,
                 Description = c.Description,
-                Options = ReadList<NativeMethods.ExportOptions, CORE_CONFIG_FILE_OPTIONS>(c.Handle1, o => o.Parent, o => new CORE_CONFIG_FILE_OPTIONS
+                Options = ReadList<NativeMethods.ExportOptions, CORE_CONFIG_FILE_OPTIONS>(c.Options, o => o.Next, o => new CORE_CONFIG_FILE_OPTIONS
                 {
-                    Id = o.Format,
-                    Name = o.Path,
-                    Description = o.Template,
-                    Type = (CORE_CONFIG_FILE_OPTION_TYPE)o.Mode,
-                    PresentInConfig = o.IsEnabled,
-                    Value = ReadOptionValue((CORE_CONFIG_FILE_OPTION_TYPE)o.Mode, o.Handle),
-                    EnumList = ReadList<NativeMethods.LogEntry, CORE_CONFIG_FILE_ENUMS>(o.Owner, e => e.Handle,
-                        e => new CORE_CONFIG_FILE_ENUMS { EnumID = e.Code, Name = e.Message, Description = e.Details }),
+                    Id = o.Id,
+                    Name = o.Name,
+                    Description = o.Description,
+                    Type = (CORE_CONFIG_FILE_OPTION_TYPE)o.Type,
+                    PresentInConfig = o.PresentInConfig,
+                    Value = ReadOptionValue((CORE_CONFIG_FILE_OPTION_TYPE)o.Type, o.Value),
+                    EnumList = ReadList<NativeMethods.LogEntry, CORE_CONFIG_FILE_ENUMS>(o.EnumList, e => e.Next,
+                        e => new CORE_CONFIG_FILE_ENUMS { EnumID = e.EnumID, Name = e.Name, Description = e.Description }),
                 }),
             });
         }
@@ -317,11 +317,11 @@ namespace CoreInterop
             switch (type)
             {
                 case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_SCRIPT_LIST:
-                    return ReadList<NativeMethods.PathSet, CORE_CONFIG_PREDEFINED_TEST_VALUE>(value, s => s.Handle,
-                        s => new CORE_CONFIG_PREDEFINED_TEST_VALUE { ScriptFilename = s.PathA, Name = s.PathB, Description = s.PathC, Duration = s.PathD });
+                    return ReadList<NativeMethods.PathSet, CORE_CONFIG_PREDEFINED_TEST_VALUE>(value, s => s.Next,
+                        s => new CORE_CONFIG_PREDEFINED_TEST_VALUE { ScriptFilename = s.ScriptFilename, Name = s.Name, Description = s.Description, Duration = s.Duration });
                 case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_USERDEFINE_FIELD:
-                    return ReadList<NativeMethods.ReportSettings, CORE_CONFIG_USERDEFINED_FIELD_TYPE>(value, f => f.Handle,
-                        f => new CORE_CONFIG_USERDEFINED_FIELD_TYPE { ID = f.Flags, Name = f.Caption, Value = f.Path, Mask = f.Prefix, MaskExample = f.Suffix, Locked = f.IsEnabled });
+                    return ReadList<NativeMethods.ReportSettings, CORE_CONFIG_USERDEFINED_FIELD_TYPE>(value, f => f.Next,
+                        f => new CORE_CONFIG_USERDEFINED_FIELD_TYPE { ID = f.ID, Name = f.Name, Value = f.Value, Mask = f.Mask, MaskExample = f.MaskExample, Locked = f.Locked });
                 default:
                     return ReadString(value);
             }
@@ -332,21 +332,21 @@ namespace CoreInterop
             return blocks.List(categories, (c, next) => new NativeMethods.DataSource
             {
                 Id = c.Id,
-                Name = c.ImageFilename,
-                Path = c.Name,
+                ImageFilename = c.ImageFilename,
+                Name = c.Name,
                 Description = c.Description,
-                Handle1 = blocks.List(c.Options, (o, nextOption) => new NativeMethods.ExportOptions
+                Options = blocks.List(c.Options, (o, nextOption) => new NativeMethods.ExportOptions
                 {
-                    Format = o.Id,
-                    Path = o.Name,
-                    Template = o.Description,
-                    Mode = (Constants.ErrorCategory)o.Type,
-                    Handle = WriteOptionValue(blocks, o.Type, o.Value),
-                    IsEnabled = o.PresentInConfig,
-                    Owner = blocks.List(o.EnumList, (e, nextEnum) => new NativeMethods.LogEntry { Code = e.EnumID, Message = e.Name, Details = e.Description, Handle = nextEnum }),
-                    Parent = nextOption,
+                    Id = o.Id,
+                    Name = o.Name,
+                    Description = o.Description,
+                    Type = (Constants.ErrorCategory)o.Type,
+                    Value = WriteOptionValue(blocks, o.Type, o.Value),
+                    PresentInConfig = o.PresentInConfig,
+                    EnumList = blocks.List(o.EnumList, (e, nextEnum) => new NativeMethods.LogEntry { EnumID = e.EnumID, Name = e.Name, Description = e.Description, Next = nextEnum }),
+                    Next = nextOption,
                 }),
-                Handle2 = next,
+                Next = next,
             });
         }
 
@@ -355,9 +355,9 @@ namespace CoreInterop
             switch (type)
             {
                 case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_SCRIPT_LIST:
-                    return blocks.List(value as List<CORE_CONFIG_PREDEFINED_TEST_VALUE>, (s, next) => new NativeMethods.PathSet { PathA = s.ScriptFilename, PathB = s.Name, PathC = s.Description, PathD = s.Duration, Handle = next });
+                    return blocks.List(value as List<CORE_CONFIG_PREDEFINED_TEST_VALUE>, (s, next) => new NativeMethods.PathSet { ScriptFilename = s.ScriptFilename, Name = s.Name, Description = s.Description, Duration = s.Duration, Next = next });
                 case CORE_CONFIG_FILE_OPTION_TYPE.CORE_CONFIG_OPTION_USERDEFINE_FIELD:
-                    return blocks.List(value as List<CORE_CONFIG_USERDEFINED_FIELD_TYPE>, (f, next) => new NativeMethods.ReportSettings { Flags = f.ID, Caption = f.Name, Path = f.Value, Prefix = f.Mask, Suffix = f.MaskExample, IsEnabled = f.Locked, Handle = next });
+                    return blocks.List(value as List<CORE_CONFIG_USERDEFINED_FIELD_TYPE>, (f, next) => new NativeMethods.ReportSettings { ID = f.ID, Name = f.Name, Value = f.Value, Mask = f.Mask, MaskExample = f.MaskExample, Locked = f.Locked, Next = next });
                 default:
                     return blocks.Add(Convert.ToString(value, CultureInfo.InvariantCulture));
             }
@@ -365,13 +365,13 @@ namespace CoreInterop
 
         internal static List<CORE_COMMAND_LINE_OPTIONS> ReadCommandOptions(nint head)
         {
-            return ReadList<NativeMethods.PrintOptions, CORE_COMMAND_LINE_OPTIONS>(head, o => o.Handle,
-                o => new CORE_COMMAND_LINE_OPTIONS { Id = o.Copies, Name = o.Printer, Description = o.Paper, Type = (CORE_COMMAND_LINE_OPTION_TYPE)o.Orientation, PresentInCommand = o.IsColor, Value = o.Range });
+            return ReadList<NativeMethods.PrintOptions, CORE_COMMAND_LINE_OPTIONS>(head, o => o.Next,
+                o => new CORE_COMMAND_LINE_OPTIONS { Id = o.Id, Name = o.Name, Description = o.Description, Type = (CORE_COMMAND_LINE_OPTION_TYPE)o.Type, PresentInCommand = o.PresentInCommand, Value = o.Value });
         }
 
         internal static nint WriteCommandOptions(NativeBlocks blocks, List<CORE_COMMAND_LINE_OPTIONS> options)
         {
-            return blocks.List(options, (o, next) => new NativeMethods.PrintOptions { Copies = o.Id, Printer = o.Name, Paper = o.Description, Orientation = (Constants.CutterMode)o.Type, IsColor = o.PresentInCommand, Range = o.Value, Handle = next });
+            return blocks.List(options, (o, next) => new NativeMethods.PrintOptions { Id = o.Id, Name = o.Name, Description = o.Description, Type = (Constants.CutterMode)o.Type, PresentInCommand = o.PresentInCommand, Value = o.Value, Next = next });
         }
 
         internal static CORE_TEST_LIST ReadTestList(NativeMethods.ReportDestination list)
@@ -379,21 +379,21 @@ namespace CoreInterop
             return new CORE_TEST_LIST
             {
                 Mode = (CORE_CONFIG_MODE)list.Mode,
-                ModeCount = list.Count,
-                StopOnFail = list.IsEnabled,
-                SkipAbortsAreFails = list.IsVisible,
-                NotAvailAreFails = list.IsLocked,
-                Groups = ReadList<NativeMethods.ItemInfo, CORE_TESTLIST_GROUP>(list.Handle, g => g.Handle2, g => new CORE_TESTLIST_GROUP
+                ModeCount = list.ModeCount,
+                StopOnFail = list.StopOnFail,
+                SkipAbortsAreFails = list.SkipAbortsAreFails,
+                NotAvailAreFails = list.NotAvailAreFails,
+                Groups = ReadList<NativeMethods.ItemInfo, CORE_TESTLIST_GROUP>(list.Groups, g => g.Next, g => new CORE_TESTLIST_GROUP
                 {
-                    ReferenceID = g.Id,
-                    Group = g.Flags,
-                    DummyGroup = g.IsEnabled,
-                    Devices = ReadList<NativeMethods.ItemSummary, CORE_TESTLIST_DEVICE>(g.Handle1, d => d.Handle2, d => new CORE_TESTLIST_DEVICE
+                    ReferenceID = g.ReferenceID,
+                    Group = g.Group,
+                    DummyGroup = g.DummyGroup,
+                    Devices = ReadList<NativeMethods.ItemSummary, CORE_TESTLIST_DEVICE>(g.Devices, d => d.Next, d => new CORE_TESTLIST_DEVICE
                     {
-                        Device = d.Flags,
-                        SkipOnFail = d.IsEnabled,
-                        Tests = ReadList<NativeMethods.SmallRecord, CORE_TESTLIST_TEST>(d.Handle1, t => t.Handle2,
-                            t => new CORE_TESTLIST_TEST { Test = t.Flags, TestNameOverride = t.Name, pParams = ReadParams(t.Handle1) }),
+                        Device = d.Device,
+                        SkipOnFail = d.SkipOnFail,
+                        Tests = ReadList<NativeMethods.SmallRecord, CORE_TESTLIST_TEST>(d.Tests, t => t.Next,
+                            t => new CORE_TESTLIST_TEST { Test = t.Test, TestNameOverride = t.TestNameOverride, pParams = ReadParams(t.pParams) }),
                     }),
                 }),
             };
@@ -404,29 +404,29 @@ namespace CoreInterop
             return new NativeMethods.ReportDestination
             {
                 Mode = (Constants.DuplexMode)list.Mode,
-                Count = list.ModeCount,
-                IsEnabled = list.StopOnFail,
-                IsVisible = list.SkipAbortsAreFails,
-                IsLocked = list.NotAvailAreFails,
-                Handle = blocks.List(list.Groups, (g, nextGroup) => new NativeMethods.ItemInfo
+                ModeCount = list.ModeCount,
+                StopOnFail = list.StopOnFail,
+                SkipAbortsAreFails = list.SkipAbortsAreFails,
+                NotAvailAreFails = list.NotAvailAreFails,
+                Groups = blocks.List(list.Groups, (g, nextGroup) => new NativeMethods.ItemInfo
                 {
-                    Id = g.ReferenceID,
-                    Flags = g.Group,
-                    IsEnabled = g.DummyGroup,
-                    Handle1 = blocks.List(g.Devices, (d, nextDevice) => new NativeMethods.ItemSummary
+                    ReferenceID = g.ReferenceID,
+                    Group = g.Group,
+                    DummyGroup = g.DummyGroup,
+                    Devices = blocks.List(g.Devices, (d, nextDevice) => new NativeMethods.ItemSummary
                     {
-                        Flags = d.Device,
-                        IsEnabled = d.SkipOnFail,
-                        Handle1 = blocks.List(d.Tests, (t, nextTest) => new NativeMethods.SmallRecord
+                        Device = d.Device,
+                        SkipOnFail = d.SkipOnFail,
+                        Tests = blocks.List(d.Tests, (t, nextTest) => new NativeMethods.SmallRecord
                         {
-                            Flags = t.Test,
-                            Name = t.TestNameOverride,
-                            Handle1 = blocks.List(t.pParams, (p, nextParam) => new NativeMethods.ReportHeader { Count = p.ParamID, Path = p.ParamName, Folder = p.ParamValue, Name = p.Min, Extension = p.Max, Format = (Constants.ResultCode)p.ParamType, IsEnabled = p.Hidden, Handle = nextParam }),
-                            Handle2 = nextTest,
+                            Test = t.Test,
+                            TestNameOverride = t.TestNameOverride,
+                            pParams = blocks.List(t.pParams, (p, nextParam) => new NativeMethods.ReportHeader { ParamID = p.ParamID, ParamName = p.ParamName, ParamValue = p.ParamValue, Min = p.Min, Max = p.Max, ParamType = (Constants.ResultCode)p.ParamType, Hidden = p.Hidden, Next = nextParam }),
+                            Next = nextTest,
                         }),
-                        Handle2 = nextDevice,
+                        Next = nextDevice,
                     }),
-                    Handle2 = nextGroup,
+                    Next = nextGroup,
                 }),
             };
         }
@@ -474,7 +474,7 @@ namespace CoreInterop
         {
             using (NativeBlocks blocks = new NativeBlocks())
             {
-                nint groups = blocks.List(GroupList, (g, next) => new NativeMethods.ItemState { Flags = (ushort)g.GroupID, IsEnabled = g.GroupLoaded, IsVisible = g.GroupGathered, Handle = next });
+                nint groups = blocks.List(GroupList, (g, next) => new NativeMethods.ItemState { GroupID = (ushort)g.GroupID, GroupLoaded = g.GroupLoaded, GroupGathered = g.GroupGathered, Next = next });
                 return Native_LoadDiagnostics(fpPercentCallback, groups);
             }
         }
@@ -487,7 +487,7 @@ namespace CoreInterop
         {
             nint groups = IntPtr.Zero;
             CORE_RETURN ret = Native_GetLoadedGroups(ref groups);
-            ppReturn = ReadList<NativeMethods.DocumentInfo, CORE_NODE>(groups, n => n.Handle6, ReadNode);
+            ppReturn = ReadList<NativeMethods.DocumentInfo, CORE_NODE>(groups, n => n.Next, ReadNode);
             return ret;
         }
 
@@ -512,15 +512,15 @@ namespace CoreInterop
         {
             nint results = IntPtr.Zero;
             CORE_RETURN ret = Native_GetTestResults(ref results, GroupID, TestID, DeviceID);
-            TestResults = ReadList<NativeMethods.ResultRecord, CORE_TEST_RESULT_STRUCT>(results, r => r.Handle, r => new CORE_TEST_RESULT_STRUCT
+            TestResults = ReadList<NativeMethods.ResultRecord, CORE_TEST_RESULT_STRUCT>(results, r => r.Next, r => new CORE_TEST_RESULT_STRUCT
             {
-                Result = (CORE_RESULT_TYPE)r.ResultType,
-                EndTimeString = r.Title,
-                ErrorCode = r.Code,
-                ExtraInfo = r.Message,
-                TestNameOverride = r.Details,
-                StartTime = ReadTime(r.Started),
-                EndTime = ReadTime(r.Finished),
+                Result = (CORE_RESULT_TYPE)r.Result,
+                EndTimeString = r.EndTimeString,
+                ErrorCode = r.ErrorCode,
+                ExtraInfo = r.ExtraInfo,
+                TestNameOverride = r.TestNameOverride,
+                StartTime = ReadTime(r.StartTime),
+                EndTime = ReadTime(r.EndTime),
             });
             return ret;
         }
@@ -583,8 +583,8 @@ namespace CoreInterop
             CORE_RETURN ret = Native_GetErrorCodeTestDescription(GroupID, pErrorCode, testName, description, BufferLength, ref details);
             pTestDescription = testName.ToString();
             pExtraDescription = description.ToString();
-            pTroubleshootingList = ReadList<NativeMethods.Counts, CORE_TROUBLESHOOTING>(details, t => t.Handle2,
-                t => new CORE_TROUBLESHOOTING { CORE_Ids = t.Count, Description = ReadTexts(t.Handle1) });
+            pTroubleshootingList = ReadList<NativeMethods.Counts, CORE_TROUBLESHOOTING>(details, t => t.Next,
+                t => new CORE_TROUBLESHOOTING { CORE_Ids = t.CORE_Ids, Description = ReadTexts(t.Description) });
             return ret;
         }
 
@@ -654,7 +654,7 @@ namespace CoreInterop
 
         public CORE_RETURN CORE_GetTestParameterDescription(ushort Group, ushort Test, ushort ParamID, ref List<CORE_DESCRIPT_TEXT> pDescriptionList)
         {
-            NativeMethods.ReportHeader header = new NativeMethods.ReportHeader { Count = ParamID };
+            NativeMethods.ReportHeader header = new NativeMethods.ReportHeader { ParamID = ParamID };
             nint description = IntPtr.Zero;
             CORE_RETURN ret = Native_GetTestParameterDescription(Group, Test, ref header, ref description);
             pDescriptionList = ReadTexts(description);
@@ -686,13 +686,13 @@ namespace CoreInterop
                     Marshal.WriteByte(details, offset, 0);
                 CORE_RETURN ret = Native_ReadTestScriptDetails(pTestScript, details);
                 NativeMethods.FourStrings script = Marshal.PtrToStructure<NativeMethods.FourStrings>(details);
-                pScriptDetails.ScriptFilename = script.First;
-                pScriptDetails.pScriptName = script.Second;
-                pScriptDetails.pScriptDescription = script.Third;
-                pScriptDetails.pScriptTime = script.Fourth;
+                pScriptDetails.ScriptFilename = script.ScriptFilename;
+                pScriptDetails.pScriptName = script.pScriptName;
+                pScriptDetails.pScriptDescription = script.pScriptDescription;
+                pScriptDetails.pScriptTime = script.pScriptTime;
                 pScriptDetails.GroupList = new List<short>();
-                for (int index = 0; script.Handle != IntPtr.Zero && index < script.Count; index++)
-                    pScriptDetails.GroupList.Add(Marshal.ReadInt16(script.Handle, index * sizeof(short)));
+                for (int index = 0; script.GroupList != IntPtr.Zero && index < script.Count; index++)
+                    pScriptDetails.GroupList.Add(Marshal.ReadInt16(script.GroupList, index * sizeof(short)));
                 Native_FreeTestScriptDetails(details);
                 return ret;
             }
@@ -718,34 +718,34 @@ namespace CoreInterop
             if (settings == IntPtr.Zero)
                 return ret;
             NativeMethods.LargeConfig cfg = Marshal.PtrToStructure<NativeMethods.LargeConfig>(settings);
-            pCfg.OutDir = cfg.Path;
-            pCfg.AppTitle = cfg.Folder;
-            pCfg.ReportTitle = cfg.Name;
-            pCfg.ReportType = cfg.Count;
+            pCfg.OutDir = cfg.OutDir;
+            pCfg.AppTitle = cfg.AppTitle;
+            pCfg.ReportTitle = cfg.ReportTitle;
+            pCfg.ReportType = cfg.ReportType;
             pCfg.CustomLicense = cfg.IsEnabled;
-            pCfg.CreateOutputFile = cfg.IsVisible;
-            pCfg.hApplicationIcon = cfg.Handle1;
-            pCfg.UEFIResultsFile = cfg.Label;
-            pCfg.Interactive = cfg.IsSet;
-            pCfg.PredefinedTestList = ReadList<NativeMethods.ReportRecord, CORE_PREDEFINED_TESTS>(cfg.Owner, t => t.Handle,
-                t => new CORE_PREDEFINED_TESTS { ScriptPath = t.Header, Description = t.Title, Title = t.Subtitle, Time = t.Footer });
-            pCfg.StopScript = (CORE_STOPSCRIPT_TYPE)cfg.StorageMode;
-            pCfg.AutorunScript = cfg.IsReadOnly;
-            pCfg.MarketingIntroMessage = cfg.IsHidden;
-            pCfg.FailRetryAllowed = cfg.IsTemp;
-            pCfg.OperatorTpf = (CORE_TPF)cfg.Source;
-            pCfg.SessionResetEnabled = cfg.IsLocked;
-            pCfg.SessionRestore = cfg.IsSaved;
-            pCfg.GatherGrpInfoB4Test = cfg.IsDirty;
-            pCfg.SystemScorePath = cfg.Comment;
-            pCfg.UEFIRestart = cfg.Flag1;
-            pCfg.UEFITestResume = cfg.Flag2;
-            pCfg.SubDevice_Show = cfg.Flag3;
-            pCfg.SubDevice_Flat = cfg.Flag4;
-            pCfg.Enable_Dump = cfg.Flag5;
-            pCfg.DisableDebug = cfg.Flag6;
-            pCfg.AppDefinedOptions = ReadList<NativeMethods.ConfigPair, CORE_CFG_SETTINGS_APP_DEF>(cfg.Handle2, o => o.Handle,
-                o => new CORE_CFG_SETTINGS_APP_DEF { AppDefinedName = o.First, AppDefinedValue = o.Second });
+            pCfg.CreateOutputFile = cfg.CreateOutputFile;
+            pCfg.hApplicationIcon = cfg.hApplicationIcon;
+            pCfg.UEFIResultsFile = cfg.UEFIResultsFile;
+            pCfg.Interactive = cfg.Interactive;
+            pCfg.PredefinedTestList = ReadList<NativeMethods.ReportRecord, CORE_PREDEFINED_TESTS>(cfg.PredefinedTestList, t => t.Next,
+                t => new CORE_PREDEFINED_TESTS { ScriptPath = t.ScriptPath, Description = t.Description, Title = t.Title, Time = t.Time });
+            pCfg.StopScript = (CORE_STOPSCRIPT_TYPE)cfg.StopScript;
+            pCfg.AutorunScript = cfg.AutorunScript;
+            pCfg.MarketingIntroMessage = cfg.MarketingIntroMessage;
+            pCfg.FailRetryAllowed = cfg.FailRetryAllowed;
+            pCfg.OperatorTpf = (CORE_TPF)cfg.OperatorTpf;
+            pCfg.SessionResetEnabled = cfg.SessionResetEnabled;
+            pCfg.SessionRestore = cfg.SessionRestore;
+            pCfg.GatherGrpInfoB4Test = cfg.GatherGrpInfoB4Test;
+            pCfg.SystemScorePath = cfg.SystemScorePath;
+            pCfg.UEFIRestart = cfg.UEFIRestart;
+            pCfg.UEFITestResume = cfg.UEFITestResume;
+            pCfg.SubDevice_Show = cfg.SubDevice_Show;
+            pCfg.SubDevice_Flat = cfg.SubDevice_Flat;
+            pCfg.Enable_Dump = cfg.Enable_Dump;
+            pCfg.DisableDebug = cfg.DisableDebug;
+            pCfg.AppDefinedOptions = ReadList<NativeMethods.ConfigPair, CORE_CFG_SETTINGS_APP_DEF>(cfg.AppDefinedOptions, o => o.Next,
+                o => new CORE_CFG_SETTINGS_APP_DEF { AppDefinedName = o.AppDefinedName, AppDefinedValue = o.AppDefinedValue });
             return ret;
         }
 
@@ -756,7 +756,7 @@ namespace CoreInterop
         {
             nint fields = IntPtr.Zero;
             CORE_RETURN ret = Native_GetUserDefinedFields(ref fields);
-            ppUser = ReadList<NativeMethods.NamePair, CORE_USER_DEFINED_FIELDS>(fields, f => f.Handle, f => new CORE_USER_DEFINED_FIELDS { pName = f.First, pContent = f.Second });
+            ppUser = ReadList<NativeMethods.NamePair, CORE_USER_DEFINED_FIELDS>(fields, f => f.Next, f => new CORE_USER_DEFINED_FIELDS { pName = f.pName, pContent = f.pContent });
             return ret;
         }
 
@@ -793,38 +793,38 @@ namespace CoreInterop
         {
             NativeMethods.ReportCellBlock info = new NativeMethods.ReportCellBlock();
             CORE_RETURN ret = Native_GetSystemStatusInfo(ref info);
-            pInfo.DriveInfo = ReadList<NativeMethods.ReportPage, CORE_SYSTEM_INFO_DRIVE>(info.Slot1, d => d.Context, d => new CORE_SYSTEM_INFO_DRIVE
+            pInfo.DriveInfo = ReadList<NativeMethods.ReportPage, CORE_SYSTEM_INFO_DRIVE>(info.DriveInfo, d => d.Next, d => new CORE_SYSTEM_INFO_DRIVE
             {
-                GroupID = d.Width,
-                DeviceID = d.Height,
-                Name = d.Title,
-                Temperatures = ReadTemperatures(d.Handle),
-                TotalSize = d.ByteCount,
-                TotalUsedSize = d.ByteOffset,
-                TotalUnallocated = d.ByteLimit,
-                Partitions = ReadList<NativeMethods.TextRecord, CORE_SYSTEM_INFO_PARTITION>(d.Buffer, p => p.Handle,
-                    p => new CORE_SYSTEM_INFO_PARTITION { Name = p.Title, Identifier = p.Subtitle, Type = p.Body, Letter = p.Marker, Size = p.Size1, UsedSize = p.Size2 }),
+                GroupID = d.GroupID,
+                DeviceID = d.DeviceID,
+                Name = d.Name,
+                Temperatures = ReadTemperatures(d.Temperatures),
+                TotalSize = d.TotalSize,
+                TotalUsedSize = d.TotalUsedSize,
+                TotalUnallocated = d.TotalUnallocated,
+                Partitions = ReadList<NativeMethods.TextRecord, CORE_SYSTEM_INFO_PARTITION>(d.Partitions, p => p.Next,
+                    p => new CORE_SYSTEM_INFO_PARTITION { Name = p.Name, Identifier = p.Identifier, Type = p.Type, Letter = p.Letter, Size = p.Size, UsedSize = p.UsedSize }),
             });
-            pInfo.CoreInfo = ReadList<NativeMethods.ReportGeometry, CORE_SYSTEM_INFO_CORE>(info.Slot2, c => c.Owner,
-                c => new CORE_SYSTEM_INFO_CORE { Temperature = c.Left, Usage = c.Top, Speed = c.Flags });
-            pInfo.GraphicInfo = ReadList<NativeMethods.ReportBinding, CORE_SYSTEM_INFO_GRAPHIC>(info.Slot3, g => g.Cookie,
-                g => new CORE_SYSTEM_INFO_GRAPHIC { Temperatures = ReadTemperatures(g.Source), FanSpeeds = ReadSpeeds(g.Target), ClockSpeeds = ReadSpeeds(g.Parent), Name = g.Name });
-            pInfo.Motherboard_Temperatures = ReadTemperatures(info.Slot4);
-            pInfo.Motherboard_Fans = ReadSpeeds(info.Slot5);
-            pInfo.Motherboard_Voltages = ReadVoltages(info.Slot6);
-            pInfo.Motherboard_Powers = ReadPowers(info.Slot7);
-            pInfo.Processor_Fans = ReadSpeeds(info.Slot8);
-            pInfo.Processor_Voltages = ReadVoltages(info.Slot9);
-            pInfo.Processor_Powers = ReadPowers(info.Slot10);
-            pInfo.Processor_Temperatures = ReadTemperatures(info.Slot11);
-            pInfo.Other_Fans = ReadSpeeds(info.Slot12);
-            pInfo.Other_Clocks = ReadSpeeds(info.Slot13);
-            pInfo.Other_Voltages = ReadVoltages(info.Slot14);
-            pInfo.Other_Powers = ReadPowers(info.Slot15);
-            pInfo.Other_Temperatures = ReadTemperatures(info.Slot16);
-            pInfo.Other_Utilisations = ReadList<NativeMethods.ReportSortKey, CORE_SYSTEM_INFO_UTILISATION>(info.Slot17, u => u.Handle,
-                u => new CORE_SYSTEM_INFO_UTILISATION { Usage = u.Order, Name = u.Text, SensorSource = (CORE_SYSTEM_INFO_SOURCE)u.Kind });
-            pInfo.MemoryUsage = info.Tag;
+            pInfo.CoreInfo = ReadList<NativeMethods.ReportGeometry, CORE_SYSTEM_INFO_CORE>(info.CoreInfo, c => c.Next,
+                c => new CORE_SYSTEM_INFO_CORE { Temperature = c.Temperature, Usage = c.Usage, Speed = c.Speed });
+            pInfo.GraphicInfo = ReadList<NativeMethods.ReportBinding, CORE_SYSTEM_INFO_GRAPHIC>(info.GraphicInfo, g => g.Next,
+                g => new CORE_SYSTEM_INFO_GRAPHIC { Temperatures = ReadTemperatures(g.Temperatures), FanSpeeds = ReadSpeeds(g.FanSpeeds), ClockSpeeds = ReadSpeeds(g.ClockSpeeds), Name = g.Name });
+            pInfo.Motherboard_Temperatures = ReadTemperatures(info.Motherboard_Temperatures);
+            pInfo.Motherboard_Fans = ReadSpeeds(info.Motherboard_Fans);
+            pInfo.Motherboard_Voltages = ReadVoltages(info.Motherboard_Voltages);
+            pInfo.Motherboard_Powers = ReadPowers(info.Motherboard_Powers);
+            pInfo.Processor_Fans = ReadSpeeds(info.Processor_Fans);
+            pInfo.Processor_Voltages = ReadVoltages(info.Processor_Voltages);
+            pInfo.Processor_Powers = ReadPowers(info.Processor_Powers);
+            pInfo.Processor_Temperatures = ReadTemperatures(info.Processor_Temperatures);
+            pInfo.Other_Fans = ReadSpeeds(info.Other_Fans);
+            pInfo.Other_Clocks = ReadSpeeds(info.Other_Clocks);
+            pInfo.Other_Voltages = ReadVoltages(info.Other_Voltages);
+            pInfo.Other_Powers = ReadPowers(info.Other_Powers);
+            pInfo.Other_Temperatures = ReadTemperatures(info.Other_Temperatures);
+            pInfo.Other_Utilisations = ReadList<NativeMethods.ReportSortKey, CORE_SYSTEM_INFO_UTILISATION>(info.Other_Utilisations, u => u.Next,
+                u => new CORE_SYSTEM_INFO_UTILISATION { Usage = u.Usage, Name = u.Name, SensorSource = (CORE_SYSTEM_INFO_SOURCE)u.SensorSource });
+            pInfo.MemoryUsage = info.MemoryUsage;
             return ret;
         }
 
@@ -851,7 +851,7 @@ namespace CoreInterop
         {
             nint tools = IntPtr.Zero;
             CORE_RETURN ret = Native_UEFI_GetToolList(ref tools);
-            pToolList = ReadList<NativeMethods.FilePathPair, CORE_UEFI_TOOL>(tools, t => t.Handle, t => new CORE_UEFI_TOOL { ToolName = t.FirstPath, ToolIcon = t.SecondPath });
+            pToolList = ReadList<NativeMethods.FilePathPair, CORE_UEFI_TOOL>(tools, t => t.Next, t => new CORE_UEFI_TOOL { ToolName = t.ToolName, ToolIcon = t.ToolIcon });
             return Succeeded(ret);
         }
 
@@ -859,16 +859,16 @@ namespace CoreInterop
         {
             nint adapters = IntPtr.Zero;
             CORE_RETURN ret = Native_GetWirelessChannelData(ref adapters, Refresh);
-            pAdapters = ReadList<NativeMethods.StringPair, CORE_WIRELESS_DATA_STRUCT>(adapters, a => a.Owner, a => new CORE_WIRELESS_DATA_STRUCT
+            pAdapters = ReadList<NativeMethods.StringPair, CORE_WIRELESS_DATA_STRUCT>(adapters, a => a.Next, a => new CORE_WIRELESS_DATA_STRUCT
             {
-                AdapterName = a.First,
-                GUID = a.Second,
-                AccessPoints = ReadList<NativeMethods.ReportOutput, CORE_WIRELESS_ACCESSPOINT_STRUCT>(a.Token, p => p.Reserved, p => new CORE_WIRELESS_ACCESSPOINT_STRUCT
+                AdapterName = a.AdapterName,
+                GUID = a.GUID,
+                AccessPoints = ReadList<NativeMethods.ReportOutput, CORE_WIRELESS_ACCESSPOINT_STRUCT>(a.AccessPoints, p => p.Next, p => new CORE_WIRELESS_ACCESSPOINT_STRUCT
                 {
-                    AccessPointName = p.FileName,
-                    SecurityEnabled = p.IsEnabled,
-                    SecurityAuthentication = (CORE_WIRELESS_ACCESSPOINT_AUTHENT)p.Mode,
-                    Channels = ReadList<NativeMethods.LicenseInfo2, CORE_WIRELESS_CHANNELSIGNAL_STRUCT>(p.Handle, c => c.Handle,
+                    AccessPointName = p.AccessPointName,
+                    SecurityEnabled = p.SecurityEnabled,
+                    SecurityAuthentication = (CORE_WIRELESS_ACCESSPOINT_AUTHENT)p.SecurityAuthentication,
+                    Channels = ReadList<NativeMethods.LicenseInfo2, CORE_WIRELESS_CHANNELSIGNAL_STRUCT>(p.Channels, c => c.Handle,
                         c => new CORE_WIRELESS_CHANNELSIGNAL_STRUCT { MacAddress = c.Label, Channel = c.Version, AddHoc = c.IsValid, SignalStrengthPercent = c.Build, SignalStrengthValue = c.Flags }),
                 }),
             });
@@ -879,16 +879,16 @@ namespace CoreInterop
         {
             nint drives = IntPtr.Zero;
             CORE_RETURN ret = Native_GetDriveList(ref drives);
-            pDriveList = ReadList<NativeMethods.FileInfoRecord, CORE_DRIVE_LIST>(drives, d => d.Handle, d => new CORE_DRIVE_LIST
+            pDriveList = ReadList<NativeMethods.FileInfoRecord, CORE_DRIVE_LIST>(drives, d => d.Next, d => new CORE_DRIVE_LIST
             {
-                PhysDriveName = d.Path,
-                DriveName = d.Name,
-                DriveModel = d.Folder,
-                DriveSerial = d.Extension,
-                DriveSize = d.Size,
-                InRaid = d.IsReadOnly,
-                InRaidVolume = d.IsHidden,
-                DriveType = (CORE_DRIVE_TYPE)d.Kind,
+                PhysDriveName = d.PhysDriveName,
+                DriveName = d.DriveName,
+                DriveModel = d.DriveModel,
+                DriveSerial = d.DriveSerial,
+                DriveSize = d.DriveSize,
+                InRaid = d.InRaid,
+                InRaidVolume = d.InRaidVolume,
+                DriveType = (CORE_DRIVE_TYPE)d.DriveType,
             });
             if (drives != IntPtr.Zero)
                 Native_FreeDriveList(drives);
@@ -957,11 +957,11 @@ namespace CoreInterop
         {
             NativeMethods.ConfigRecord settings = new NativeMethods.ConfigRecord();
             CORE_RETURN ret = Native_GetReportSettings(ref settings);
-            ReportSettings.ReportType = settings.Version;
-            ReportSettings.OutputDirectory = settings.Key;
-            ReportSettings.ReportFilename = settings.Value;
-            ReportSettings.ScoreFilename = settings.Alias;
-            ReportSettings.ReportTitle = settings.Notes;
+            ReportSettings.ReportType = settings.ReportType;
+            ReportSettings.OutputDirectory = settings.OutputDirectory;
+            ReportSettings.ReportFilename = settings.ReportFilename;
+            ReportSettings.ScoreFilename = settings.ScoreFilename;
+            ReportSettings.ReportTitle = settings.ReportTitle;
             return ret;
         }
 

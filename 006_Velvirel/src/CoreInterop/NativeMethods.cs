@@ -26,7 +26,7 @@ internal class NativeMethods
 		/// On x64 the float is followed by 4 padding bytes so that the string pointer starts at
 		/// offset 8.
 		/// </summary>
-		public float Rank;
+		public float Voltage;
 
 		/// <summary>
 		/// LPWStr fields are pointers, not inline text. For input, the marshaler allocates a native
@@ -34,176 +34,176 @@ internal class NativeMethods
 		/// CoTaskMemFree, so the native side must allocate it with the COM task allocator.
 		/// </summary>
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Text;
+		public string Name;
 
-		public ReportKind Kind;
+		public ReportKind SensorSource;
 
 		/// <summary>
 		/// nint is pointer-sized: 4 bytes in a 32-bit process and 8 in a 64-bit one. Every struct
 		/// that holds one has a different size and offsets per bitness, and the native library must
 		/// match the process.
 		/// </summary>
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportFilter
 	{
-		public float Rank;
+		public float Power;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Text;
+		public string Name;
 
-		public ReportKind Kind;
+		public ReportKind SensorSource;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportSortKey
 	{
-		public short Order;
+		public short Usage;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Text;
+		public string Name;
 
-		public ReportKind Kind;
+		public ReportKind SensorSource;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportColumn
 	{
-		public int Index;
+		public int Speed;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Text;
+		public string Name;
 
-		public ReportKind Kind;
+		public ReportKind SensorSource;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportGroup
 	{
-		public short Level;
+		public short Temperature;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Text;
+		public string Name;
 
-		public ReportKind Kind;
+		public ReportKind SensorSource;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportPage
 	{
 		/// <summary>
-		/// The two shorts fill 4 bytes. On x64, Title is padded to offset 8, and the three ulongs
+		/// The two shorts fill 4 bytes. On x64, Name is padded to offset 8, and the three ulongs
 		/// then follow at 8-byte alignment.
 		/// </summary>
-		public short Width;
+		public short GroupID;
 
-		public short Height;
+		public short DeviceID;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Title;
+		public string Name;
 
-		public nint Handle;
+		public nint Temperatures;
 
 		/// <summary>
-		/// ByteOffset and ByteLimit are unsigned 64-bit on every bitness, unlike the pointer-sized
-		/// fields around them.
+		/// TotalUsedSize and TotalUnallocated are unsigned 64-bit on every bitness, unlike the
+		/// pointer-sized fields around them.
 		/// </summary>
-		public ulong ByteCount;
+		public ulong TotalSize;
 
-		public ulong ByteOffset;
+		public ulong TotalUsedSize;
 
-		public ulong ByteLimit;
+		public ulong TotalUnallocated;
 
-		public nint Buffer;
+		public nint Partitions;
 
-		public nint Context;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportGeometry
 	{
-		public short Left;
+		public short Temperature;
 
-		public short Top;
+		public short Usage;
 
 		public short Right;
 
 		public short Bottom;
 
-		public int Flags;
+		public int Speed;
 
 		public float Scale;
 
-		public nint Owner;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportBinding
 	{
-		public nint Source;
+		public nint Temperatures;
 
-		public nint Target;
+		public nint FanSpeeds;
 
-		public nint Parent;
+		public nint ClockSpeeds;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
 		public string Name;
 
-		public nint Cookie;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportCellBlock
 	{
-		public nint Slot1;
+		public nint DriveInfo;
 
-		public nint Slot2;
+		public nint CoreInfo;
 
-		public nint Slot3;
+		public nint GraphicInfo;
 
-		public nint Slot4;
+		public nint Motherboard_Temperatures;
 
-		public nint Slot5;
+		public nint Motherboard_Fans;
 
-		public nint Slot6;
+		public nint Motherboard_Voltages;
 
-		public nint Slot7;
+		public nint Motherboard_Powers;
 
-		public nint Slot8;
+		public nint Processor_Fans;
 
-		public nint Slot9;
+		public nint Processor_Voltages;
 
-		public nint Slot10;
+		public nint Processor_Powers;
 
-		public nint Slot11;
+		public nint Processor_Temperatures;
 
-		public nint Slot12;
+		public nint Other_Fans;
 
-		public nint Slot13;
+		public nint Other_Clocks;
 
-		public nint Slot14;
+		public nint Other_Voltages;
 
-		public nint Slot15;
+		public nint Other_Powers;
 
-		public nint Slot16;
+		public nint Other_Temperatures;
 
-		public nint Slot17;
+		public nint Other_Utilisations;
 
 		/// <summary>
 		/// The trailing short is padded up to pointer alignment. On x64 that is 17 × 8 + 2 = 138,
 		/// rounded to 144 bytes; on x86 it is 17 × 4 + 2 = 70, rounded to 72.
 		/// </summary>
-		public short Tag;
+		public short MemoryUsage;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -252,123 +252,123 @@ internal class NativeMethods
 		/// UTF-16 chars, 520 bytes inline. A longer path is cut to 259 chars plus the terminator.
 		/// </summary>
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string FirstPath;
+		public string ToolName;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string SecondPath;
+		public string ToolIcon;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct FileInfoRecord
 	{
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Path;
+		public string PhysDriveName;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Name;
+		public string DriveName;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Folder;
+		public string DriveModel;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Extension;
+		public string DriveSerial;
 
 		/// <summary>
-		/// After four 520-byte buffers the offset is 2080, already 8-aligned, so Size needs no
+		/// After four 520-byte buffers the offset is 2080, already 8-aligned, so DriveSize needs no
 		/// padding before it.
 		/// </summary>
-		public ulong Size;
+		public ulong DriveSize;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsReadOnly;
+		public bool InRaid;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsHidden;
+		public bool InRaidVolume;
 
 		/// <summary>
 		/// The enum's underlying type sets this field's size; changing that type in its declaration
 		/// changes this layout.
 		/// </summary>
-		public Constants.Alignment Kind;
+		public Constants.Alignment DriveType;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportOutput
 	{
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string FileName;
+		public string AccessPointName;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool SecurityEnabled;
 
 		/// <summary>
 		/// The enum is stored as its int value; any value outside 0 to 7 reaches the native side
 		/// unchanged.
 		/// </summary>
-		public ReportState Mode;
+		public ReportState SecurityAuthentication;
 
-		public nint Handle;
+		public nint Channels;
 
-		public nint Reserved;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct StringPair
 	{
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string First;
+		public string AdapterName;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Second;
+		public string GUID;
 
-		public nint Token;
+		public nint AccessPoints;
 
-		public nint Owner;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportRecord
 	{
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Header;
+		public string ScriptPath;
+
+		[MarshalAs(UnmanagedType.LPWStr)]
+		public string Description;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
 		public string Title;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Subtitle;
+		public string Time;
 
-		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Footer;
-
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportSettings
 	{
-		public short Flags;
+		public short ID;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Caption;
+		public string Name;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Path;
+		public string Value;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Prefix;
+		public string Mask;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Suffix;
+		public string MaskExample;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool Locked;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -386,60 +386,60 @@ internal class NativeMethods
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct LogEntry
 	{
-		public int Code;
+		public int EnumID;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Message;
+		public string Name;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Details;
+		public string Description;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ExportOptions
 	{
-		public int Format;
+		public int Id;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Path;
+		public string Name;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Template;
+		public string Description;
 
-		public Constants.ErrorCategory Mode;
+		public Constants.ErrorCategory Type;
 
-		public nint Handle;
+		public nint Value;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool PresentInConfig;
 
-		public nint Owner;
+		public nint EnumList;
 
-		public nint Parent;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct PrintOptions
 	{
-		public int Copies;
+		public int Id;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Printer;
+		public string Name;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Paper;
+		public string Description;
 
-		public Constants.CutterMode Orientation;
+		public Constants.CutterMode Type;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsColor;
+		public bool PresentInCommand;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Range;
+		public string Value;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -448,35 +448,35 @@ internal class NativeMethods
 		public int Id;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Name;
+		public string ImageFilename;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Path;
+		public string Name;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
 		public string Description;
 
-		public nint Handle1;
+		public nint Options;
 
-		public nint Handle2;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ConfigRecord
 	{
-		public int Version;
+		public int ReportType;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Key;
+		public string OutputDirectory;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Value;
+		public string ReportFilename;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Alias;
+		public string ScoreFilename;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Notes;
+		public string ReportTitle;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -488,221 +488,221 @@ internal class NativeMethods
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct WindowInfo
 	{
-		public uint Id;
+		public uint TagID;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Title;
+		public string pName;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string ClassName;
+		public string pValue;
 
-		public int Left;
+		public int Advanced;
 
-		public int Top;
+		public int Identifier;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct StatusInfo
 	{
-		public int Code;
+		public int SubdeviceID;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Message;
+		public string pName;
 
-		public nint Handle1;
+		public nint AttributeList;
 
-		public nint Handle2;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct DocumentInfo
 	{
-		public short Left;
+		public short CategoryID;
 
-		public short Top;
+		public short GroupID;
 
-		public short Right;
+		public short DeviceID;
 
-		public short Bottom;
+		public short TestID;
 
-		public Constants.PaperSource Mode;
+		public Constants.PaperSource NodeType;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Name;
+		public string pName;
 
-		public Constants.PageFormat Kind;
-
-		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Path;
+		public Constants.PageFormat SysState;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Folder;
+		public string IconFilename_48;
+
+		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+		public string IconFilename_32;
 
 		/// <summary>
 		/// Embedded by value: the six 4-byte BOOLs, 24 bytes, sit inline here rather than behind a
 		/// pointer.
 		/// </summary>
-		public DocumentFlags Callback;
+		public DocumentFlags AdditionalNeeds;
 
-		public Constants.Orientation Option;
+		public Constants.Orientation Device_Type;
 
-		public nint Handle1;
+		public nint SubdeviceList;
 
-		public nint Handle2;
+		public nint AttributeList;
 
-		public nint Handle3;
+		public nint pAppUse;
 
-		public nint Handle4;
+		public nint DocumentationText;
 
-		public nint Handle5;
+		public nint ChildNodes;
 
-		public nint Handle6;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct DocumentFlags
 	{
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool Advanced;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsVisible;
+		public bool Interactive;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsLocked;
+		public bool Media;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsDirty;
+		public bool Hardware;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsSaved;
+		public bool Beta;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsReady;
+		public bool Hidden;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct PathSet
 	{
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string PathA;
+		public string ScriptFilename;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string PathB;
+		public string Name;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string PathC;
+		public string Description;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string PathD;
+		public string Duration;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct LargeConfig
 	{
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Path;
+		public string OutDir;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Folder;
+		public string AppTitle;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Name;
+		public string ReportTitle;
 
-		public int Count;
+		public int ReportType;
 
 		[MarshalAs(UnmanagedType.Bool)]
 		public bool IsEnabled;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsVisible;
+		public bool CreateOutputFile;
 
-		public nint Handle1;
+		public nint hApplicationIcon;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Label;
+		public string UEFIResultsFile;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsSet;
+		public bool Interactive;
 
-		public nint Owner;
+		public nint PredefinedTestList;
 
 		/// <summary>
 		/// Enum fields are interleaved with BOOLs and inline buffers, so their declared size
 		/// affects every later offset in this large struct.
 		/// </summary>
-		public Constants.LogLevel StorageMode;
+		public Constants.LogLevel StopScript;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsReadOnly;
+		public bool AutorunScript;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsHidden;
+		public bool MarketingIntroMessage;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsTemp;
+		public bool FailRetryAllowed;
 
-		public Constants.ConnectionState Source;
-
-		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsLocked;
+		public Constants.ConnectionState OperatorTpf;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsSaved;
+		public bool SessionResetEnabled;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsDirty;
+		public bool SessionRestore;
+
+		[MarshalAs(UnmanagedType.Bool)]
+		public bool GatherGrpInfoB4Test;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Comment;
+		public string SystemScorePath;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool Flag1;
+		public bool UEFIRestart;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool Flag2;
+		public bool UEFITestResume;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool Flag3;
+		public bool SubDevice_Show;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool Flag4;
+		public bool SubDevice_Flat;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool Flag5;
+		public bool Enable_Dump;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool Flag6;
+		public bool DisableDebug;
 
-		public nint Handle2;
+		public nint AppDefinedOptions;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ConfigPair
 	{
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string First;
+		public string AppDefinedName;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Second;
+		public string AppDefinedValue;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct NamePair
 	{
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string First;
+		public string pName;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Second;
+		public string pContent;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -755,36 +755,36 @@ internal class NativeMethods
 	{
 		public Constants.DuplexMode Mode;
 
-		public int Count;
+		public int ModeCount;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool StopOnFail;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsVisible;
+		public bool SkipAbortsAreFails;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsLocked;
+		public bool NotAvailAreFails;
 
-		public nint Handle;
+		public nint Groups;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ItemInfo
 	{
-		public int Id;
+		public int ReferenceID;
 
-		public ushort Flags;
+		public ushort Group;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool DummyGroup;
 
 		[MarshalAs(UnmanagedType.Bool)]
 		public bool IsVisible;
 
-		public nint Handle1;
+		public nint Devices;
 
-		public nint Handle2;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -792,45 +792,45 @@ internal class NativeMethods
 	{
 		public int Id;
 
-		public ushort Flags;
+		public ushort Device;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool SkipOnFail;
 
-		public nint Handle1;
+		public nint Tests;
 
-		public nint Handle2;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ReportHeader
 	{
-		public int Count;
+		public int ParamID;
 
 		/// <summary>
 		/// With CharSet.Unicode, LPTStr is passed as a UTF-16 pointer here, the same as LPWStr.
 		/// </summary>
 		[MarshalAs(UnmanagedType.LPTStr)]
-		public string Path;
+		public string ParamName;
 
 		[MarshalAs(UnmanagedType.LPTStr)]
-		public string Folder;
+		public string ParamValue;
 
 		[MarshalAs(UnmanagedType.LPTStr)]
-		public string Name;
+		public string Min;
 
 		[MarshalAs(UnmanagedType.LPTStr)]
-		public string Extension;
+		public string Max;
 
-		public Constants.ResultCode Format;
+		public Constants.ResultCode ParamType;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
 		public string Label;
 
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsEnabled;
+		public bool Hidden;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -838,32 +838,32 @@ internal class NativeMethods
 	{
 		public int Id;
 
-		public ushort Flags;
+		public ushort Test;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Name;
+		public string TestNameOverride;
 
-		public nint Handle1;
+		public nint pParams;
 
-		public nint Handle2;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct FourStrings
 	{
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string First;
+		public string ScriptFilename;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Second;
+		public string pScriptName;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Third;
+		public string pScriptDescription;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Fourth;
+		public string pScriptTime;
 
-		public nint Handle;
+		public nint GroupList;
 
 		public int Count;
 	}
@@ -871,11 +871,11 @@ internal class NativeMethods
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct Counts
 	{
-		public int Count;
+		public int CORE_Ids;
 
-		public nint Handle1;
+		public nint Description;
 
-		public nint Handle2;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -971,28 +971,28 @@ internal class NativeMethods
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct ItemState
 	{
-		public ushort Flags;
+		public ushort GroupID;
 
 		/// <summary>
 		/// These plain bools also marshal as 4-byte BOOL values, after 2 padding bytes that follow
 		/// the ushort.
 		/// </summary>
-		public bool IsEnabled;
+		public bool GroupLoaded;
 
-		public bool IsVisible;
+		public bool GroupGathered;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 	internal struct MessageInfo
 	{
-		public Constants.PrintQuality Kind;
+		public Constants.PrintQuality Type;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
 		public string Text;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -1002,28 +1002,28 @@ internal class NativeMethods
 		/// This field uses the _NATIVE result enum, while QrCodeInfo uses the other result enum
 		/// type; the two are not interchangeable in layout unless their underlying sizes match.
 		/// </summary>
-		public CoreFunctions.CORE_RESULT_TYPE_NATIVE ResultType;
+		public CoreFunctions.CORE_RESULT_TYPE_NATIVE Result;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Title;
+		public string EndTimeString;
 
 		/// <summary>
 		/// Inline buffer of 14 UTF-16 chars; with the terminator only 13 chars survive marshaling.
 		/// </summary>
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 14)]
-		public string Code;
+		public string ErrorCode;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Message;
+		public string ExtraInfo;
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-		public string Details;
+		public string TestNameOverride;
 
-		public long Started;
+		public long StartTime;
 
-		public long Finished;
+		public long EndTime;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
@@ -1123,25 +1123,25 @@ internal class NativeMethods
 	internal struct TextRecord
 	{
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Title;
+		public string Name;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Subtitle;
+		public string Identifier;
 
 		[MarshalAs(UnmanagedType.LPWStr)]
-		public string Body;
+		public string Type;
 
 		/// <summary>
 		/// Under CharSet.Unicode a char marshals as one 2-byte UTF-16 unit, and the ulong after it
 		/// is padded to the next 8-byte boundary.
 		/// </summary>
-		public char Marker;
+		public char Letter;
 
-		public ulong Size1;
+		public ulong Size;
 
-		public ulong Size2;
+		public ulong UsedSize;
 
-		public nint Handle;
+		public nint Next;
 	}
 
 	/// <summary>
