@@ -491,13 +491,13 @@ namespace Velvirel.WinExtras.CORE.Configuration
         public bool SaveToBatchFile(string Filename, string Options, ref string ErrorText)
         {
             bool flag = false;
-            List<CoreFunctions.CORE_COMMAND_LINE_OPTIONS> Options2 = new List<CoreFunctions.CORE_COMMAND_LINE_OPTIONS>();
+            List<CoreFunctions.CORE_COMMAND_LINE_OPTIONS> commandList = new List<CoreFunctions.CORE_COMMAND_LINE_OPTIONS>();
 
             // Convert xml string into list object
-            ConvertBatchXml(Options, ref Options2);
-            if (Options2.Count > 0)
+            ConvertBatchXml(Options, ref commandList);
+            if (commandList.Count > 0)
             {
-                if (CoreFunctions.CORE_SaveCommandLineBatchFile(Filename, ref Options2, ref ErrorText) == 0)
+                if (CoreFunctions.CORE_SaveCommandLineBatchFile(Filename, ref commandList, ref ErrorText) == 0)
                 {
                     flag = true;
                 }
