@@ -49,9 +49,9 @@ namespace GalreRia
         private static void LogException(MiveLinException ex)
         {
           // The file is created if absent and each message is appended as one line.
-          string exceptionName = System.AppDomain.CurrentDomain.BaseDirectory + @"\MiveLinError.txt";
+          string errorLogPath = System.AppDomain.CurrentDomain.BaseDirectory + @"\MiveLinError.txt";
           string exceptionMessage = string.Format(CultureInfo.CurrentCulture, "MiveLinError Message:{0}", ex.Message);
-          using (System.IO.StreamWriter w = new System.IO.StreamWriter(exceptionName, true))
+          using (System.IO.StreamWriter w = new System.IO.StreamWriter(errorLogPath, true))
             {
               w.WriteLine(exceptionMessage);
             }
@@ -67,14 +67,14 @@ namespace GalreRia
             // With no resolver, external DTDs and entities are not fetched while loading.
             xmlFile.XmlResolver = null;
             xmlFile.Load(path + filename);
-            var filter = xmlFile.OuterXml;
+            var logXml = xmlFile.OuterXml;
             // Checked before the replacement below, which removes the marker text; true when the
             // log lacks it.
-            var noFormatting = filter.IndexOf(GalreRia.Properties.Resources.MiveLinAll, StringComparison.OrdinalIgnoreCase) == -1;
-            filter = filter.Replace(GalreRia.Properties.Resources.MiveLinAll, GalreRia.Properties.Resources.MiveLinHeader);
+            var noFormatting = logXml.IndexOf(GalreRia.Properties.Resources.MiveLinAll, StringComparison.OrdinalIgnoreCase) == -1;
+            logXml = logXml.Replace(GalreRia.Properties.Resources.MiveLinAll, GalreRia.Properties.Resources.MiveLinHeader);
             // Control character 0x1F becomes a space before the text is parsed again.
-            filter = filter.Replace('\x1F', ' ');
-            filter = filter.Replace("Value not provided by disk", "N/A");
+            logXml = logXml.Replace('\x1F', ' ');
+            logXml = logXml.Replace("Value not provided by disk", "N/A");
             // For example, path "C:\logs\" and reportName "disk1" give "C:\logs\disk1_rep.xml".
             string reportFile = path + reportName + "_rep.xml";
             string signature = GetReportSignature(reportFile);
@@ -89,7 +89,7 @@ namespace GalreRia
             }
             // The cleaned text replaces the document loaded from disk, and a parse failure throws
             // XmlException out of this method.
-            xmlFile.LoadXml(filter);
+            xmlFile.LoadXml(logXml);
             return miveLinSet.LoadTestingLog(xmlFile, noFormatting, signature, uuid, signatureImage, address, footer, ShowLogoOrAddress);
         }
 
@@ -99,11 +99,11 @@ namespace GalreRia
         /// <param name="message"></param>
         private static void LogMessage(string message)
         {
-          string messageName = System.AppDomain.CurrentDomain.BaseDirectory + @"MiveLinD.txt";
-          string messageMessage = string.Format(CultureInfo.CurrentCulture, "MiveLin Message:{0}", message);
-          using (System.IO.StreamWriter w = new System.IO.StreamWriter(messageName, true))
+          string messageLogPath = System.AppDomain.CurrentDomain.BaseDirectory + @"MiveLinD.txt";
+          string logLine = string.Format(CultureInfo.CurrentCulture, "MiveLin Message:{0}", message);
+          using (System.IO.StreamWriter w = new System.IO.StreamWriter(messageLogPath, true))
             {
-              w.WriteLine(messageMessage);
+              w.WriteLine(logLine);
             }
         }
 
@@ -155,10 +155,10 @@ namespace GalreRia
             using (var fs = new IO.FileStream(filename, IO.FileMode.Open, IO.FileAccess.Read, IO.FileShare.ReadWrite))
             {
                 // UTF-16 is the default, but a byte order mark overrides it.
-                var rtf = new IO.StreamReader(fs, Encoding.Unicode, true, 128);
+                var reader = new IO.StreamReader(fs, Encoding.Unicode, true, 128);
                 string line;
                 // The loop reads every line, so the last matching line wins.
-                while ((line = rtf.ReadLine()) != null)
+                while ((line = reader.ReadLine()) != null)
                 {
                     if (line.IndexOf("Report Digital Signature:", StringComparison.Ordinal) != -1)
                     {
@@ -181,9 +181,9 @@ namespace GalreRia
             }
             using (var fs = new IO.FileStream(filename, IO.FileMode.Open, IO.FileAccess.Read, IO.FileShare.ReadWrite))
             {
-                var rtf = new IO.StreamReader(fs, Encoding.Unicode, true, 128);
+                var reader = new IO.StreamReader(fs, Encoding.Unicode, true, 128);
                 string line;
-                while ((line = rtf.ReadLine()) != null)
+                while ((line = reader.ReadLine()) != null)
                 {
                     if (line.IndexOf("Report UUID:", StringComparison.Ordinal) != -1)
                     {
