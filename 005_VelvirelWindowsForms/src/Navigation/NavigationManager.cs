@@ -339,7 +339,7 @@ namespace Velvirel.Windows.Forms.Navigation
             {
                 if (pageType == null)
                 {
-                    CoreFunctions.CORE_RETURN returnValue = CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "NULL page");
+                    CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "NULL page");
                 }
                 else if (navigationIsPermitted())
                 {
@@ -353,12 +353,12 @@ namespace Velvirel.Windows.Forms.Navigation
                         }
                         else
                         {
-                            CoreFunctions.CORE_RETURN returnValue = CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "Window - Navigation instantiation exception (" + pageType.ToString() + ")");
+                            CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "Window - Navigation instantiation exception (" + pageType.ToString() + ")");
                         }
                     }
                     else
                     {
-                        CoreFunctions.CORE_RETURN returnValue = CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "Window - Window needs a constructor! (" + pageType.ToString() + ")");
+                        CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "Window - Window needs a constructor! (" + pageType.ToString() + ")");
                     }
                 }
             }
@@ -366,7 +366,7 @@ namespace Velvirel.Windows.Forms.Navigation
             {
                 // If the type is null and the report call itself throws, building this message
                 // throws again, because pageType.ToString is called on null.
-                CoreFunctions.CORE_RETURN returnValue = CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "Window - Navigation generated an exception! (" + pageType.ToString() + ")\nException thrown: " + ex.ToString());
+                CoreFunctions.CORE_FaultReport(CoreFunctions.CORE_FAULT_SEVERITY.CORE_FAULT_SEV_FATAL, "Window - Navigation generated an exception! (" + pageType.ToString() + ")\nException thrown: " + ex.ToString());
             }
         }
 

@@ -359,7 +359,7 @@ namespace Velvirel.Windows.Forms.Navigation {
     public static void SetStatus(string StatusText) {
       if (m_NavWindow != null) {
         if (m_NavWindow.InvokeRequired) {
-          object obj = m_NavWindow.Invoke(new System.Windows.Forms.MethodInvoker(
+          m_NavWindow.Invoke(new System.Windows.Forms.MethodInvoker(
           delegate() {
             m_NavWindow.toolStripStatusLabel3.Text = StatusText;
           })); //we have already placed all our parameters inside the method body.
@@ -443,7 +443,7 @@ namespace Velvirel.Windows.Forms.Navigation {
             try {
               this.toolStripContainer1.ContentPanel.Controls.Add(selectedPage);
             } catch {
-              System.Windows.Forms.DialogResult msg = MessageBox.Show(Strings.GetString(Strings.Keys.NavWindow_AddControlFail));
+              MessageBox.Show(Strings.GetString(Strings.Keys.NavWindow_AddControlFail));
               exceptionMessageShown = true;
             }
 
@@ -466,7 +466,7 @@ namespace Velvirel.Windows.Forms.Navigation {
                   // panel.
                   return;
                 } catch {
-                  System.Windows.Forms.DialogResult msg = MessageBox.Show(Strings.GetString(Strings.Keys.NavWindow_ShowControlFail));
+                  MessageBox.Show(Strings.GetString(Strings.Keys.NavWindow_ShowControlFail));
                   return;
                 }
               }
@@ -497,7 +497,7 @@ namespace Velvirel.Windows.Forms.Navigation {
 
     private void AboutButton_Click(object sender, System.EventArgs e) {
       if (m_AboutPage != null) {
-        System.Windows.Forms.DialogResult result = m_AboutPage.ShowDialog();
+        m_AboutPage.ShowDialog();
       }
     }
 
