@@ -1842,7 +1842,7 @@ namespace Velvirel.WinExtras.CORE
 
                 if (NewString != null)
                 {
-                    Text = (string)NewString;
+                    Text = NewString;
                 }
                 Type = NewType;
             }

@@ -153,7 +153,7 @@ namespace Velvirel.WinExtras.CORE.Configuration
             {
                 // Serialization errors are shown to the user and not passed on; the method then
                 // returns an empty string.
-                DialogResult result = MessageBox.Show(e.Message + EmbeddedResourceCache.GetString(671) + e.InnerException?.ToString(), EmbeddedResourceCache.GetString(676));
+                MessageBox.Show(e.Message + EmbeddedResourceCache.GetString(671) + e.InnerException?.ToString(), EmbeddedResourceCache.GetString(676));
             }
 
             return xml;
@@ -427,7 +427,7 @@ namespace Velvirel.WinExtras.CORE.Configuration
                 }
                 catch (Exception e)
                 {
-                    DialogResult result = MessageBox.Show(e.Message + EmbeddedResourceCache.GetString(671) + e.InnerException?.ToString(), EmbeddedResourceCache.GetString(676));
+                    MessageBox.Show(e.Message + EmbeddedResourceCache.GetString(671) + e.InnerException?.ToString(), EmbeddedResourceCache.GetString(676));
                 }
             }
             else
