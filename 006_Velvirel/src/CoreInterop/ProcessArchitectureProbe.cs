@@ -50,7 +50,7 @@ namespace CoreInterop
             /// IsWow64Process2 returns. For example, 0x8664 is AMD64 and 0xaa64 is ARM64.
             /// </summary>
             Unspecified = 0x0, Host = 0x1, I386 = 0x14c, R4000 = 0x162, R10000 = 0x166, WceMipsV2 = 0x168, Alpha = 0x169, SH3 = 0x184, SH3Dsp = 0x1a2, SH3E = 0x1a3, SH4 = 0x1a4, SH5 = 0x1a6, ARM2 = 0x1a8, ARMThumb = 0x1c0, ARMNT = 0x1c2, AM33 = 0x1c4, PowerPC = 0x1d3, PowerPCFP = 0x1f0, IA64 = 0x1f1, MIPS16 = 0x200, MIPS16Alt = 0x266,
-            MIPSFPU16 = 0x284, EBC = 0x366, M32R = 0x466, SH5Alt = 0x284, AMD64Alt = 0x520, CEE = 0xcef, TriCore = 0xebc, AMD64 = 0x8664, ARM64Alt = 0x9041, ARM642 = 0xaa64, RiscV = 0xc0ee,
+            MIPSFPU16 = 0x284, EBC = 0x366, M32R = 0x466, SH5Alt = 0x284, AMD64Alt = 0x520, CEE = 0xcef, TriCore = 0xebc, AMD64 = 0x8664, ARM64Alt = 0x9041, ARM64 = 0xaa64, RiscV = 0xc0ee,
         }
 
         #endregion Private fields and enums
@@ -90,7 +90,7 @@ namespace CoreInterop
                     case MachineType.I386: return ProcessorArchitecture.x86;
                     case MachineType.AMD64: return ProcessorArchitecture.x64;
                     case MachineType.ARMNT: return ProcessorArchitecture.ARM;
-                    case MachineType.ARM642: return ProcessorArchitecture.ARM64;
+                    case MachineType.ARM64: return ProcessorArchitecture.ARM64;
                     default: return ProcessorArchitecture.Unknown;
                 }
             }
@@ -153,7 +153,7 @@ namespace CoreInterop
         internal static CORE_RETURN CORE_CreatePDFReport(string pFilename) => SelectedDevice.CORE_CreatePDFReport(pFilename);
         internal static CORE_RETURN CORE_ShowPDFDialog(string pFilename, String pTitle) => SelectedDevice.CORE_ShowPDFDialog(pFilename, pTitle);
         internal static CORE_RETURN CORE_CreateSystemXml(string pFilename) => SelectedDevice.CORE_CreateSystemXml(pFilename);
-        internal static CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY pScriptDetails, string pFunctionError) => SelectedDevice.CORE_FaultReport(pScriptDetails, pFunctionError);
+        internal static CORE_RETURN CORE_FaultReport(CORE_FAULT_SEVERITY Severity, string pFunctionError) => SelectedDevice.CORE_FaultReport(Severity, pFunctionError);
         internal static CORE_RETURN CORE_GetCfgSettings(ref CORE_CFG_SETTINGS pCfg) => SelectedDevice.CORE_GetCfgSettings(ref pCfg);
         internal static CORE_RETURN CORE_AddToPredefinedTestList(string Filename, string Name, string Description) => SelectedDevice.CORE_AddToPredefinedTestList(Filename, Name, Description);
         internal static CORE_RETURN CORE_GetUserDefinedFields(ref List<CORE_USER_DEFINED_FIELDS> ppUser) => SelectedDevice.CORE_GetUserDefinedFields(ref ppUser);
