@@ -117,9 +117,9 @@ namespace Rennoria.Tests
         {
             CORE_GetCfgSettings(out IntPtr settings);
             Type config = typeof(CoreFunctions).Assembly.GetType("CoreInterop.NativeMethods+LargeConfig");
-            IntPtr comment = settings + (int)Marshal.OffsetOf(config, "SystemScorePath");
+            IntPtr scorePath = settings + (int)Marshal.OffsetOf(config, "SystemScorePath");
             char[] text = (path + "\0").ToCharArray();
-            Marshal.Copy(text, 0, comment, text.Length);
+            Marshal.Copy(text, 0, scorePath, text.Length);
         }
 
         [DllImport("libcore_stub.so")]
