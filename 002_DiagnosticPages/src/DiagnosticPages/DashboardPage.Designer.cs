@@ -9,7 +9,7 @@ namespace DiagnosticPages
         /// their labels above the six detail grids, all in the main panel. The sample and refresh
         /// workers and timers are created here; what they run is set up by the page code.
         /// </summary>
-        private void ann()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.mainPanel = new DiagnosticPages.ColumnPanel();

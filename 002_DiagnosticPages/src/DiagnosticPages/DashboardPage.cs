@@ -90,8 +90,8 @@ internal partial class DashboardPage : UserControl
 
 	public DashboardPage()
 	{
-		ann();
-		anm();
+		InitializeComponent();
+		StartIndicators();
 		cpuGauge.MaxValue = 100f;
 		cpuGauge.MinValue = 0f;
 		cpuGauge.WarnValue = 70f;
@@ -122,7 +122,7 @@ internal partial class DashboardPage : UserControl
 	/// Takes the first readings, binds the grids to their lists and starts the regular refresh of
 	/// the readings.
 	/// </summary>
-	private void anm()
+	private void StartIndicators()
 	{
 		indicators = Indicators.Initialise();
 		cpuGrid.DataSource = indicators.UtilizationList;

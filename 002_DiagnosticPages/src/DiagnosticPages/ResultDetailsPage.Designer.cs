@@ -9,7 +9,7 @@ namespace DiagnosticPages
         /// group above the component list (name and value columns), then a row with the details and
         /// extra buttons, the support pack button and the back button.
         /// </summary>
-        private void ajg()
+        private void InitializeComponent()
         {
             this.mainLayout = new System.Windows.Forms.TableLayoutPanel();
             this.resultInfoGroup = new System.Windows.Forms.GroupBox();

@@ -36,8 +36,8 @@ internal partial class ResultDetailsPage : UserControl
 
     public ResultDetailsPage()
     {
-        testRunner = TestRunner.azm();
-        ajg();
+        testRunner = TestRunner.Instance();
+        InitializeComponent();
         resultInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_ResultInfo);
         componentInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_ComponentInfo);
         backButton.cnn = StringIDs.SID_BackButton;
@@ -57,7 +57,7 @@ internal partial class ResultDetailsPage : UserControl
         supportPackButton.cnr += (sender, e) => CreateSupportPack();
         try
         {
-            ajf();
+            AddWindowsPeInfo();
         }
         catch (Exception ex)
         {
@@ -65,7 +65,7 @@ internal partial class ResultDetailsPage : UserControl
         }
         try
         {
-            aje();
+            AddOsInfo();
         }
         catch (Exception ex2)
         {
@@ -126,7 +126,7 @@ internal partial class ResultDetailsPage : UserControl
     /// <summary>
     /// Adds whether the program runs under Windows PE to the component list.
     /// </summary>
-    private void ajf()
+    private void AddWindowsPeInfo()
     {
         componentList.Items.Add(new ListViewItem(new[] { "Windows PE", CoreFunctions.CORE_IsWindowsPe().ToString() }));
     }
@@ -134,7 +134,7 @@ internal partial class ResultDetailsPage : UserControl
     /// <summary>
     /// Adds the operating system to the component list.
     /// </summary>
-    private void aje()
+    private void AddOsInfo()
     {
         componentList.Items.Add(new ListViewItem(new[] { "OS", Environment.OSVersion.VersionString }));
     }

@@ -11,7 +11,7 @@ namespace DiagnosticPages
         /// filter buttons (failures, passes, others, all), session reset and back. The retry column
         /// has no width until the settings allow a retry.
         /// </summary>
-        private void all()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.mainLayout = new System.Windows.Forms.TableLayoutPanel();

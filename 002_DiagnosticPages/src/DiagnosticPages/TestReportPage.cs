@@ -220,7 +220,7 @@ internal partial class TestReportPage : UserControl
 
     public TestReportPage(DateTime wpStart)
     {
-        all();
+        InitializeComponent();
         sessionStart = wpStart;
         cfgSettings = default(CoreFunctions.CORE_CFG_SETTINGS);
         if (CoreFunctions.CORE_GetCfgSettings(ref cfgSettings) >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)

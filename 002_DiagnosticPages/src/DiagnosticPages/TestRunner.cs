@@ -155,8 +155,6 @@ namespace DiagnosticPages
 			return SINGLETON;
 		}
 
-		public static TestRunner azm() => Instance();
-
 		private void Initialise()
 		{
 			runningTest = new System.ComponentModel.BackgroundWorker();

@@ -117,7 +117,7 @@ internal partial class UefiTestPage : UserControl
                     {
                         groupButton.cnd = Resources.Common_UnknownIcon_48;
                     }
-                    groupButton.cnr += aia;
+                    groupButton.cnr += GroupButton_Click;
                     groupButtonsPanel.Controls.Add(groupButton);
                 }
             }
@@ -137,7 +137,7 @@ internal partial class UefiTestPage : UserControl
     /// <summary>
     /// A UEFI group button: the engine runs the group's tests in UEFI.
     /// </summary>
-    private void aia(object sender, System.EventArgs e)
+    private void GroupButton_Click(object sender, System.EventArgs e)
     {
         CoreFunctions.CORE_UEFI_LaunchTool(((ActionButton)sender).TitleText);
     }
