@@ -541,20 +541,11 @@ namespace DiagnosticPages
 
         // The pages name the same properties in other ways; each name forwards to one member.
         public StringIDs ButtonTextId { get => DescriptionId; set => DescriptionId = value; }
-        public StringIDs cnn { get => TitleId; set => TitleId = value; }
-        public StringIDs cnb { get => DescriptionId; set => DescriptionId = value; }
         public Image Icon { get => MainImage; set => MainImage = value; }
-        public Image cnd { get => MainImage; set => MainImage = value; }
         public string FooterText { get => ExtraText; set => ExtraText = value; }
-        public string cnj { get => ExtraText; set => ExtraText = value; }
         public Color TextColor { get => TitleColor; set => TitleColor = value; }
-        public Color cnk { get => TitleColor; set => TitleColor = value; }
         public bool UseCustomTitle { get => UseCustomStrings; set => UseCustomStrings = value; }
-        public bool cno { get => UseCustomStrings; set => UseCustomStrings = value; }
         public string ButtonText { get => TagText; set => TagText = value; }
-        public string cnc { get => TagText; set => TagText = value; }
-        public string cnp { get => TitleText; set => TitleText = value; }
-        public string cnq { get => DescriptionText; set => DescriptionText = value; }
         #endregion
 
         #region Public Methods
@@ -636,7 +627,6 @@ namespace DiagnosticPages
         }
 
         public event EventHandler ButtonClick { add => TaskClicked += value; remove => TaskClicked -= value; }
-        public event EventHandler cnr { add => TaskClicked += value; remove => TaskClicked -= value; }
 
         /// <summary>
         /// Raises TaskClicked.

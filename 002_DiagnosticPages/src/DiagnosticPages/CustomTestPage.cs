@@ -40,36 +40,36 @@ internal partial class CustomTestPage : UserControl
         optionsPanel.SuspendLayout();
         advancedPanel.SuspendLayout();
         SuspendLayout();
-        customTestButton.cnn = StringIDs.SID_CUSTOM_Test;
-        customTestButton.cnb = StringIDs.SID_CUSTOM_TestButtonText;
+        customTestButton.TitleId = StringIDs.SID_CUSTOM_Test;
+        customTestButton.DescriptionId = StringIDs.SID_CUSTOM_TestButtonText;
         if (AppFeatures.cml)
         {
-            advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
-            advancedTestingButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
-            advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
+            advancedTestingButton.TitleId = StringIDs.SID_AdvancedTesting;
+            advancedTestingButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
+            advancedTestingButton.DescriptionId = StringIDs.SID_AdvancedTestingButtonText;
         }
         else
         {
             advancedTestingButton.Visible = false;
         }
         seeOptionsLabel.Text = CoreStrings.GetString(StringIDs.SID_SeeOptionsFor);
-        templateButton.cnn = StringIDs.SID_ZZZ_AdvancedWindows;
-        templateButton.cnb = StringIDs.SID_CUSTOM_TemplateButtonText;
-        advancedTemplateButton.cnn = StringIDs.SID_ZZZ_AdvancedWindows;
-        advancedTemplateButton.cnb = StringIDs.SID_CUSTOM_TemplateButtonText;
+        templateButton.TitleId = StringIDs.SID_ZZZ_AdvancedWindows;
+        templateButton.DescriptionId = StringIDs.SID_CUSTOM_TemplateButtonText;
+        advancedTemplateButton.TitleId = StringIDs.SID_ZZZ_AdvancedWindows;
+        advancedTemplateButton.DescriptionId = StringIDs.SID_CUSTOM_TemplateButtonText;
         string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
-        customTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
+        customTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
         if (scripts.Length == 0)
         {
             customTestButton.Enabled = false;
         }
         else if (scripts.Length > 1)
         {
-            customTestButton.cnn = StringIDs.SID_ScriptSelect_Test;
-            customTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
+            customTestButton.TitleId = StringIDs.SID_ScriptSelect_Test;
+            customTestButton.DescriptionId = StringIDs.SID_ScriptSelect_TestButtonText;
         }
         TestHelpers.ih(TestHelpers.DeviceCategory.can, ref templateButton, ref advancedTemplateButton);
-        customTestButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccv, TestHelpers.ScriptFilter.ccz);
+        customTestButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccv, TestHelpers.ScriptFilter.ccz);
         bool flag = false;
         foreach (Control control in advancedPanel.Controls)
         {

@@ -40,11 +40,11 @@ internal partial class ResultDetailsPage : UserControl
         InitializeComponent();
         resultInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_ResultInfo);
         componentInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_ComponentInfo);
-        backButton.cnn = StringIDs.SID_BackButton;
-        backButton.cnb = StringIDs.SID_BackButtonText;
-        backButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
-        supportPackButton.cnn = StringIDs.SID_SupportPack;
-        supportPackButton.cnb = StringIDs.SID_LogSupportPackText;
+        backButton.TitleId = StringIDs.SID_BackButton;
+        backButton.DescriptionId = StringIDs.SID_BackButtonText;
+        backButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
+        supportPackButton.TitleId = StringIDs.SID_SupportPack;
+        supportPackButton.DescriptionId = StringIDs.SID_LogSupportPackText;
         nameColumn.Text = CoreStrings.GetString(StringIDs.SID_Name);
         valueColumn.Text = CoreStrings.GetString(StringIDs.SID_Value);
         resultInfoGroup.Controls.Add(new Label
@@ -54,7 +54,7 @@ internal partial class ResultDetailsPage : UserControl
         });
         detailsButton.Click += (sender, e) => ShowErrorDescription();
         extraButton.Click += (sender, e) => AppFeatures.ShowMessageBox(selectedRow.ExtraInfo);
-        supportPackButton.cnr += (sender, e) => CreateSupportPack();
+        supportPackButton.TaskClicked += (sender, e) => CreateSupportPack();
         try
         {
             AddWindowsPeInfo();

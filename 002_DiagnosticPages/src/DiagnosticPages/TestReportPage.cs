@@ -236,13 +236,13 @@ internal partial class TestReportPage : UserControl
             resultSummaryGroup.Text = CoreStrings.GetString(StringIDs.SID_ServiceReport_ResultSummary);
             timeGroup.Text = CoreStrings.GetString(StringIDs.SID_Time);
             generalInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_GeneralInfo);
-            backButton.cnn = StringIDs.SID_BackButton;
-            backButton.cnb = StringIDs.SID_BackButtonText;
-            backButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
+            backButton.TitleId = StringIDs.SID_BackButton;
+            backButton.DescriptionId = StringIDs.SID_BackButtonText;
+            backButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
             if (cfgSettings.SessionResetEnabled)
             {
-                sessionResetButton.cnn = StringIDs.SID_SessionReset;
-                sessionResetButton.cnb = StringIDs.SID_SessionReset;
+                sessionResetButton.TitleId = StringIDs.SID_SessionReset;
+                sessionResetButton.DescriptionId = StringIDs.SID_SessionReset;
             }
             else
             {
@@ -273,7 +273,7 @@ internal partial class TestReportPage : UserControl
         passesButton.Click += (sender, e) => ShowRows(row => row.Result == CoreFunctions.CORE_RESULT_TYPE.CORE_MT_PASSED);
         othersButton.Click += (sender, e) => ShowRows(IsOther);
         allButton.Click += (sender, e) => ShowRows(row => true);
-        sessionResetButton.cnr += (sender, e) =>
+        sessionResetButton.TaskClicked += (sender, e) =>
         {
             CoreFunctions.CORE_ClearResult();
             LoadTimer_Tick(sender, e);

@@ -38,25 +38,25 @@ internal partial class UefiTestPage : UserControl
         mainPanel.SuspendLayout();
         groupButtonsPanel.SuspendLayout();
         SuspendLayout();
-        uefiTestButton.cnn = StringIDs.SID_UEFI_Test;
-        uefiTestButton.cnb = StringIDs.SID_UEFI_TestButtonText;
-        interactiveTestButton.cnn = StringIDs.SID_UEFI_Test_Int;
-        interactiveTestButton.cnb = StringIDs.SID_UEFI_Test_IntButtonText;
+        uefiTestButton.TitleId = StringIDs.SID_UEFI_Test;
+        uefiTestButton.DescriptionId = StringIDs.SID_UEFI_TestButtonText;
+        interactiveTestButton.TitleId = StringIDs.SID_UEFI_Test_Int;
+        interactiveTestButton.DescriptionId = StringIDs.SID_UEFI_Test_IntButtonText;
         if (AppFeatures.cml)
         {
-            advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
-            advancedTestingButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
-            advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
+            advancedTestingButton.TitleId = StringIDs.SID_AdvancedTesting;
+            advancedTestingButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
+            advancedTestingButton.DescriptionId = StringIDs.SID_AdvancedTestingButtonText;
         }
         else
         {
             advancedTestingButton.Visible = false;
         }
-        configButton.cnn = StringIDs.SID_UEFI_ConfigButtonTitle;
-        configButton.cnb = StringIDs.SID_UEFI_ConfigButtonText;
-        loadResultsButton.cnn = StringIDs.SID_UEFI_LoadResultsButtonTitle;
-        loadResultsButton.cnb = StringIDs.SID_UEFI_LoadResultsButtonText;
-        loadResultsButton.cnr += loadResultsButton_Click;
+        configButton.TitleId = StringIDs.SID_UEFI_ConfigButtonTitle;
+        configButton.DescriptionId = StringIDs.SID_UEFI_ConfigButtonText;
+        loadResultsButton.TitleId = StringIDs.SID_UEFI_LoadResultsButtonTitle;
+        loadResultsButton.DescriptionId = StringIDs.SID_UEFI_LoadResultsButtonText;
+        loadResultsButton.TaskClicked += loadResultsButton_Click;
         if (CoreFunctions.CORE_IsWindowsPe())
         {
             configButton.Enabled = false;
@@ -67,15 +67,15 @@ internal partial class UefiTestPage : UserControl
         }
         managementLabel.Text = CoreStrings.GetString(StringIDs.SID_SystemManagementTitle);
         string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
-        uefiTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
+        uefiTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
         if (scripts.Length == 0)
         {
             uefiTestButton.Enabled = false;
         }
         else if (scripts.Length > 1)
         {
-            uefiTestButton.cnn = StringIDs.SID_ScriptSelect_Test;
-            uefiTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
+            uefiTestButton.TitleId = StringIDs.SID_ScriptSelect_Test;
+            uefiTestButton.DescriptionId = StringIDs.SID_ScriptSelect_TestButtonText;
         }
         List<CoreFunctions.CORE_NODE> coreGroups = new List<CoreFunctions.CORE_NODE>();
         if (CoreFunctions.CORE_GetLoadedGroups(ref coreGroups) == CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
@@ -90,42 +90,42 @@ internal partial class UefiTestPage : UserControl
                 {
                     ActionButton groupButton = new ActionButton();
                     groupButton.AutoSize = true;
-                    groupButton.cnq = "";
+                    groupButton.DescriptionText = "";
                     groupButton.Location = new Point(3, 3);
                     groupButton.MaximumSize = new Size(494, 80);
                     groupButton.Name = childNode.GroupID + "_Button";
                     groupButton.Padding = new Padding(6);
                     groupButton.Size = new Size(394, 40);
                     groupButton.TabIndex = 10;
-                    groupButton.cnj = "";
-                    groupButton.cnk = SystemColors.ControlText;
-                    groupButton.cno = true;
-                    groupButton.cnp = childNode.pName;
-                    groupButton.cnc = "Common_UnknownIcon_48";
+                    groupButton.ExtraText = "";
+                    groupButton.TitleColor = SystemColors.ControlText;
+                    groupButton.UseCustomStrings = true;
+                    groupButton.TitleText = childNode.pName;
+                    groupButton.TagText = "Common_UnknownIcon_48";
                     if (childNode.IconFilename_48.Length > 0)
                     {
                         if (File.Exists(childNode.IconFilename_48))
                         {
-                            groupButton.cnd = Image.FromFile(childNode.IconFilename_48);
+                            groupButton.MainImage = Image.FromFile(childNode.IconFilename_48);
                         }
                         else
                         {
-                            groupButton.cnd = Resources.Common_UnknownIcon_48;
+                            groupButton.MainImage = Resources.Common_UnknownIcon_48;
                         }
                     }
                     else
                     {
-                        groupButton.cnd = Resources.Common_UnknownIcon_48;
+                        groupButton.MainImage = Resources.Common_UnknownIcon_48;
                     }
-                    groupButton.cnr += GroupButton_Click;
+                    groupButton.TaskClicked += GroupButton_Click;
                     groupButtonsPanel.Controls.Add(groupButton);
                 }
             }
         }
-        uefiTestButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
-        configButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
-        interactiveTestButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
-        loadResultsButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        uefiTestButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        configButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        interactiveTestButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        loadResultsButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
         mainPanel.ResumeLayout(false);
         mainPanel.PerformLayout();
         groupButtonsPanel.ResumeLayout(false);

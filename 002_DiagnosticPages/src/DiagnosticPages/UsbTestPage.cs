@@ -26,13 +26,13 @@ internal partial class UsbTestPage : UserControl
 	public UsbTestPage()
 	{
 		InitializeComponent();
-		usbTestButton.cnn = StringIDs.SID_USB_Test;
-		usbTestButton.cnb = StringIDs.SID_USB_TestButtonText;
+		usbTestButton.TitleId = StringIDs.SID_USB_Test;
+		usbTestButton.DescriptionId = StringIDs.SID_USB_TestButtonText;
 		if (AppFeatures.cml)
 		{
-			advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
-			advancedTestingButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
-			advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
+			advancedTestingButton.TitleId = StringIDs.SID_AdvancedTesting;
+			advancedTestingButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
+			advancedTestingButton.DescriptionId = StringIDs.SID_AdvancedTestingButtonText;
 		}
 		else
 		{
@@ -40,17 +40,17 @@ internal partial class UsbTestPage : UserControl
 		}
 		settingsStore.coj = TestHelpers.DeviceCategory.caw;
 		string[] scripts = TestHelpers.ih(deviceCategory, TestHelpers.ic, TestHelpers.ib);
-		usbTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(deviceCategory, TestHelpers.ScriptFilter.Default).Run();
+		usbTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(deviceCategory, TestHelpers.ScriptFilter.Default).Run();
 		if (scripts.Length == 0)
 		{
 			usbTestButton.Enabled = false;
 		}
 		else if (scripts.Length > 1)
 		{
-			usbTestButton.cnn = StringIDs.SID_ScriptSelect_Test;
-			usbTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
+			usbTestButton.TitleId = StringIDs.SID_ScriptSelect_Test;
+			usbTestButton.DescriptionId = StringIDs.SID_ScriptSelect_TestButtonText;
 		}
-		usbTestButton.cnd = TestHelpers.ih(TestHelpers.DeviceCategory.caw, TestHelpers.ScriptFilter.ccz);
+		usbTestButton.MainImage = TestHelpers.ih(TestHelpers.DeviceCategory.caw, TestHelpers.ScriptFilter.ccz);
 	}
 
 	protected override void Dispose(bool disposing)
