@@ -34,7 +34,7 @@ internal partial class CustomTestPage : UserControl
 
     public CustomTestPage()
     {
-        itemLayout = TestHelpers.ItemLayout.ccv;
+        itemLayout = TestHelpers.ItemLayout.Custom;
         InitializeComponent();
         mainPanel.SuspendLayout();
         optionsPanel.SuspendLayout();
@@ -57,7 +57,7 @@ internal partial class CustomTestPage : UserControl
         templateButton.DescriptionId = StringIDs.SID_CUSTOM_TemplateButtonText;
         advancedTemplateButton.TitleId = StringIDs.SID_ZZZ_AdvancedWindows;
         advancedTemplateButton.DescriptionId = StringIDs.SID_CUSTOM_TemplateButtonText;
-        string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
+        string[] scripts = TestHelpers.GetScripts(itemLayout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
         customTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
         if (scripts.Length == 0)
         {
@@ -68,8 +68,8 @@ internal partial class CustomTestPage : UserControl
             customTestButton.TitleId = StringIDs.SID_ScriptSelect_Test;
             customTestButton.DescriptionId = StringIDs.SID_ScriptSelect_TestButtonText;
         }
-        TestHelpers.ih(TestHelpers.DeviceCategory.can, ref templateButton, ref advancedTemplateButton);
-        customTestButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccv, TestHelpers.ScriptFilter.ccz);
+        TestHelpers.SetupCategoryTaskButtons(TestHelpers.DeviceCategory.Zzz, ref templateButton, ref advancedTemplateButton);
+        customTestButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Custom, TestHelpers.ScriptFilter.ccz);
         bool flag = false;
         foreach (Control control in advancedPanel.Controls)
         {

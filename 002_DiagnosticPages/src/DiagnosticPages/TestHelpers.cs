@@ -51,7 +51,6 @@ namespace DiagnosticPages
             Ser = Serial,
             Rmm = 5300,
             Usb = 5410,
-            caw = Usb,
             Bluetooth = 5500,
             Blu = Bluetooth,
             Biometric = 5610,
@@ -74,7 +73,6 @@ namespace DiagnosticPages
             Location = 7300,
             Nvm = 7800,
             Zzz = 9900,
-            can = Zzz,
         }
 
         /// <summary>
@@ -88,8 +86,8 @@ namespace DiagnosticPages
             Peripherals = 3,
             Buses = 4,
             Sensors = 5,
-            ccv = 6,
-            ccs = 7,
+            Custom = 6,
+            Uefi = 7,
         }
 
         /// <summary>
@@ -168,12 +166,10 @@ namespace DiagnosticPages
         public static string ScriptDirectory => ScriptFolder;
         public static string scriptPathType => ScriptFolder;
         public static string CurrentScriptFilter => ScriptFolder;
-        public static string ic => ScriptFolder;
         public static string ScriptOptions => ScriptMask;
         public static string ScriptPattern => ScriptMask;
         public static string scriptPathMode => ScriptMask;
         public static string CurrentScriptOptions => ScriptMask;
-        public static string ib => ScriptMask;
 
         /// <summary>
         /// The navigation manager the pages move with.
@@ -191,8 +187,6 @@ namespace DiagnosticPages
         public static string[] FindScripts(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
         public static string[] DHGetScriptList(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
         public static string[] DHGetScriptList(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
-        public static string[] ih(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
-        public static string[] ih(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
         public static string[] Resolve(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
         public static string[] Resolve(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
         public static string[] GetTestIDsFromGroupIDs(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
@@ -395,8 +389,8 @@ namespace DiagnosticPages
                 case ItemLayout.Peripherals: return typeof(PeripheralsTestPage);
                 case ItemLayout.Buses: return typeof(BusesPage);
                 case ItemLayout.Sensors: return typeof(HardwareTestsPage);
-                case ItemLayout.ccv: return typeof(CustomTestPage);
-                case ItemLayout.ccs: return typeof(UefiTestPage);
+                case ItemLayout.Custom: return typeof(CustomTestPage);
+                case ItemLayout.Uefi: return typeof(UefiTestPage);
                 default: return null;
             }
         }
@@ -422,7 +416,7 @@ namespace DiagnosticPages
         /// <summary>
         /// The custom page's template buttons, plain task items, open the category's page on a click.
         /// </summary>
-        public static void ih(DeviceCategory category, ref ActionButton button, ref ActionButton twin)
+        public static void SetupCategoryTaskButtons(DeviceCategory category, ref ActionButton button, ref ActionButton twin)
         {
             Type page = PageOf(category);
             button.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(page, false);
@@ -442,8 +436,6 @@ namespace DiagnosticPages
         public static Image GetScriptImage(ItemLayout layout, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
         public static Image GetScriptImage(DeviceCategory category, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
         public static Image Resolve(DeviceCategory category, ScriptFilter filter) => GetScriptImage(category, filter);
-        public static Image ih(ItemLayout layout, ScriptFilter filter) => GetScriptImage(layout, filter);
-        public static Image ih(DeviceCategory category, ScriptFilter filter) => GetScriptImage(category, filter);
 
         /// <summary>
         /// The engine group ID of a category.

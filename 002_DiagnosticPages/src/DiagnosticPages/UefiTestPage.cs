@@ -33,7 +33,7 @@ internal partial class UefiTestPage : UserControl
 
     public UefiTestPage()
     {
-        itemLayout = TestHelpers.ItemLayout.ccs;
+        itemLayout = TestHelpers.ItemLayout.Uefi;
         InitializeComponent();
         mainPanel.SuspendLayout();
         groupButtonsPanel.SuspendLayout();
@@ -66,7 +66,7 @@ internal partial class UefiTestPage : UserControl
             configButton.Enabled = true;
         }
         managementLabel.Text = CoreStrings.GetString(StringIDs.SID_SystemManagementTitle);
-        string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
+        string[] scripts = TestHelpers.GetScripts(itemLayout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
         uefiTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
         if (scripts.Length == 0)
         {
@@ -122,10 +122,10 @@ internal partial class UefiTestPage : UserControl
                 }
             }
         }
-        uefiTestButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
-        configButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
-        interactiveTestButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
-        loadResultsButton.MainImage = TestHelpers.ih(TestHelpers.ItemLayout.ccs, TestHelpers.ScriptFilter.ccz);
+        uefiTestButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Uefi, TestHelpers.ScriptFilter.ccz);
+        configButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Uefi, TestHelpers.ScriptFilter.ccz);
+        interactiveTestButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Uefi, TestHelpers.ScriptFilter.ccz);
+        loadResultsButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Uefi, TestHelpers.ScriptFilter.ccz);
         mainPanel.ResumeLayout(false);
         mainPanel.PerformLayout();
         groupButtonsPanel.ResumeLayout(false);

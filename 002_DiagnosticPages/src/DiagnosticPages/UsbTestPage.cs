@@ -9,7 +9,7 @@ namespace DiagnosticPages;
 [PageTitle(576, 577, false)]
 internal partial class UsbTestPage : UserControl
 {
-	private TestHelpers.DeviceCategory deviceCategory = TestHelpers.DeviceCategory.caw;
+	private TestHelpers.DeviceCategory deviceCategory = TestHelpers.DeviceCategory.Usb;
 
 	private IContainer components;
 
@@ -38,8 +38,8 @@ internal partial class UsbTestPage : UserControl
 		{
 			advancedTestingButton.Visible = false;
 		}
-		settingsStore.coj = TestHelpers.DeviceCategory.caw;
-		string[] scripts = TestHelpers.ih(deviceCategory, TestHelpers.ic, TestHelpers.ib);
+		settingsStore.coj = TestHelpers.DeviceCategory.Usb;
+		string[] scripts = TestHelpers.GetScripts(deviceCategory, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
 		usbTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(deviceCategory, TestHelpers.ScriptFilter.Default).Run();
 		if (scripts.Length == 0)
 		{
@@ -50,7 +50,7 @@ internal partial class UsbTestPage : UserControl
 			usbTestButton.TitleId = StringIDs.SID_ScriptSelect_Test;
 			usbTestButton.DescriptionId = StringIDs.SID_ScriptSelect_TestButtonText;
 		}
-		usbTestButton.MainImage = TestHelpers.ih(TestHelpers.DeviceCategory.caw, TestHelpers.ScriptFilter.ccz);
+		usbTestButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.DeviceCategory.Usb, TestHelpers.ScriptFilter.ccz);
 	}
 
 	protected override void Dispose(bool disposing)
