@@ -44,10 +44,10 @@ namespace DiagnosticPages
 
 			// Determine how many scripts to run and define the button labels and
 			// toExecutes accordingly.
-			int numberOfScriptsToRun = TestHelpers.GetTestIDsFromGroupIDs(
-				scriptToLookFor, TestHelpers.CurrentScriptFilter, TestHelpers.CurrentScriptOptions).Length;
-			// Zero matching scripts under the current filter disables the button even though the
-			// unfiltered list below may not be empty.
+			int numberOfScriptsToRun = TestHelpers.GetScripts(
+				scriptToLookFor, TestHelpers.ScriptFolder, TestHelpers.ScriptMask).Length;
+			// Zero matching scripts in the script folder disables the button; the list below uses
+			// ScriptFilter.None.
 			if (numberOfScriptsToRun == 0)
 			{
 				testButtonInfo.Enabled = false;
@@ -59,7 +59,7 @@ namespace DiagnosticPages
 				testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
 			}
 			// Set the tests to execute
-			testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(
+			testButtonInfo.toExecute = TestHelpers.GetTestAction(
 				TestHelpers.DeviceCategory.OpticalDrive, TestHelpers.ScriptFilter.None);
 		}
 

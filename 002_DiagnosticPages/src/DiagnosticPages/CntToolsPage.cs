@@ -63,10 +63,10 @@ namespace DiagnosticPages
             perfMonButtonInfo.caption = StringIDs.SID_PerfMon;
             perfMonButtonInfo.desc = StringIDs.SID_PerfMonButtonText;
 
-            // The count honours CurrentScriptFilter and CurrentScriptOptions, so it can be zero
-            // even when the unfiltered list below is not.
-            int numberOfScriptsToRun = TestHelpers.GetTestIDsFromGroupIDs(
-                scriptToLookFor, TestHelpers.CurrentScriptFilter, TestHelpers.CurrentScriptOptions).Length;
+            // The count uses the script folder and mask; the list below uses
+            // ScriptFilter.None.
+            int numberOfScriptsToRun = TestHelpers.GetScripts(
+                scriptToLookFor, TestHelpers.ScriptFolder, TestHelpers.ScriptMask).Length;
             // Zero disables, one keeps the CNT caption, two or more switch to script selection
             // text.
             if (numberOfScriptsToRun == 0)
@@ -79,7 +79,7 @@ namespace DiagnosticPages
                 testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
             }
             // Always the unfiltered Cnt list, whatever the count above found.
-            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceCategory.Cnt, TestHelpers.ScriptFilter.None);
+            testButtonInfo.toExecute = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Cnt, TestHelpers.ScriptFilter.None);
 
             // Disable the tools that are not available
             if (!TestHelpers.IsFeatureAvailable(TestHelpers.DeviceFeature.EventViewer))
@@ -106,10 +106,10 @@ namespace DiagnosticPages
 
             // The system monitor button maps to ResourceMonitor, the same feature its availability
             // is checked against.
-            systemMonitorButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.ResourceMonitor);
-            eventViewerButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.EventViewer);
-            taskManagerButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.TaskManager);
-            perfMonButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.PerformanceMonitor);
+            systemMonitorButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ResourceMonitor);
+            eventViewerButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.EventViewer);
+            taskManagerButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.TaskManager);
+            perfMonButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.PerformanceMonitor);
         }
         #endregion
 

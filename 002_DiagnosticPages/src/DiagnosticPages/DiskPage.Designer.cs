@@ -129,7 +129,7 @@ namespace DiagnosticPages
             systemPropertiesButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SysPropertiesButtonText;
             optionsLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SeeOptionsFor);
             managementLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementTitle);
-            string[] array = TestHelpers.Resolve(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] array = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             testButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
             if (array.Length == 0)
             {
@@ -140,12 +140,12 @@ namespace DiagnosticPages
                 testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            TestHelpers.Resolve((DeviceCategory)2600, ref hardDriveButton, ref hardDriveDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)6200, ref opticalButton, ref opticalDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)7100, ref raidButton, ref raidDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)5300, ref removableButton, ref removableDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)7000, ref ssdButton, ref ssdDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)7800, ref nvmeButton, ref nvmeDeviceButton);
+            TestHelpers.SetupCategoryButtons((DeviceCategory)2600, ref hardDriveButton, ref hardDriveDeviceButton);
+            TestHelpers.SetupCategoryButtons((DeviceCategory)6200, ref opticalButton, ref opticalDeviceButton);
+            TestHelpers.SetupCategoryButtons((DeviceCategory)7100, ref raidButton, ref raidDeviceButton);
+            TestHelpers.SetupCategoryButtons((DeviceCategory)5300, ref removableButton, ref removableDeviceButton);
+            TestHelpers.SetupCategoryButtons((DeviceCategory)7000, ref ssdButton, ref ssdDeviceButton);
+            TestHelpers.SetupCategoryButtons((DeviceCategory)7800, ref nvmeButton, ref nvmeDeviceButton);
             if (!Velvirel.WinExtras.CORE.CoreFunctions.CORE_IsWindowsPe())
             {
                 if (!TestHelpers.IsFeatureAvailable((DeviceFeature)11))
@@ -172,17 +172,17 @@ namespace DiagnosticPages
                 {
                     diskCleanupButton.Enabled = false;
                 }
-                systemInfoButton.Icon = TestHelpers.Resolve((DeviceFeature)12);
+                systemInfoButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)12);
                 systemInfoButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)12);
-                resourceMonitorButton.Icon = TestHelpers.Resolve((DeviceFeature)5);
+                resourceMonitorButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)5);
                 resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)5);
-                performanceMonitorButton.Icon = TestHelpers.Resolve((DeviceFeature)6);
+                performanceMonitorButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)6);
                 performanceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)6);
-                diskManagementButton.Icon = TestHelpers.Resolve((DeviceFeature)11);
+                diskManagementButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)11);
                 diskManagementButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)11);
-                diskCleanupButton.Icon = TestHelpers.Resolve((DeviceFeature)15);
+                diskCleanupButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)15);
                 diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)15);
-                systemPropertiesButton.Icon = TestHelpers.Resolve((DeviceFeature)13);
+                systemPropertiesButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)13);
                 systemPropertiesButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)13);
             }
             else
@@ -196,7 +196,7 @@ namespace DiagnosticPages
                 noPeLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementNoPe);
                 noPeLabel.Visible = true;
             }
-            TestHelpers.Resolve((ItemLayout)2, ref storageMediaButton);
+            TestHelpers.SetupLayoutButton((ItemLayout)2, ref storageMediaButton);
             storageMediaButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMedia;
             storageMediaButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMediaButtonText;
             // Storage media opens the SMART page, as the wireless button of the buses page opens its page.

@@ -69,7 +69,7 @@ namespace DiagnosticPages
         public DurationForm()
         {
             //ensure that forward pages are never cached
-            TestHelpers.transitionManager.ForgetForwardPages();
+            AppFeatures.ms_NavigationManager.ForgetForwardPages();
 
             InitializeComponent();
             parameterGroup.Text = CoreStrings.GetString(StringIDs.SID_SelectAParameter);

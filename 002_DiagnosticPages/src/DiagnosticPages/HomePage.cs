@@ -91,7 +91,7 @@ namespace DiagnosticPages
             testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_TestMyComputerButtonText;
             // Zero matching scripts disables the button, exactly one keeps the default title, and
             // more than one switches it to the script-selection title and description.
-            string[] array = TestHelpers.Resolve(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] array = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             testMyComputerButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
             if (array.Length == 0)
             {
@@ -105,12 +105,12 @@ namespace DiagnosticPages
             // Each category button is resolved against its own layout number; note that
             // peripherals use 3 and the bus button uses 4, so the order here does not follow the
             // numbering.
-            TestHelpers.Resolve((ItemLayout)1, ref systemButton);
-            TestHelpers.Resolve((ItemLayout)2, ref storageButton);
-            TestHelpers.Resolve((ItemLayout)4, ref busButton);
-            TestHelpers.Resolve((ItemLayout)3, ref peripheralButton);
-            TestHelpers.Resolve((ItemLayout)5, ref sensorButton);
-            TestHelpers.Resolve((ItemLayout)6, ref customButton);
+            TestHelpers.SetupLayoutButton((ItemLayout)1, ref systemButton);
+            TestHelpers.SetupLayoutButton((ItemLayout)2, ref storageButton);
+            TestHelpers.SetupLayoutButton((ItemLayout)4, ref busButton);
+            TestHelpers.SetupLayoutButton((ItemLayout)3, ref peripheralButton);
+            TestHelpers.SetupLayoutButton((ItemLayout)5, ref sensorButton);
+            TestHelpers.SetupLayoutButton((ItemLayout)6, ref customButton);
             if (TestHelpers.AdvancedMode)
             {
                 advancedTestingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
@@ -165,7 +165,7 @@ namespace DiagnosticPages
             {
                 uefiButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_UEFI_AdvancedWindows;
                 uefiButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_UEFI_ButtonText;
-                TestHelpers.Resolve((ItemLayout)7, ref uefiButton);
+                TestHelpers.SetupLayoutButton((ItemLayout)7, ref uefiButton);
             }
             else
             {

@@ -37,7 +37,7 @@ namespace DiagnosticPages
 				this.buttonAdvanced.Visible = false;
 
 			// disable the page buttons if this test has no scripts
-			string[] scripts = TestHelpers.DHGetScriptList(myTestType, TestHelpers.scriptPathType, TestHelpers.scriptPathMode);
+			string[] scripts = TestHelpers.GetScripts(myTestType, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
 			// No scripts leaves the test button visible but disabled. Two or more switch its
 			// caption to the script-selection wording. Exactly one keeps the memory caption set
 			// above.
@@ -50,7 +50,7 @@ namespace DiagnosticPages
 			}
 			// The script location is assigned even when the button was just disabled, so it stays
 			// set in every case.
-			this.buttonTest.ScriptLocation = TestHelpers.DHGetTestPhysicalLoc(TestHelpers.DeviceCategory.Memory, TestHelpers.ScriptFilter.Physical);
+			this.buttonTest.ScriptLocation = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Memory, TestHelpers.ScriptFilter.Physical);
 		}
 
 		protected override void Dispose(bool disposing)

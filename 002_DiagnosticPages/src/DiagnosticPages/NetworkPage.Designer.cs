@@ -61,7 +61,7 @@ namespace DiagnosticPages
             networkSharingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShare;
             networkSharingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShareButtonText;
             categoryState.Category = (DeviceCategory)2210;
-            string[] array = TestHelpers.Resolve(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] array = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             if (array.Length == 0)
             {
                 testButton.Enabled = false;
@@ -71,19 +71,19 @@ namespace DiagnosticPages
                 testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            testButton.Icon = TestHelpers.Resolve((DeviceCategory)2210, (ScriptFilter)0);
+            testButton.Icon = TestHelpers.GetScriptImage((DeviceCategory)2210, (ScriptFilter)0);
             testButton.ClickAction = TestHelpers.GetTestAction(_category, (ScriptFilter)0);
             if (!TestHelpers.IsFeatureAvailable((DeviceFeature)10))
             {
                 networkSharingButton.Enabled = false;
             }
-            networkSharingButton.Icon = TestHelpers.Resolve((DeviceFeature)10);
+            networkSharingButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)10);
             networkSharingButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)10);
-            internetOptionsButton.Icon = TestHelpers.Resolve((DeviceFeature)18);
+            internetOptionsButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)18);
             internetOptionsButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)18);
-            firewallButton.Icon = TestHelpers.Resolve((DeviceFeature)17);
+            firewallButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)17);
             firewallButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)17);
-            networkConnectionsButton.Icon = TestHelpers.Resolve((DeviceFeature)16);
+            networkConnectionsButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)16);
             networkConnectionsButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)16);
         }
 

@@ -56,10 +56,10 @@ namespace DiagnosticPages
             diskCleanupButtonInfo.desc = StringIDs.SID_DiskCleanupButtonText;
             categoryState.Category = TestHelpers.DeviceCategory.Nvm;
 
-            // Counted with the current filter and options; the executed list below ignores the
-            // filter.
-            int numberOfScriptsToRun = TestHelpers.GetTestIDsFromGroupIDs(
-                scriptToLookFor, TestHelpers.CurrentScriptFilter, TestHelpers.CurrentScriptOptions).Length;
+            // Counted in the script folder with the script mask; the executed list below uses
+            // ScriptFilter.None.
+            int numberOfScriptsToRun = TestHelpers.GetScripts(
+                scriptToLookFor, TestHelpers.ScriptFolder, TestHelpers.ScriptMask).Length;
             // Zero scripts disables the test button; one keeps the NVM caption; more switches to
             // script selection.
             if (numberOfScriptsToRun == 0)
@@ -71,7 +71,7 @@ namespace DiagnosticPages
                 testButtonInfo.caption = StringIDs.SID_ScriptSelect_Test;
                 testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceCategory.Nvm, TestHelpers.ScriptFilter.None);
+            testButtonInfo.toExecute = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Nvm, TestHelpers.ScriptFilter.None);
 
             // Disk management is disabled when the feature is unavailable, but its toExecute is
             // still assigned.
@@ -79,9 +79,9 @@ namespace DiagnosticPages
             {
                 diskManagementButtonInfo.Enabled = false;
             }
-            diskManagementButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.DiskManagement);
+            diskManagementButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DiskManagement);
             // Disk cleanup is never checked for availability and stays enabled.
-            diskCleanupButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.DiskCleanup);
+            diskCleanupButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DiskCleanup);
         }
 
         /// <summary>

@@ -56,10 +56,10 @@ namespace DiagnosticPages
             displaySettingsButtonInfo.caption = StringIDs.SID_DisplaySettings;
             displaySettingsButtonInfo.desc = StringIDs.SID_DisplaySettingsButtonText;
 
-            // The count uses the current script filter and options, while toExecute below uses
-            // ScriptFilter.None, so the button state and its list can differ.
-            int numberOfScriptsToRun = TestHelpers.GetTestIDsFromGroupIDs(
-                scriptToLookFor, TestHelpers.CurrentScriptFilter, TestHelpers.CurrentScriptOptions).Length;
+            // The count uses the script folder and mask, while toExecute below uses
+            // ScriptFilter.None.
+            int numberOfScriptsToRun = TestHelpers.GetScripts(
+                scriptToLookFor, TestHelpers.ScriptFolder, TestHelpers.ScriptMask).Length;
             // With zero matching scripts the button stays visible but greyed out; exactly one
             // script keeps the plain PDV caption.
             if (numberOfScriptsToRun == 0)
@@ -73,10 +73,10 @@ namespace DiagnosticPages
                 testButtonInfo.caption = StringIDs.SID_ScriptSelect_Test;
                 testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceCategory.Pdv, TestHelpers.ScriptFilter.None);
+            testButtonInfo.toExecute = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Pdv, TestHelpers.ScriptFilter.None);
             // The display settings shortcut is never disabled here, unlike the tool buttons on
             // other pages that check IsFeatureAvailable.
-            displaySettingsButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.DisplaySettings);
+            displaySettingsButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DisplaySettings);
         }
 
         /// <summary>

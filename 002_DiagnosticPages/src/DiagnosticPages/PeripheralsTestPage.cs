@@ -107,7 +107,7 @@ namespace DiagnosticPages
 			this.buttonSystemProperties.Hint = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SysPropertiesButtonText;
 
 			// disable the page buttons if this test has no scripts
-			string[] scripts = TestHelpers.DHGetScriptList(myTestType, TestHelpers.scriptPathType, TestHelpers.scriptPathMode);
+			string[] scripts = TestHelpers.GetScripts(myTestType, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
 			// No scripts leaves the test button visible but disabled. Two or more switch its
 			// caption to the script-selection wording. Exactly one keeps the peripherals caption
 			// set above.
@@ -129,7 +129,7 @@ namespace DiagnosticPages
 			TestHelpers.SetupDeviceButtons(TestHelpers.DeviceCategory.Touch, ref this.buttonTouch, ref this.buttonTouchAdvanced);
 			TestHelpers.SetupDeviceButtons(TestHelpers.DeviceCategory.Monitor, ref this.buttonMonitor, ref this.buttonMonitorAdvanced);
 
-			this.buttonTest.ScriptLocation = TestHelpers.DHGetTestPhysicalLoc(TestHelpers.ItemLayout.Peripherals, TestHelpers.ScriptFilter.Physical);
+			this.buttonTest.ScriptLocation = TestHelpers.GetTestAction(TestHelpers.ItemLayout.Peripherals, TestHelpers.ScriptFilter.Physical);
 
 			// Missing system tools grey out their buttons rather than hiding them. Those buttons
 			// therefore still count as visible when a group is checked for visible buttons.
@@ -140,9 +140,9 @@ namespace DiagnosticPages
 			if (!TestHelpers.FeatureAvailable(TestHelpers.DeviceFeature.SystemProperties))
 				this.buttonSystemProperties.Enabled = false;
 
-			this.buttonDeviceManager.ScriptLocation = TestHelpers.DHGetTestPhysicalLoc(TestHelpers.DeviceFeature.DeviceManager);
-			this.buttonSystemProperties.ScriptLocation = TestHelpers.DHGetTestPhysicalLoc(TestHelpers.DeviceFeature.SystemProperties);
-			this.buttonSystemInfo.ScriptLocation = TestHelpers.DHGetTestPhysicalLoc(TestHelpers.DeviceFeature.SystemInfo);
+			this.buttonDeviceManager.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DeviceManager);
+			this.buttonSystemProperties.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemProperties);
+			this.buttonSystemInfo.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemInfo);
 
 			// if no control in the strip is visible then don't show the strip and label
 			bool found = false;

@@ -52,7 +52,7 @@ namespace DiagnosticPages
 			this.ucPanelComputerTests1.Category = TestHelpers.DeviceCategory.Processor;
 
 			// disable the page buttons if this test has no scripts
-			string[] scripts = TestHelpers.DHGetScriptList(myTestType, TestHelpers.scriptPathType, TestHelpers.scriptPathMode);
+			string[] scripts = TestHelpers.GetScripts(myTestType, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
 			// No scripts leaves the test button visible but disabled. Two or more switch its
 			// caption to the script-selection wording. Exactly one keeps the processor caption set
 			// above.
@@ -65,13 +65,13 @@ namespace DiagnosticPages
 			}
 			// The script location is assigned even when the button was just disabled, so it stays
 			// set in every case.
-			this.buttonTest.ScriptLocation = TestHelpers.DHGetTestPhysicalLoc(TestHelpers.DeviceCategory.Processor, TestHelpers.ScriptFilter.Physical);
+			this.buttonTest.ScriptLocation = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Processor, TestHelpers.ScriptFilter.Physical);
 
 			// The task manager button is greyed out rather than hidden when the feature is
 			// missing, but its location is still assigned below.
 			if (!TestHelpers.FeatureAvailable(TestHelpers.DeviceFeature.TaskManager))
 				this.buttonBrowseTasks.Enabled = false;
-			this.buttonBrowseTasks.ScriptLocation = TestHelpers.DHGetTestPhysicalLoc(TestHelpers.DeviceFeature.TaskManager);
+			this.buttonBrowseTasks.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.TaskManager);
 		}
 
 		protected override void Dispose( bool disposing )

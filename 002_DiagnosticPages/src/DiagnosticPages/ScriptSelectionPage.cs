@@ -45,7 +45,7 @@ namespace DiagnosticPages
         public ScriptSelectionPage()
         {
             //ensure that forward pages are never cached
-            TestHelpers.transitionManager.ForgetForwardPages();
+            AppFeatures.ms_NavigationManager.ForgetForwardPages();
 
             // Runs after forgetting forward pages, so no cached later page is reused with stale
             // selections.

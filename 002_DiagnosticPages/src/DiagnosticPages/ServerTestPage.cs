@@ -62,10 +62,10 @@ namespace DiagnosticPages
             perfMonButtonInfo.caption = StringIDs.SID_PerfMon;
             perfMonButtonInfo.desc = StringIDs.SID_PerfMonButtonText;
 
-            // Counted with the current filter and options; the list assigned below uses
+            // Counted in the script folder with the script mask; the list assigned below uses
             // ScriptFilter.None.
-            int numberOfScriptsToRun = TestHelpers.GetTestIDsFromGroupIDs(
-                scriptToLookFor, TestHelpers.CurrentScriptFilter, TestHelpers.CurrentScriptOptions).Length;
+            int numberOfScriptsToRun = TestHelpers.GetScripts(
+                scriptToLookFor, TestHelpers.ScriptFolder, TestHelpers.ScriptMask).Length;
             // Zero disables the test button; one keeps the server caption; several switch to
             // script selection.
             if (numberOfScriptsToRun == 0)
@@ -78,7 +78,7 @@ namespace DiagnosticPages
                 testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
             }
             // The executed list is the same Server category used for the count.
-            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(scriptToLookFor, TestHelpers.ScriptFilter.None);
+            testButtonInfo.toExecute = TestHelpers.GetTestAction(scriptToLookFor, TestHelpers.ScriptFilter.None);
 
             // Disable the tools that are not available
             if (!TestHelpers.IsFeatureAvailable(TestHelpers.DeviceFeature.EventViewer))
@@ -104,10 +104,10 @@ namespace DiagnosticPages
 
             // Lists are assigned regardless of availability, so a disabled button still holds its
             // tests.
-            systemMonitorButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.ResourceMonitor);
-            eventViewerButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.EventViewer);
-            taskManagerButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.TaskManager);
-            perfMonButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.PerformanceMonitor);
+            systemMonitorButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ResourceMonitor);
+            eventViewerButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.EventViewer);
+            taskManagerButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.TaskManager);
+            perfMonButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.PerformanceMonitor);
         }
 
         protected override void Dispose(bool disposing)

@@ -56,7 +56,7 @@ namespace DiagnosticPages
                 diskCleanupButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiskCleanup;
                 diskCleanupButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiskCleanupButtonText;
                 categoryState.Category = (DeviceCategory)2600;
-                string[] array = TestHelpers.Resolve(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+                string[] array = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
                 if (array.Length == 0)
                 {
                     testButton.Enabled = false;
@@ -66,15 +66,15 @@ namespace DiagnosticPages
                     testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                     testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
                 }
-                testButton.Icon = TestHelpers.Resolve((DeviceCategory)2600, (ScriptFilter)0);
+                testButton.Icon = TestHelpers.GetScriptImage((DeviceCategory)2600, (ScriptFilter)0);
                 testButton.ClickAction = TestHelpers.GetTestAction(_category, (ScriptFilter)0);
                 if (!TestHelpers.IsFeatureAvailable((DeviceFeature)11))
                 {
                     diskManagementButton.Enabled = false;
                 }
-                diskManagementButton.Icon = TestHelpers.Resolve((DeviceFeature)11);
+                diskManagementButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)11);
                 diskManagementButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)11);
-                diskCleanupButton.Icon = TestHelpers.Resolve((DeviceFeature)15);
+                diskCleanupButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)15);
                 diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)15);
             }
         }

@@ -164,17 +164,7 @@ namespace DiagnosticPages
         public static string ScriptMask = "*.pdsx";
         public static string ScriptSource => ScriptFolder;
         public static string ScriptDirectory => ScriptFolder;
-        public static string scriptPathType => ScriptFolder;
-        public static string CurrentScriptFilter => ScriptFolder;
-        public static string ScriptOptions => ScriptMask;
         public static string ScriptPattern => ScriptMask;
-        public static string scriptPathMode => ScriptMask;
-        public static string CurrentScriptOptions => ScriptMask;
-
-        /// <summary>
-        /// The navigation manager the pages move with.
-        /// </summary>
-        public static Velvirel.Windows.Forms.Navigation.NavigationManager transitionManager => AppFeatures.ms_NavigationManager;
 
         public static string[] GetScripts(int id, string folder, string mask)
         {
@@ -185,11 +175,6 @@ namespace DiagnosticPages
         public static string[] GetScripts(DeviceCategory category, string folder, string mask) => GetScripts((int)category, folder, mask);
         public static string[] GetScripts(ItemLayout layout, string folder, string mask) => GetScripts((int)layout, folder, mask);
         public static string[] FindScripts(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
-        public static string[] DHGetScriptList(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
-        public static string[] DHGetScriptList(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
-        public static string[] Resolve(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
-        public static string[] Resolve(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
-        public static string[] GetTestIDsFromGroupIDs(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
 
         /// <summary>
         /// Testing a category, or all categories of a layout.
@@ -198,18 +183,12 @@ namespace DiagnosticPages
         public static ButtonAction GetTestAction(ItemLayout layout, ScriptFilter filter) => new ButtonAction { Layout = layout, Filter = filter };
         public static ButtonAction GetTarget(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
         public static ButtonAction GetTarget(ItemLayout layout, ScriptFilter filter) => GetTestAction(layout, filter);
-        public static ButtonAction DHGetTestPhysicalLoc(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
-        public static ButtonAction DHGetTestPhysicalLoc(ItemLayout layout, ScriptFilter filter) => GetTestAction(layout, filter);
-        public static ButtonAction GetTestIDsFromGroupIDs(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
-        public static ButtonAction GetTestIDsFromGroupIDs(short groupId, ScriptFilter filter) => GetTestAction((DeviceCategory)groupId, filter);
 
         /// <summary>
         /// Starting a Windows management tool.
         /// </summary>
         public static ButtonAction GetFeatureAction(DeviceFeature feature) => new ButtonAction { Feature = feature };
         public static ButtonAction GetTarget(DeviceFeature feature) => GetFeatureAction(feature);
-        public static ButtonAction DHGetTestPhysicalLoc(DeviceFeature feature) => GetFeatureAction(feature);
-        public static ButtonAction GetTestIDsFromGroupIDs(DeviceFeature feature) => GetFeatureAction(feature);
 
         /// <summary>
         /// Opening a page; scripting opens it for editing scripts.
@@ -411,7 +390,6 @@ namespace DiagnosticPages
 
         public static void ConfigureSensorButtons(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
         public static void SetupDeviceButtons(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
-        public static void Resolve(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
 
         /// <summary>
         /// The custom page's template buttons, plain task items, open the category's page on a click.
@@ -426,16 +404,14 @@ namespace DiagnosticPages
         /// <summary>
         /// A layout's button opens the layout's hub page.
         /// </summary>
-        public static void Resolve(ItemLayout layout, ref TestButton button)
+        public static void SetupLayoutButton(ItemLayout layout, ref TestButton button)
         {
             button.Target = GetPageAction(PageOf(layout));
         }
 
         public static Image GetFeatureImage(DeviceFeature feature) => Velvirel.Rennoria.Properties.Resources.Hardware_WindowsToolIcon;
-        public static Image Resolve(DeviceFeature feature) => GetFeatureImage(feature);
         public static Image GetScriptImage(ItemLayout layout, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
         public static Image GetScriptImage(DeviceCategory category, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
-        public static Image Resolve(DeviceCategory category, ScriptFilter filter) => GetScriptImage(category, filter);
 
         /// <summary>
         /// The engine group ID of a category.

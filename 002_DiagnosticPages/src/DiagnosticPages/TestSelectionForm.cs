@@ -32,7 +32,7 @@ namespace DiagnosticPages
         public TestSelectionForm()
         {
             //ensure that forward pages are never cached
-            TestHelpers.transitionManager.ForgetForwardPages();
+            AppFeatures.ms_NavigationManager.ForgetForwardPages();
 
             InitializeComponent();
             testGroup.Text = CoreStrings.GetString(StringIDs.SID_SelectATest);
@@ -70,7 +70,7 @@ namespace DiagnosticPages
                     descriptionFlowPanel,
                     ref group.Descriptions,
                     string.Concat(group.Label, ResourceLoader.GetString(633), CoreStrings.GetString(StringIDs.SID_Group)),
-                    TestHelpers.GetTestIDsFromGroupIDs(group.Width, TestHelpers.ScriptFilter.None));
+                    TestHelpers.GetTestAction((TestHelpers.DeviceCategory)group.Width, TestHelpers.ScriptFilter.None));
                 // Must run before the selection below, which indexes into the filled list.
                 PopulateTestList();
 

@@ -62,9 +62,10 @@ namespace DiagnosticPages
             perfMonButtonInfo.caption = StringIDs.SID_PerfMon;
             perfMonButtonInfo.desc = StringIDs.SID_PerfMonButtonText;
 
-            // Counts Tpm scripts under the current filter; the button state follows this count.
-            int numberOfScriptsToRun = TestHelpers.GetTestIDsFromGroupIDs(
-                scriptToLookFor, TestHelpers.CurrentScriptFilter, TestHelpers.CurrentScriptOptions).Length;
+            // Counts Tpm scripts in the script folder with the script mask; the button state follows
+            // this count.
+            int numberOfScriptsToRun = TestHelpers.GetScripts(
+                scriptToLookFor, TestHelpers.ScriptFolder, TestHelpers.ScriptMask).Length;
             // Zero scripts greys out the button; more than one switches to script selection
             // wording.
             if (numberOfScriptsToRun == 0)
@@ -77,7 +78,7 @@ namespace DiagnosticPages
                 testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
             }
             // The executed list is the same Tpm category counted above.
-            testButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(scriptToLookFor, TestHelpers.ScriptFilter.None);
+            testButtonInfo.toExecute = TestHelpers.GetTestAction(scriptToLookFor, TestHelpers.ScriptFilter.None);
 
             // Disable the tools that are not available
             if (!TestHelpers.IsFeatureAvailable(TestHelpers.DeviceFeature.EventViewer))
@@ -103,10 +104,10 @@ namespace DiagnosticPages
             }
 
             // toExecute is assigned even for disabled buttons.
-            systemMonitorButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.ResourceMonitor);
-            eventViewerButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.EventViewer);
-            taskManagerButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.TaskManager);
-            perfMonButtonInfo.toExecute = TestHelpers.GetTestIDsFromGroupIDs(TestHelpers.DeviceFeature.PerformanceMonitor);
+            systemMonitorButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.ResourceMonitor);
+            eventViewerButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.EventViewer);
+            taskManagerButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.TaskManager);
+            perfMonButtonInfo.toExecute = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.PerformanceMonitor);
         }
 
         protected override void Dispose(bool disposing)
