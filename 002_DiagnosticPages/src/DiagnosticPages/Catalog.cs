@@ -94,15 +94,15 @@ namespace DiagnosticPages
 
 		public static bool IsReady = false;
 
-		public static bool IsVisible = false;
+		public static bool StopOnFail = false;
 
-		public static bool IsExpanded = false;
+		public static bool SkipAbortsAreFails = false;
 
-		public static bool IsSorted = false;
+		public static bool NotAvailAreFails = false;
 
-		public static bool IsFiltered = false;
+		public static bool DontAskAgain = false;
 
-		public static bool IsChanged = false;
+		public static bool ScriptEditing = false;
 
 		public Catalog.SortMode mode = Catalog.SortMode.Unset;
 
@@ -141,7 +141,7 @@ namespace DiagnosticPages
 
 			public TestHelpers.DeviceCategory Kind;
 
-			public short Width;
+			public short GroupId;
 
 			public short Order;
 
@@ -262,10 +262,6 @@ namespace DiagnosticPages
 			return instance;
 		}
 
-		public static Catalog GetCurrentGroup() => GetInstance();
-
-		public static Catalog GetTestGeneratorForm() => GetInstance();
-
 		public static void Release()
 		{
 			instance = null;
@@ -273,7 +269,7 @@ namespace DiagnosticPages
 
 		/// <summary>
 		/// Starts a catalogue of the engine's loaded tests, kept or refreshed: a section per
-		/// category, a group per engine group (Width its ID), a field per device (Low its ID) and
+		/// category, a group per engine group (GroupId its ID), a field per device (Low its ID) and
 		/// an option per test (Rank its ID, Offset its row), all chosen.
 		/// </summary>
 		public static void LoadTestListFromString(bool keepChanges)
@@ -293,7 +289,7 @@ namespace DiagnosticPages
 						instance.Sections.Add(new Section { Layout = (TestHelpers.ItemLayout)node.CategoryID, Title = ((TestHelpers.ItemLayout)node.CategoryID).ToString(), Groups = new List<Group>() });
 						index = instance.Sections.Count - 1;
 					}
-					Group group = new Group { Width = (short)engineGroup.Group, Kind = (TestHelpers.DeviceCategory)engineGroup.Group, Label = node.pName, Order = (short)instance.Sections[index].Groups.Count, Fields = new List<Field>() };
+					Group group = new Group { GroupId = (short)engineGroup.Group, Kind = (TestHelpers.DeviceCategory)engineGroup.Group, Label = node.pName, Order = (short)instance.Sections[index].Groups.Count, Fields = new List<Field>() };
 					foreach (CoreFunctions.CORE_TESTLIST_DEVICE device in engineGroup.Devices ?? new List<CoreFunctions.CORE_TESTLIST_DEVICE>())
 					{
 						CoreFunctions.CORE_GetNode(ref node, (short)engineGroup.Group, (short)device.Device);
@@ -331,15 +327,15 @@ namespace DiagnosticPages
 						foreach (Field field in group.Fields)
 							foreach (Option option in field.Options)
 								if (option.IsDefault)
-									order.Add(new FunctionSignature { Major = group.Width, Minor = field.Low, Revision = option.Rank, Parameters = option.Parameters });
+									order.Add(new FunctionSignature { Major = group.GroupId, Minor = field.Low, Revision = option.Rank, Parameters = option.Parameters });
 			}
 			CoreFunctions.CORE_TEST_LIST list = new CoreFunctions.CORE_TEST_LIST
 			{
 				Mode = LimitEnabled ? CoreFunctions.CORE_CONFIG_MODE.CORE_MODE_LAPS : CoreFunctions.CORE_CONFIG_MODE.CORE_MODE_DURATION,
 				ModeCount = LimitEnabled ? Limit : Limit * 60,
-				StopOnFail = IsVisible,
-				SkipAbortsAreFails = IsExpanded,
-				NotAvailAreFails = IsSorted,
+				StopOnFail = StopOnFail,
+				SkipAbortsAreFails = SkipAbortsAreFails,
+				NotAvailAreFails = NotAvailAreFails,
 				Groups = new List<CoreFunctions.CORE_TESTLIST_GROUP>()
 			};
 			foreach (FunctionSignature test in order)

@@ -90,9 +90,9 @@ namespace DiagnosticPages
             resetButton.ButtonText = CoreStrings.GetString(StringIDs.SID_Reset);
             resetButton.DescriptionText = "";
 
-            // Without a current group no rows are added, yet the column width is still set at the
+            // Without a catalogue no rows are added, yet the column width is still set at the
             // end.
-            if (Catalog.GetCurrentGroup() != null)
+            if (Catalog.GetInstance() != null)
             {
                 // Clear removes the columns as well, so one unnamed column is added back.
                 parameterListView.Clear();
@@ -108,7 +108,7 @@ namespace DiagnosticPages
                 rowHeightImages.ImageSize = new Size(1, 32);
                 parameterListView.SmallImageList = rowHeightImages;
 
-                Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedOption();
+                Catalog.Option option = Catalog.GetInstance().GetSelectedOption();
                 option.Parameters = option.Parameters ?? new System.Collections.Generic.List<Catalog.Parameter>();
                 foreach (Catalog.Parameter parameter in option.Parameters)
                 {
@@ -176,7 +176,7 @@ namespace DiagnosticPages
             };
             resetButton.TaskClicked += (sender, e) =>
             {
-                Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedOption();
+                Catalog.Option option = Catalog.GetInstance().GetSelectedOption();
                 durationState.Load(ref option.Parameters);
                 ShowDurationState();
             };
@@ -214,11 +214,11 @@ namespace DiagnosticPages
         {
             if (durationState.Mode != DurationMode.None)
             {
-                Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedOption();
+                Catalog.Option option = Catalog.GetInstance().GetSelectedOption();
                 Catalog.Parameter parameter = option.Parameters[durationState.Index];
                 parameter.DefaultValue = durationState.Amount.ToString();
                 option.Parameters[durationState.Index] = parameter;
-                Catalog.GetCurrentGroup().SelectOption(option);
+                Catalog.GetInstance().SelectOption(option);
             }
             DialogResult = DialogResult.OK;
             Close();
@@ -229,7 +229,7 @@ namespace DiagnosticPages
         /// </summary>
         private void UpdateButtons()
         {
-            okButton.Enabled = Catalog.GetCurrentGroup() != null;
+            okButton.Enabled = Catalog.GetInstance() != null;
         }
 
         protected override void Dispose(bool disposing)

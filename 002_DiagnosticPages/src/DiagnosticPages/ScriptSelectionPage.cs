@@ -12,7 +12,7 @@ namespace DiagnosticPages
     internal partial class ScriptSelectionPage : UserControl
     {
         /// <summary>
-        /// Layout and visibility depend on Catalog.IsChanged at construction time; the page does
+        /// Layout and visibility depend on Catalog.ScriptEditing at construction time; the page does
         /// not re-read it later.
         /// </summary>
         private IContainer components;
@@ -66,8 +66,8 @@ namespace DiagnosticPages
             runScriptButtonInfo.caption = StringIDs.SID_RunScript;
             runScriptButtonInfo.desc = StringIDs.SID_RunScriptButtonText;
 
-            // A changed catalog shows load and save and hides run; otherwise only run is shown.
-            if (Catalog.IsChanged)
+            // Script editing shows load and save and hides run; otherwise only run is shown.
+            if (Catalog.ScriptEditing)
             {
                 loadScriptButtonInfo.Visible = true;
                 saveScriptButtonInfo.Visible = true;
@@ -93,11 +93,11 @@ namespace DiagnosticPages
             saveScriptButtonInfo.TaskClicked += (sender, e) => SaveScript();
             loadScriptButtonInfo.TaskClicked += (sender, e) => LoadScript();
 
-            // The test list loads only when no current group exists, passing the changed flag
+            // The test list loads only when no catalogue exists, passing the script editing flag
             // through.
-            if (Catalog.GetCurrentGroup() == null)
+            if (Catalog.GetInstance() == null)
             {
-                Catalog.LoadTestListFromString(Catalog.IsChanged);
+                Catalog.LoadTestListFromString(Catalog.ScriptEditing);
             }
 
             // Populate the test list box.
@@ -112,7 +112,7 @@ namespace DiagnosticPages
         private void PopulateTestListBox()
         {
             categoryListView.Items.Clear();
-            Catalog catalog = Catalog.GetCurrentGroup();
+            Catalog catalog = Catalog.GetInstance();
             if (catalog != null)
             {
                 foreach (Catalog.Section section in catalog.Sections)
@@ -130,7 +130,7 @@ namespace DiagnosticPages
             testListView.Items.Clear();
             if (categoryListView.SelectedIndices.Count > 0)
             {
-                foreach (Catalog.Group group in Catalog.GetCurrentGroup().Sections[categoryListView.SelectedIndices[0]].Groups)
+                foreach (Catalog.Group group in Catalog.GetInstance().Sections[categoryListView.SelectedIndices[0]].Groups)
                 {
                     testListView.Items.Add(group.Label);
                 }
@@ -151,7 +151,7 @@ namespace DiagnosticPages
         /// </summary>
         private void ChooseTests()
         {
-            Catalog.GetCurrentGroup().SelectGroup(Catalog.GetCurrentGroup().Sections[categoryListView.SelectedIndices[0]].Groups[testListView.SelectedIndices[0]]);
+            Catalog.GetInstance().SelectGroup(Catalog.GetInstance().Sections[categoryListView.SelectedIndices[0]].Groups[testListView.SelectedIndices[0]]);
             using (TestSelectionForm form = new TestSelectionForm())
             {
                 form.ShowDialog(this);
@@ -167,7 +167,7 @@ namespace DiagnosticPages
             using (Velvirel.Rennoria.Diagnostics.Advanced_Testing.Advanced_Options options = new Velvirel.Rennoria.Diagnostics.Advanced_Testing.Advanced_Options(true))
             {
                 if (options.ShowDialog(this) == DialogResult.OK)
-                    TestHelpers.StartTests(CoreFunctions.CORE_ResetLoadedTests(Catalog.GetCurrentGroup().ToTestList()));
+                    TestHelpers.StartTests(CoreFunctions.CORE_ResetLoadedTests(Catalog.GetInstance().ToTestList()));
             }
         }
 
@@ -191,7 +191,7 @@ namespace DiagnosticPages
         /// </summary>
         private void SaveScript(string fileName)
         {
-            CoreFunctions.CORE_RETURN ret = CoreFunctions.CORE_ResetLoadedTests(Catalog.GetCurrentGroup().ToTestList());
+            CoreFunctions.CORE_RETURN ret = CoreFunctions.CORE_ResetLoadedTests(Catalog.GetInstance().ToTestList());
             if (ret >= CoreFunctions.CORE_RETURN.CORE_NO_ERROR)
                 ret = CoreFunctions.CORE_SaveTestListToScript(fileName, System.IO.Path.GetFileNameWithoutExtension(fileName), "", Catalog.Limit + (Catalog.LimitEnabled ? " " + CoreStrings.GetString(StringIDs.SID_Laps) : " " + CoreStrings.GetString(StringIDs.SID_Minutes)));
             statusLabel.Text = fileName + " " + ret;

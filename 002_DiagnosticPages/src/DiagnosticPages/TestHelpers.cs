@@ -131,7 +131,7 @@ namespace DiagnosticPages
         /// <summary>
         /// What a button does when clicked: open a page, start a Windows tool, or test a
         /// category. Opening a page sets whether the catalogue is edited as a script
-        /// (Catalog.IsChanged), as the script selection page reads it.
+        /// (Catalog.ScriptEditing), as the script selection page reads it.
         /// </summary>
         public sealed class ButtonAction
         {
@@ -239,7 +239,7 @@ namespace DiagnosticPages
         {
             if (action.Page != null)
             {
-                Catalog.IsChanged = action.Scripting;
+                Catalog.ScriptEditing = action.Scripting;
                 AppFeatures.ms_NavigationManager.Navigate(action.Page, false);
             }
             else if (action.Feature != null)

@@ -50,7 +50,7 @@ namespace DiagnosticPages
 
             // All list setup is skipped when no group is current, leaving an empty list with the
             // designer column.
-            if (Catalog.GetCurrentGroup() != null)
+            if (Catalog.GetInstance() != null)
             {
                 // Clear drops the columns too, so a single unnamed column is rebuilt before items
                 // are added.
@@ -65,21 +65,21 @@ namespace DiagnosticPages
 
                 // The group's descriptions are passed by ref, so ShowDescriptions can write them
                 // back into the group.
-                Catalog.Group group = Catalog.GetCurrentGroup().GetSelectedGroup();
+                Catalog.Group group = Catalog.GetInstance().GetSelectedGroup();
                 Catalog.ShowDescriptions(
                     descriptionFlowPanel,
                     ref group.Descriptions,
                     string.Concat(group.Label, ResourceLoader.GetString(633), CoreStrings.GetString(StringIDs.SID_Group)),
-                    TestHelpers.GetTestAction((TestHelpers.DeviceCategory)group.Width, TestHelpers.ScriptFilter.None));
+                    TestHelpers.GetTestAction((TestHelpers.DeviceCategory)group.GroupId, TestHelpers.ScriptFilter.None));
                 // Must run before the selection below, which indexes into the filled list.
                 PopulateTestList();
 
-                Catalog.Option selectedOption = Catalog.GetCurrentGroup().GetSelectedOption();
+                Catalog.Option selectedOption = Catalog.GetInstance().GetSelectedOption();
                 // An option with no parameters selects no row; otherwise its Offset must be a
                 // valid row index or the indexer throws.
                 if (selectedOption.Parameters != null)
                 {
-                    testListView.Items[Catalog.GetCurrentGroup().GetSelectedOption().Offset].Selected = true;
+                    testListView.Items[Catalog.GetInstance().GetSelectedOption().Offset].Selected = true;
                 }
                 okButton.Focus();
                 UpdateDescription();
@@ -110,10 +110,10 @@ namespace DiagnosticPages
         /// </summary>
         private void ChooseTest()
         {
-            if (Catalog.GetCurrentGroup() != null && testListView.SelectedIndices.Count > 0)
+            if (Catalog.GetInstance() != null && testListView.SelectedIndices.Count > 0)
             {
-                Catalog.Option option = Catalog.GetCurrentGroup().GetSelectedGroup().Fields[0].Options[testListView.SelectedIndices[0]];
-                Catalog.GetCurrentGroup().SelectOption(option);
+                Catalog.Option option = Catalog.GetInstance().GetSelectedGroup().Fields[0].Options[testListView.SelectedIndices[0]];
+                Catalog.GetInstance().SelectOption(option);
                 if (option.Parameters != null && option.Parameters.Exists(parameter => parameter.IsNullable))
                 {
                     using (DurationForm form = new DurationForm())
@@ -134,7 +134,7 @@ namespace DiagnosticPages
         private void PopulateTestList()
         {
             testListView.Items.Clear();
-            Catalog.Group group = Catalog.GetCurrentGroup().GetSelectedGroup();
+            Catalog.Group group = Catalog.GetInstance().GetSelectedGroup();
             if (group.Fields != null && group.Fields.Count > 0 && group.Fields[0].Options != null)
             {
                 foreach (Catalog.Option option in group.Fields[0].Options)

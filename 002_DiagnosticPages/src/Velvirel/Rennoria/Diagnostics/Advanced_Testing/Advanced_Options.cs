@@ -96,7 +96,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
 			}
 			// The icon is set here as well as in the checked handler, because assigning a value
 			// equal to the current one raises no CheckedChanged.
-			if (Catalog.IsVisible)
+			if (Catalog.StopOnFail)
 			{
 				this.cbStopOnFail.Checked = true;
 				this.cbStopOnFail.BackgroundImage = Resources.AdvancedTests_CheckedIcon;
@@ -106,7 +106,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
 				this.cbStopOnFail.Checked = false;
 				this.cbStopOnFail.BackgroundImage = Resources.AdvancedTests_UncheckedIcon;
 			}
-			if (Catalog.IsExpanded)
+			if (Catalog.SkipAbortsAreFails)
 			{
 				this.cbSkipFail.Checked = true;
 				this.cbSkipFail.BackgroundImage = Resources.AdvancedTests_CheckedIcon;
@@ -116,7 +116,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
 				this.cbSkipFail.Checked = false;
 				this.cbSkipFail.BackgroundImage = Resources.AdvancedTests_UncheckedIcon;
 			}
-			if (Catalog.IsSorted)
+			if (Catalog.NotAvailAreFails)
 			{
 				this.cbNotAvail.Checked = true;
 				this.cbNotAvail.BackgroundImage = Resources.AdvancedTests_CheckedIcon;
@@ -176,10 +176,10 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
 				limit = 1;
 			}
 			Catalog.Limit = limit;
-			Catalog.IsVisible = this.cbStopOnFail.Checked;
-			Catalog.IsExpanded = this.cbSkipFail.Checked;
-			Catalog.IsSorted = this.cbNotAvail.Checked;
-			Catalog.IsFiltered = this.cbNoChange.Checked;
+			Catalog.StopOnFail = this.cbStopOnFail.Checked;
+			Catalog.SkipAbortsAreFails = this.cbSkipFail.Checked;
+			Catalog.NotAvailAreFails = this.cbNotAvail.Checked;
+			Catalog.DontAskAgain = this.cbNoChange.Checked;
 		}
 
 		private void Timer_KeyPress(object sender, KeyPressEventArgs e)

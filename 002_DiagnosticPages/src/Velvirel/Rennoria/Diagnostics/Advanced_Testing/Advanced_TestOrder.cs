@@ -45,9 +45,9 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
             // the user sees.
             foo_OrderedTests = new List<Catalog.FunctionSignature>();
 
-            // With no generator form there is nothing to list, so the dialog closes itself as
+            // With no catalogue there is nothing to list, so the dialog closes itself as
             // cancelled.
-            if(Catalog.GetTestGeneratorForm() != null)
+            if(Catalog.GetInstance() != null)
             {
                 //Safe to proceed... This would normally be very bad programming, but.....
                 ColumnHeader ch = new ColumnHeader();
@@ -60,14 +60,14 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 // back below.
                 Advanced_TestList.Clear();
 
-                Advanced_TestList.SmallImageList = Catalog.GetTestGeneratorForm().StateImages;
-                Advanced_TestList.LargeImageList = Catalog.GetTestGeneratorForm().StateImages;
+                Advanced_TestList.SmallImageList = Catalog.GetInstance().StateImages;
+                Advanced_TestList.LargeImageList = Catalog.GetInstance().StateImages;
 
                 Advanced_TestList.Columns.Clear();
                 this.Advanced_TestList.Columns.Add(ch);
                 this.Advanced_TestList.View = View.Details;
 
-                foreach(Catalog.Section section in Catalog.GetTestGeneratorForm().PendingSections)
+                foreach(Catalog.Section section in Catalog.GetInstance().PendingSections)
                 {
                     foreach(Catalog.Group group in section.Groups)
                     {
@@ -79,9 +79,9 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                 // across all sections, groups and fields.
                                 if(option.IsDefault == true)
                                 {
-                                    // Once the catalog has changed, node lookups are skipped and
+                                    // When editing scripts, node lookups are skipped and
                                     // the row text is shortened to group label and option text.
-                                    if(Catalog.IsChanged == true)
+                                    if(Catalog.ScriptEditing == true)
                                     {
                                         //Just show the group label and the option text
                                         this.Advanced_TestList.Items.Add(group.Label + " - " + option.Text,
@@ -93,10 +93,10 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                         string NodeData = "";
                                         CoreFunctions.CORE_NODE NodeDataObject;
                                         NodeDataObject = new CoreFunctions.CORE_NODE();
-                                        // The node is looked up by group Width and field Low.
+                                        // The node is looked up by group GroupId and field Low.
                                         // Detail text is appended only when the call returns the
                                         // default CORE_RETURN value.
-                                        if(CoreFunctions.CORE_GetNode(ref NodeDataObject, group.Width, field.Low, -1) == default(CoreFunctions.CORE_RETURN))
+                                        if(CoreFunctions.CORE_GetNode(ref NodeDataObject, group.GroupId, field.Low, -1) == default(CoreFunctions.CORE_RETURN))
                                         {
                                             //Successfully got Node data, so get the DataItem (if any)
                                             NodeData = AppFeatures.DisplayNodeData(NodeDataObject, " - ");
@@ -122,7 +122,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                     // listed option becomes foo_OrderedTests[2].
                                     Catalog.FunctionSignature tmpTSD;
                                     tmpTSD = new Catalog.FunctionSignature();
-                                    tmpTSD.Major = group.Width;
+                                    tmpTSD.Major = group.GroupId;
                                     tmpTSD.Minor = field.Low;
                                     tmpTSD.Revision = option.Rank;
                                     tmpTSD.Parameters = option.Parameters;
@@ -150,7 +150,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
         private void btnRunSaveTests_Click(object sender, EventArgs e)
         {
             //First and foremost, fix the order to the diag here and accept the change
-            Catalog.GetTestGeneratorForm().Functions = new List<Catalog.FunctionSignature>(this.foo_OrderedTests);
+            Catalog.GetInstance().Functions = new List<Catalog.FunctionSignature>(this.foo_OrderedTests);
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
