@@ -28,7 +28,7 @@ namespace DiagnosticPages
 			if (TestHelpers.advancedVisible)
 			{
 				this.buttonAdvanced.Label = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
-				this.buttonAdvanced.ScriptLocation = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
+				this.buttonAdvanced.Action = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
 				this.buttonAdvanced.Hint = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
 			}
 			else
@@ -48,7 +48,7 @@ namespace DiagnosticPages
 			}
 			// The script location is assigned even when the button was just disabled, so it stays
 			// set in every case.
-			this.buttonTest.ScriptLocation = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Mo2, TestHelpers.ScriptFilter.Physical);
+			this.buttonTest.Action = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Mo2, TestHelpers.ScriptFilter.Physical);
 		}
 
 		protected override void Dispose( bool disposing )

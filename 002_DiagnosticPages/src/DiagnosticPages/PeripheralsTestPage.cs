@@ -62,7 +62,7 @@ namespace DiagnosticPages
 			if (TestHelpers.advancedVisible)
 			{
 				this.buttonAdvanced.Label = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
-				this.buttonAdvanced.ScriptLocation = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
+				this.buttonAdvanced.Action = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
 				this.buttonAdvanced.Hint = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
 			}
 			else
@@ -129,7 +129,7 @@ namespace DiagnosticPages
 			TestHelpers.SetupDeviceButtons(TestHelpers.DeviceCategory.Touch, ref this.buttonTouch, ref this.buttonTouchAdvanced);
 			TestHelpers.SetupDeviceButtons(TestHelpers.DeviceCategory.Monitor, ref this.buttonMonitor, ref this.buttonMonitorAdvanced);
 
-			this.buttonTest.ScriptLocation = TestHelpers.GetTestAction(TestHelpers.ItemLayout.Peripherals, TestHelpers.ScriptFilter.Physical);
+			this.buttonTest.Action = TestHelpers.GetTestAction(TestHelpers.ItemLayout.Peripherals, TestHelpers.ScriptFilter.Physical);
 
 			// Missing system tools grey out their buttons rather than hiding them. Those buttons
 			// therefore still count as visible when a group is checked for visible buttons.
@@ -140,9 +140,9 @@ namespace DiagnosticPages
 			if (!TestHelpers.FeatureAvailable(TestHelpers.DeviceFeature.SystemProperties))
 				this.buttonSystemProperties.Enabled = false;
 
-			this.buttonDeviceManager.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DeviceManager);
-			this.buttonSystemProperties.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemProperties);
-			this.buttonSystemInfo.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemInfo);
+			this.buttonDeviceManager.Action = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.DeviceManager);
+			this.buttonSystemProperties.Action = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemProperties);
+			this.buttonSystemInfo.Action = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.SystemInfo);
 
 			// if no control in the strip is visible then don't show the strip and label
 			bool found = false;

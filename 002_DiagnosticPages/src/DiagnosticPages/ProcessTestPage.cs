@@ -36,7 +36,7 @@ namespace DiagnosticPages
 			if (TestHelpers.advancedVisible)
 			{
 				this.buttonAdvanced.Label = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
-				this.buttonAdvanced.ScriptLocation = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
+				this.buttonAdvanced.Action = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
 				this.buttonAdvanced.Hint = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTestingButtonText;
 			}
 			else
@@ -65,13 +65,13 @@ namespace DiagnosticPages
 			}
 			// The script location is assigned even when the button was just disabled, so it stays
 			// set in every case.
-			this.buttonTest.ScriptLocation = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Processor, TestHelpers.ScriptFilter.Physical);
+			this.buttonTest.Action = TestHelpers.GetTestAction(TestHelpers.DeviceCategory.Processor, TestHelpers.ScriptFilter.Physical);
 
 			// The task manager button is greyed out rather than hidden when the feature is
 			// missing, but its location is still assigned below.
 			if (!TestHelpers.FeatureAvailable(TestHelpers.DeviceFeature.TaskManager))
 				this.buttonBrowseTasks.Enabled = false;
-			this.buttonBrowseTasks.ScriptLocation = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.TaskManager);
+			this.buttonBrowseTasks.Action = TestHelpers.GetFeatureAction(TestHelpers.DeviceFeature.TaskManager);
 		}
 
 		protected override void Dispose( bool disposing )

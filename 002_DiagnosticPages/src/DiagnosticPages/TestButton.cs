@@ -24,7 +24,6 @@ namespace DiagnosticPages
         public TestHelpers.ButtonAction ClickAction { get => Action; set => Action = value; }
         public TestHelpers.ButtonAction toExecute { get => Action; set => Action = value; }
         public TestHelpers.ButtonAction Target { get => Action; set => Action = value; }
-        public TestHelpers.ButtonAction ScriptLocation { get => Action; set => Action = value; }
         /// <summary>
         /// A text-only button shows the texts it is given instead of translated ones.
         /// </summary>
