@@ -12,12 +12,4 @@ namespace DiagnosticPages
         /// </summary>
         public TestHelpers.DeviceCategory Category { get; set; }
     }
-
-    /// <summary>
-    /// The same panel under the name the USB page uses.
-    /// </summary>
-    internal class SettingsStore : CategoryState
-    {
-        public TestHelpers.DeviceCategory coj { get => Category; set => Category = value; }
-    }
 }

@@ -14,7 +14,7 @@ namespace DiagnosticPages
             this.usbTestButton = new DiagnosticPages.ActionButton();
             this.advancedTestingButton = new DiagnosticPages.ActionButton();
             this.secondaryPanel = new DiagnosticPages.ColumnPanel();
-            this.settingsStore = new DiagnosticPages.SettingsStore();
+            this.categoryState = new DiagnosticPages.CategoryState();
             this.mainPanel.SuspendLayout();
             this.secondaryPanel.SuspendLayout();
             this.SuspendLayout();
@@ -51,19 +51,19 @@ namespace DiagnosticPages
             // 
             this.secondaryPanel.AutoSize = true;
             this.secondaryPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.secondaryPanel.Controls.Add(this.settingsStore);
+            this.secondaryPanel.Controls.Add(this.categoryState);
             this.secondaryPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.secondaryPanel.Location = new System.Drawing.Point(0, 54);
             this.secondaryPanel.Name = "secondaryPanel";
             this.secondaryPanel.Size = new System.Drawing.Size(800, 54);
             this.secondaryPanel.TabIndex = 1;
             // 
-            // settingsStore
+            // categoryState
             // 
-            this.settingsStore.Location = new System.Drawing.Point(3, 3);
-            this.settingsStore.Name = "settingsStore";
-            this.settingsStore.Size = new System.Drawing.Size(314, 40);
-            this.settingsStore.TabIndex = 0;
+            this.categoryState.Location = new System.Drawing.Point(3, 3);
+            this.categoryState.Name = "categoryState";
+            this.categoryState.Size = new System.Drawing.Size(314, 40);
+            this.categoryState.TabIndex = 0;
             // 
             // UsbTestPage
             // 

@@ -21,7 +21,7 @@ internal partial class UsbTestPage : UserControl
 
 	private ColumnPanel secondaryPanel;
 
-	private SettingsStore settingsStore;
+	private CategoryState categoryState;
 
 	public UsbTestPage()
 	{
@@ -38,7 +38,7 @@ internal partial class UsbTestPage : UserControl
 		{
 			advancedTestingButton.Visible = false;
 		}
-		settingsStore.coj = TestHelpers.DeviceCategory.Usb;
+		categoryState.Category = TestHelpers.DeviceCategory.Usb;
 		string[] scripts = TestHelpers.GetScripts(deviceCategory, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
 		usbTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(deviceCategory, TestHelpers.ScriptFilter.Default).Run();
 		if (scripts.Length == 0)
