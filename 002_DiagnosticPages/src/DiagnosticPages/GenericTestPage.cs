@@ -21,8 +21,8 @@ namespace DiagnosticPages
 		/// Static and shared by all instances; each constructor resets the other key so only one of
 		/// the two is active.
 		/// </summary>
-		private static TestHelpers.ItemLayout groupID;
-		private static TestHelpers.DeviceCategory setupID;
+		private static TestHelpers.ItemLayout layout;
+		private static TestHelpers.DeviceCategory category;
 
 		private IContainer components;
 		private ColumnPanel headerPanel;
@@ -34,19 +34,19 @@ namespace DiagnosticPages
 		/// <summary>
 		/// Constructs the page for an item layout.
 		/// </summary>
-		/// <param name="newGroupID">ItemLayout</param>
+		/// <param name="newLayout">ItemLayout</param>
 		/// <param name="errorPage">Type</param>
-		public GenericTestPage(TestHelpers.ItemLayout newGroupID,
+		public GenericTestPage(TestHelpers.ItemLayout newLayout,
 							   Type errorPage = null)
 		{
 			// Controls must exist before the handle is created and labels are filled.
 			InitializeComponent();
 
-			GenericTestPage.groupID = newGroupID;
+			GenericTestPage.layout = newLayout;
 			GenericTestPage.errorPage = errorPage;
 			// Resetting the category to None makes the layout key the one that counts, since both
 			// statics outlive earlier instances.
-			GenericTestPage.setupID = TestHelpers.DeviceCategory.None;  // stop the setupID value from overriding newGroupID
+			GenericTestPage.category = TestHelpers.DeviceCategory.None;  // stop the category value from overriding newLayout
 
 			// create handle here to ensure OnLoad etc are called first
 			this.CreateHandle();
@@ -58,17 +58,17 @@ namespace DiagnosticPages
 		/// <summary>
 		/// Constructs the page for a device category.
 		/// </summary>
-		/// <param name="newSetupID">DeviceCategory</param>
+		/// <param name="newCategory">DeviceCategory</param>
 		/// <param name="errorPage">Type</param>
-		public GenericTestPage(TestHelpers.DeviceCategory newSetupID,
+		public GenericTestPage(TestHelpers.DeviceCategory newCategory,
 							   Type errorPage = null)
 		{
 			InitializeComponent();
 
-			GenericTestPage.setupID = newSetupID;
+			GenericTestPage.category = newCategory;
 			GenericTestPage.errorPage = errorPage;
 			// Resetting the layout to None makes the category key the one that counts.
-			GenericTestPage.groupID = TestHelpers.ItemLayout.None;    // stop the groupID value from overriding setupID
+			GenericTestPage.layout = TestHelpers.ItemLayout.None;    // stop the layout value from overriding category
 
 			// create handle here to ensure OnLoad etc are called first
 			this.CreateHandle();
@@ -85,14 +85,14 @@ namespace DiagnosticPages
 		{
 		    actionButtonInfo.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
 		    actionButtonInfo.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
-		    string[] scripts = groupID != TestHelpers.ItemLayout.None
-		        ? TestHelpers.GetScripts(groupID, TestHelpers.ScriptFolder, TestHelpers.ScriptMask)
-		        : TestHelpers.GetScripts(setupID, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
+		    string[] scripts = layout != TestHelpers.ItemLayout.None
+		        ? TestHelpers.GetScripts(layout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask)
+		        : TestHelpers.GetScripts(category, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
 		    foreach (string script in scripts)
 		    {
 		        ActionButton scriptButton = new ActionButton { AutoSize = true, UseCustomTitle = true, DescriptionText = "", Name = System.IO.Path.GetFileName(script) };
 		        scriptButton.TitleText = System.IO.Path.GetFileNameWithoutExtension(script);
-		        scriptButton.TaskClicked += (sender, e) => TestHelpers.RunTests(script, setupID, groupID);
+		        scriptButton.TaskClicked += (sender, e) => TestHelpers.RunTests(script, category, layout);
 		        detailsPanel.Controls.Add(scriptButton);
 		    }
 		}
