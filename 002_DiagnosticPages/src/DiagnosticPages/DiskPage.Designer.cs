@@ -72,7 +72,7 @@ namespace DiagnosticPages
 
         public DiskPage()
         {
-            _itemLayout = (ItemLayout)2;
+            _itemLayout = ItemLayout.Storage;
             InitializeComponent();
             managementPanel.SuspendLayout();
             testPanel.SuspendLayout();
@@ -140,50 +140,50 @@ namespace DiagnosticPages
                 testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            TestHelpers.SetupCategoryButtons((DeviceCategory)2600, ref hardDriveButton, ref hardDriveDeviceButton);
-            TestHelpers.SetupCategoryButtons((DeviceCategory)6200, ref opticalButton, ref opticalDeviceButton);
-            TestHelpers.SetupCategoryButtons((DeviceCategory)7100, ref raidButton, ref raidDeviceButton);
-            TestHelpers.SetupCategoryButtons((DeviceCategory)5300, ref removableButton, ref removableDeviceButton);
-            TestHelpers.SetupCategoryButtons((DeviceCategory)7000, ref ssdButton, ref ssdDeviceButton);
-            TestHelpers.SetupCategoryButtons((DeviceCategory)7800, ref nvmeButton, ref nvmeDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.HardDisk, ref hardDriveButton, ref hardDriveDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Optical, ref opticalButton, ref opticalDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Rai, ref raidButton, ref raidDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Rmm, ref removableButton, ref removableDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Ssd, ref ssdButton, ref ssdDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Nvm, ref nvmeButton, ref nvmeDeviceButton);
             if (!Velvirel.WinExtras.CORE.CoreFunctions.CORE_IsWindowsPe())
             {
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)11))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.DiskManagement))
                 {
                     diskManagementButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)5))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.ResourceMonitor))
                 {
                     resourceMonitorButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)6))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.PerformanceMonitor))
                 {
                     performanceMonitorButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)12))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.SystemInformation))
                 {
                     systemInfoButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)13))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.SystemProperties))
                 {
                     systemPropertiesButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)15))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.DiskCleanup))
                 {
                     diskCleanupButton.Enabled = false;
                 }
-                systemInfoButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)12);
-                systemInfoButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)12);
-                resourceMonitorButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)5);
-                resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)5);
-                performanceMonitorButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)6);
-                performanceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)6);
-                diskManagementButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)11);
-                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)11);
-                diskCleanupButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)15);
-                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)15);
-                systemPropertiesButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)13);
-                systemPropertiesButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)13);
+                systemInfoButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.SystemInformation);
+                systemInfoButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.SystemInformation);
+                resourceMonitorButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.ResourceMonitor);
+                resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.ResourceMonitor);
+                performanceMonitorButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.PerformanceMonitor);
+                performanceMonitorButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.PerformanceMonitor);
+                diskManagementButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.DiskManagement);
+                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.DiskManagement);
+                diskCleanupButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.DiskCleanup);
+                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.DiskCleanup);
+                systemPropertiesButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.SystemProperties);
+                systemPropertiesButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.SystemProperties);
             }
             else
             {
@@ -196,7 +196,7 @@ namespace DiagnosticPages
                 noPeLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementNoPe);
                 noPeLabel.Visible = true;
             }
-            TestHelpers.SetupLayoutButton((ItemLayout)2, ref storageMediaButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Storage, ref storageMediaButton);
             storageMediaButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMedia;
             storageMediaButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMediaButtonText;
             // Storage media opens the SMART page, as the wireless button of the buses page opens its page.

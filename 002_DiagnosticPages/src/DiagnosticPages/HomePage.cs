@@ -82,8 +82,8 @@ namespace DiagnosticPages
             _reportModel = new ReportModel();
             _layout = HomeLayout.Reports;
             _currentText = string.Empty;
-            // The layout starts as (ItemLayout)(-1), a value outside the numbered layouts 1 to 7
-            // passed below; it selects the scripts for the top-level test button.
+            // The layout starts as (ItemLayout)(-1), a value outside the named layouts (System to
+            // Uefi) passed below; it selects the scripts for the top-level test button.
             _itemLayout = (ItemLayout)(-1);
             InitializeComponent();
             CreateHandle();
@@ -102,15 +102,14 @@ namespace DiagnosticPages
                 testMyComputerButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            // Each category button is resolved against its own layout number; note that
-            // peripherals use 3 and the bus button uses 4, so the order here does not follow the
-            // numbering.
-            TestHelpers.SetupLayoutButton((ItemLayout)1, ref systemButton);
-            TestHelpers.SetupLayoutButton((ItemLayout)2, ref storageButton);
-            TestHelpers.SetupLayoutButton((ItemLayout)4, ref busButton);
-            TestHelpers.SetupLayoutButton((ItemLayout)3, ref peripheralButton);
-            TestHelpers.SetupLayoutButton((ItemLayout)5, ref sensorButton);
-            TestHelpers.SetupLayoutButton((ItemLayout)6, ref customButton);
+            // Each category button is set up for its own layout; note that Peripherals is 3 and
+            // Buses is 4, so the order here does not follow the numbering.
+            TestHelpers.SetupLayoutButton(ItemLayout.System, ref systemButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Storage, ref storageButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Buses, ref busButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Peripherals, ref peripheralButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Sensors, ref sensorButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Custom, ref customButton);
             if (TestHelpers.AdvancedMode)
             {
                 advancedTestingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
@@ -120,9 +119,9 @@ namespace DiagnosticPages
                 advancedTestingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 advancedScriptingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage), true);
                 // The load-groups button is only shown in advanced mode and only when a hardware
-                // profile class other than zero is active; otherwise it keeps its designer
+                // profile class other than Unknown is active; otherwise it keeps its designer
                 // visibility.
-                if (HardwareProfiles.ActiveClass != 0)
+                if (HardwareProfiles.ActiveClass != HardwareProfiles.HardwareClass.Unknown)
                 {
                     loadGroupsButton.Visible = true;
                 }
@@ -165,7 +164,7 @@ namespace DiagnosticPages
             {
                 uefiButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_UEFI_AdvancedWindows;
                 uefiButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_UEFI_ButtonText;
-                TestHelpers.SetupLayoutButton((ItemLayout)7, ref uefiButton);
+                TestHelpers.SetupLayoutButton(ItemLayout.Uefi, ref uefiButton);
             }
             else
             {

@@ -36,7 +36,7 @@ namespace DiagnosticPages
 
         public NetworkPage()
         {
-            _category = (DeviceCategory)2210;
+            _category = DeviceCategory.Network;
             InitializeComponent();
             testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NI2_Test;
             testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NI2_TestButtonText;
@@ -60,7 +60,7 @@ namespace DiagnosticPages
             internetOptionsButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_InternetOptionsButtonText;
             networkSharingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShare;
             networkSharingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShareButtonText;
-            categoryState.Category = (DeviceCategory)2210;
+            categoryState.Category = DeviceCategory.Network;
             string[] array = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             if (array.Length == 0)
             {
@@ -71,20 +71,20 @@ namespace DiagnosticPages
                 testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            testButton.Icon = TestHelpers.GetScriptImage((DeviceCategory)2210, (ScriptFilter)0);
-            testButton.ClickAction = TestHelpers.GetTestAction(_category, (ScriptFilter)0);
-            if (!TestHelpers.IsFeatureAvailable((DeviceFeature)10))
+            testButton.Icon = TestHelpers.GetScriptImage(DeviceCategory.Network, ScriptFilter.None);
+            testButton.ClickAction = TestHelpers.GetTestAction(_category, ScriptFilter.None);
+            if (!TestHelpers.IsFeatureAvailable(DeviceFeature.NetworkAndSharing))
             {
                 networkSharingButton.Enabled = false;
             }
-            networkSharingButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)10);
-            networkSharingButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)10);
-            internetOptionsButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)18);
-            internetOptionsButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)18);
-            firewallButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)17);
-            firewallButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)17);
-            networkConnectionsButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)16);
-            networkConnectionsButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)16);
+            networkSharingButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.NetworkAndSharing);
+            networkSharingButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.NetworkAndSharing);
+            internetOptionsButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.InternetOptions);
+            internetOptionsButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.InternetOptions);
+            firewallButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.WindowsFirewall);
+            firewallButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.WindowsFirewall);
+            networkConnectionsButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.NetworkConnections);
+            networkConnectionsButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.NetworkConnections);
         }
 
         #region Component Designer generated code

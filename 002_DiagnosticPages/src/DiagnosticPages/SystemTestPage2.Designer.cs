@@ -33,7 +33,7 @@ namespace DiagnosticPages
 
         public SystemTestPage2()
         {
-            _category = (DeviceCategory)2600;
+            _category = DeviceCategory.HardDisk;
             InitializeComponent();
             if (!base.DesignMode)
             {
@@ -55,7 +55,7 @@ namespace DiagnosticPages
                 diskManagementButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiskManButtonText;
                 diskCleanupButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiskCleanup;
                 diskCleanupButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiskCleanupButtonText;
-                categoryState.Category = (DeviceCategory)2600;
+                categoryState.Category = DeviceCategory.HardDisk;
                 string[] array = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
                 if (array.Length == 0)
                 {
@@ -66,16 +66,16 @@ namespace DiagnosticPages
                     testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                     testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
                 }
-                testButton.Icon = TestHelpers.GetScriptImage((DeviceCategory)2600, (ScriptFilter)0);
-                testButton.ClickAction = TestHelpers.GetTestAction(_category, (ScriptFilter)0);
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)11))
+                testButton.Icon = TestHelpers.GetScriptImage(DeviceCategory.HardDisk, ScriptFilter.None);
+                testButton.ClickAction = TestHelpers.GetTestAction(_category, ScriptFilter.None);
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.DiskManagement))
                 {
                     diskManagementButton.Enabled = false;
                 }
-                diskManagementButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)11);
-                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)11);
-                diskCleanupButton.Icon = TestHelpers.GetFeatureImage((DeviceFeature)15);
-                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)15);
+                diskManagementButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.DiskManagement);
+                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.DiskManagement);
+                diskCleanupButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.DiskCleanup);
+                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.DiskCleanup);
             }
         }
 

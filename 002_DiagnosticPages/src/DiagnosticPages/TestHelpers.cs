@@ -15,9 +15,9 @@ namespace DiagnosticPages
     internal static partial class TestHelpers
     {
         /// <summary>
-        /// A device category; the values the pages cast (2210, 2600, 5300, 6200, 7000, 7100, 7800)
-        /// are the engine's group IDs, the others need only differ. Two names of one device share
-        /// a value.
+        /// A device category; the values of Network, HardDisk, Rmm, Optical, Ssd, Rai and Nvm are
+        /// the engine's group IDs, the others need only differ. Two names of one device share a
+        /// value.
         /// </summary>
         public enum DeviceCategory
         {

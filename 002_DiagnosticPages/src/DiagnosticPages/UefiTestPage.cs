@@ -82,7 +82,7 @@ internal partial class UefiTestPage : UserControl
         {
             foreach (CoreFunctions.CORE_NODE item in coreGroups)
             {
-                if (item.CategoryID != 7)
+                if (item.CategoryID != (int)TestHelpers.ItemLayout.Uefi)
                 {
                     continue;
                 }
