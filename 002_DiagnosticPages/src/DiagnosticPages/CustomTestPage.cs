@@ -70,30 +70,30 @@ internal partial class CustomTestPage : UserControl
         }
         TestHelpers.SetupCategoryTaskButtons(TestHelpers.DeviceCategory.Zzz, ref templateButton, ref advancedTemplateButton);
         customTestButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Custom, TestHelpers.ScriptFilter.ccz);
-        bool flag = false;
+        bool anyVisible = false;
         foreach (Control control in advancedPanel.Controls)
         {
             if (control.Visible)
             {
-                flag = true;
+                anyVisible = true;
                 break;
             }
         }
-        if (!flag)
+        if (!anyVisible)
         {
             advancedPanel.Visible = false;
             advancedLabel.Visible = false;
         }
-        flag = false;
-        foreach (Control control2 in optionsPanel.Controls)
+        anyVisible = false;
+        foreach (Control control in optionsPanel.Controls)
         {
-            if (control2.Visible)
+            if (control.Visible)
             {
-                flag = true;
+                anyVisible = true;
                 break;
             }
         }
-        if (!flag)
+        if (!anyVisible)
         {
             optionsPanel.Visible = false;
             seeOptionsLabel.Visible = false;

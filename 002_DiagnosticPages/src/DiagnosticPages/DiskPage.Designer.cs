@@ -129,13 +129,13 @@ namespace DiagnosticPages
             systemPropertiesButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SysPropertiesButtonText;
             optionsLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SeeOptionsFor);
             managementLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementTitle);
-            string[] array = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             testButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
-            if (array.Length == 0)
+            if (scripts.Length == 0)
             {
                 testButton.Enabled = false;
             }
-            else if (array.Length > 1)
+            else if (scripts.Length > 1)
             {
                 testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
@@ -201,30 +201,30 @@ namespace DiagnosticPages
             storageMediaButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMediaButtonText;
             // Storage media opens the SMART page, as the wireless button of the buses page opens its page.
             storageMediaButton.Target = TestHelpers.GetPageAction(typeof(SmartPage));
-            bool flag = false;
+            bool anyVisible = false;
             foreach (Control control in devicesPanel.Controls)
             {
                 if (control.Visible)
                 {
-                    flag = true;
+                    anyVisible = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!anyVisible)
             {
                 devicesPanel.Visible = false;
                 devicesLabel.Visible = false;
             }
-            flag = false;
+            anyVisible = false;
             foreach (Control control in optionsPanel.Controls)
             {
                 if (control.Visible)
                 {
-                    flag = true;
+                    anyVisible = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!anyVisible)
             {
                 optionsPanel.Visible = false;
                 optionsLabel.Visible = false;

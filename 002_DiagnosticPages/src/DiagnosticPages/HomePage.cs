@@ -91,13 +91,13 @@ namespace DiagnosticPages
             testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_TestMyComputerButtonText;
             // Zero matching scripts disables the button, exactly one keeps the default title, and
             // more than one switches it to the script-selection title and description.
-            string[] array = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             testMyComputerButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
-            if (array.Length == 0)
+            if (scripts.Length == 0)
             {
                 testMyComputerButton.Enabled = false;
             }
-            else if (array.Length > 1)
+            else if (scripts.Length > 1)
             {
                 testMyComputerButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
@@ -173,10 +173,10 @@ namespace DiagnosticPages
             // Layout runs after every visibility decision above, so hidden buttons are already
             // settled when the buttons are arranged.
             LayoutButtons();
-            Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS cORE_CFG_SETTINGS = default(Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS);
+            Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS settings = default(Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS);
             // The settings struct starts zeroed and is filled by reference; the result is not read
             // in this constructor.
-            Velvirel.WinExtras.CORE.CoreFunctions.CORE_GetCfgSettings(ref cORE_CFG_SETTINGS);
+            Velvirel.WinExtras.CORE.CoreFunctions.CORE_GetCfgSettings(ref settings);
             CheckIotFolders();
         }
 

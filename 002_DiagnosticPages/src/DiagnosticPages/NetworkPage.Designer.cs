@@ -61,12 +61,12 @@ namespace DiagnosticPages
             networkSharingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShare;
             networkSharingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShareButtonText;
             categoryState.Category = DeviceCategory.Network;
-            string[] array = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
-            if (array.Length == 0)
+            string[] scripts = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            if (scripts.Length == 0)
             {
                 testButton.Enabled = false;
             }
-            else if (array.Length > 1)
+            else if (scripts.Length > 1)
             {
                 testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;

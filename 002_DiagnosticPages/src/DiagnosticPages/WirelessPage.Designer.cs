@@ -15,7 +15,7 @@ namespace DiagnosticPages
             this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.adapterComboBox = new System.Windows.Forms.ComboBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.refreshButton = new System.Windows.Forms.Button();
             this.wirelessGrid = new System.Windows.Forms.DataGridView();
             this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -42,7 +42,7 @@ namespace DiagnosticPages
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel1.Controls.Add(this.adapterComboBox, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.button1, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.refreshButton, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.wirelessGrid, 0, 1);
             this.tableLayoutPanel1.SetColumnSpan(this.wirelessGrid, 2);
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
@@ -62,16 +62,16 @@ namespace DiagnosticPages
             this.adapterComboBox.TabIndex = 0;
             this.adapterComboBox.SelectedIndexChanged += new System.EventHandler(this.ShowChart);
             // 
-            // button1
+            // refreshButton
             // 
-            this.button1.AutoSize = true;
-            this.button1.Location = new System.Drawing.Point(716, 3);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(81, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "Refresh";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.refreshButton.AutoSize = true;
+            this.refreshButton.Location = new System.Drawing.Point(716, 3);
+            this.refreshButton.Name = "refreshButton";
+            this.refreshButton.Size = new System.Drawing.Size(81, 23);
+            this.refreshButton.TabIndex = 1;
+            this.refreshButton.Text = "Refresh";
+            this.refreshButton.UseVisualStyleBackColor = true;
+            this.refreshButton.Click += new System.EventHandler(this.refreshButton_Click);
             // 
             // wirelessGrid
             // 

@@ -35,7 +35,7 @@ namespace DiagnosticPages
         DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
         DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
         DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
-        Button button1;
+        Button refreshButton;
         System.Windows.Forms.Timer updateTimer;
         Chart signalChart;
 
@@ -53,7 +53,7 @@ namespace DiagnosticPages
             pageNotify = pageNotify ?? new Wireless_PageNotify();
             wirelessGrid.DataSource = pageNotify.WirelessChannelList;
             adapterComboBox.DataSource = pageNotify.WirelessAdaptorList;
-            button1.Text = CoreStrings.GetString(CoreStrings.StringIDs.SID_Refresh);
+            refreshButton.Text = CoreStrings.GetString(CoreStrings.StringIDs.SID_Refresh);
             wirelessData.Refresh(pageNotify);
             chartPicture.Size = signalChart.Size;
             chartPicture.Parent = signalChart.Parent;
@@ -95,7 +95,7 @@ namespace DiagnosticPages
         /// <summary>
         /// Refresh: the engine's wireless data again, and the chart of it.
         /// </summary>
-        private void button1_Click(object sender, System.EventArgs e)
+        private void refreshButton_Click(object sender, System.EventArgs e)
         {
             wirelessData.Refresh(pageNotify);
             ShowChart(sender, e);

@@ -40,10 +40,10 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
             this.btnOrderMoveUp.Enabled = false;
             this.btnOrderMoveDown.Enabled = false;
             this.btnOrderLast.Enabled = false;
-            // foo_OrderedTests holds one signature per list row, at the same index. Every move
+            // orderedTests holds one signature per list row, at the same index. Every move
             // handler has to change both lists identically or the committed order drifts from what
             // the user sees.
-            foo_OrderedTests = new List<Catalog.FunctionSignature>();
+            orderedTests = new List<Catalog.FunctionSignature>();
 
             // With no catalogue there is nothing to list, so the dialog closes itself as
             // cancelled.
@@ -119,14 +119,14 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                     }
                                     // A signature is appended right after each row is added, which
                                     // keeps the two lists index-aligned. For example, the third
-                                    // listed option becomes foo_OrderedTests[2].
+                                    // listed option becomes orderedTests[2].
                                     Catalog.FunctionSignature tmpTSD;
                                     tmpTSD = new Catalog.FunctionSignature();
                                     tmpTSD.Major = group.GroupId;
                                     tmpTSD.Minor = field.Low;
                                     tmpTSD.Revision = option.Rank;
                                     tmpTSD.Parameters = option.Parameters;
-                                    foo_OrderedTests.Add(tmpTSD);
+                                    orderedTests.Add(tmpTSD);
                                 }
                             }
                         }
@@ -146,11 +146,11 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
             }
         }
         
-        private List<Catalog.FunctionSignature> foo_OrderedTests;
+        private List<Catalog.FunctionSignature> orderedTests;
         private void btnRunSaveTests_Click(object sender, EventArgs e)
         {
             //First and foremost, fix the order to the diag here and accept the change
-            Catalog.GetInstance().Functions = new List<Catalog.FunctionSignature>(this.foo_OrderedTests);
+            Catalog.GetInstance().Functions = new List<Catalog.FunctionSignature>(this.orderedTests);
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -225,11 +225,11 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 ListViewItem li = Advanced_TestList.SelectedItems[0];
 
                 //Move to index 0
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[li.Index];
+                Catalog.FunctionSignature tmpDetails = orderedTests[li.Index];
                 // The signature is removed and reinserted before the row moves, because li.Index
                 // changes once the row is removed from the list.
-                foo_OrderedTests.RemoveAt(li.Index);
-                foo_OrderedTests.Insert(0, tmpDetails);
+                orderedTests.RemoveAt(li.Index);
+                orderedTests.Insert(0, tmpDetails);
                 
                 //Now set to visible
                 Advanced_TestList.Items.Remove(li);
@@ -253,9 +253,9 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 // 3 up places it at index 2 in both lists.
                 int i = li.Index;
                 //Move id up
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[i];
-                foo_OrderedTests.RemoveAt(i);
-                foo_OrderedTests.Insert(i - 1, tmpDetails);
+                Catalog.FunctionSignature tmpDetails = orderedTests[i];
+                orderedTests.RemoveAt(i);
+                orderedTests.Insert(i - 1, tmpDetails);
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
                 ListViewItem li_new = Advanced_TestList.Items.Insert(i-1,li);
@@ -278,9 +278,9 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 // lists.
                 int i = li.Index;
                 //Move id down
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[i];
-                foo_OrderedTests.RemoveAt(i);
-                foo_OrderedTests.Insert(i + 1, tmpDetails);
+                Catalog.FunctionSignature tmpDetails = orderedTests[i];
+                orderedTests.RemoveAt(i);
+                orderedTests.Insert(i + 1, tmpDetails);
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
                 ListViewItem li_new = Advanced_TestList.Items.Insert(i+1, li);
@@ -302,11 +302,11 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 ListViewItem li = Advanced_TestList.SelectedItems[0];
 
                 //Move id to the end
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[li.Index];
-                foo_OrderedTests.RemoveAt(li.Index);
+                Catalog.FunctionSignature tmpDetails = orderedTests[li.Index];
+                orderedTests.RemoveAt(li.Index);
                 // Add places the signature at the end, matching Items.Add below, so both lists
                 // stay aligned.
-                foo_OrderedTests.Add(tmpDetails);
+                orderedTests.Add(tmpDetails);
 
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
