@@ -72,7 +72,7 @@ namespace DiagnosticPages
 			Rectangle layoutRectangle;
 			// Items with this image key get 18 extra pixels before the text to make room for the
 			// wrench icon drawn after it.
-			if (e.Item.ImageKey == ResourceLoader.jx(68204))
+			if (e.Item.ImageKey == ResourceLoader.GetText(68204))
 			{
 				layoutRectangle = new Rectangle(point.X + 18, itemRect.Top, itemRect.Right - point.X, itemRect.Height);
 			}
@@ -90,10 +90,10 @@ namespace DiagnosticPages
 			// is overwritten, so the shortened form persists after painting.
 			if (truncateText && e.Item.Text.Length > 55)
 			{
-				e.Item.Text = e.Item.Text.Substring(0, 50) + ResourceLoader.jx(81072);
+				e.Item.Text = e.Item.Text.Substring(0, 50) + ResourceLoader.GetText(81072);
 			}
 			e.Graphics.DrawString(e.Item.Text, Font, new SolidBrush(ForeColor), layoutRectangle, stringFormat);
-			if (e.Item.ImageKey == ResourceLoader.jx(68204))
+			if (e.Item.ImageKey == ResourceLoader.GetText(68204))
 			{
 				SizeF textSize = e.Graphics.MeasureString(e.Item.Text, Font);
 				e.Graphics.DrawImage(Velvirel.Rennoria.Properties.Resources.AdvancedTests_Wrench_16_Icon, (float)point.X + 2f, (float)layoutRectangle.Top + 8f, 16f, 16f);
@@ -137,7 +137,7 @@ namespace DiagnosticPages
 						// Measured width is rounded to the nearest pixel by adding 0.5 before
 						// truncating.
 						itemWidth += (int)(graphics.MeasureString(listViewItem.Text, Font).Width + 0.5f);
-						if (listViewItem.ImageKey == ResourceLoader.jx(68204))
+						if (listViewItem.ImageKey == ResourceLoader.GetText(68204))
 						{
 							itemWidth += 16;
 						}

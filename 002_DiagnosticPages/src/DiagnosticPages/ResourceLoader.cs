@@ -12,7 +12,5 @@ namespace DiagnosticPages
         }
 
         public static string GetString(int index) => GetText(index);
-
-        public static string jx(int index) => GetText(index);
     }
 }

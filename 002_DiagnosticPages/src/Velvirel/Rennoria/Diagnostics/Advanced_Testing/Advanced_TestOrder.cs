@@ -113,7 +113,7 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                         else
                                         {
                                             this.Advanced_TestList.Items.Add(group.Label + " - " + field.Caption +
-                                                ResourceLoader.jx(67339) + NodeData + ResourceLoader.jx(83248) +
+                                                ResourceLoader.GetText(67339) + NodeData + ResourceLoader.GetText(83248) +
                                                 option.Text, (int)group.Order);
                                         }
                                     }

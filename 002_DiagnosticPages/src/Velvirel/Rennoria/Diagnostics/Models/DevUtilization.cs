@@ -22,9 +22,9 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._Name = value;
-                // The notified name comes from ResourceLoader.jx and must match the bound member
+                // The notified name comes from ResourceLoader.GetText and must match the bound member
                 // name for bindings to refresh.
-                this.OnPropertyChanged(ResourceLoader.jx(30090));
+                this.OnPropertyChanged(ResourceLoader.GetText(30090));
             }
         }
 
@@ -38,7 +38,7 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._DeviceIcon = value;
-                this.OnPropertyChanged(ResourceLoader.jx(82480));
+                this.OnPropertyChanged(ResourceLoader.GetText(82480));
             }
         }
 
@@ -54,7 +54,7 @@ namespace Velvirel.Rennoria.Diagnostics.Models
                 this._Util = value;
                 // Utilization is a plain int and is not clamped here, so values outside any
                 // expected range pass straight through to the view.
-                this.OnPropertyChanged(ResourceLoader.jx(82556));
+                this.OnPropertyChanged(ResourceLoader.GetText(82556));
             }
         }
 

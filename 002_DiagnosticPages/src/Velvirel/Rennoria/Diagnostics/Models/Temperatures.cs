@@ -22,9 +22,9 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._Name = value;
-                // The property name passed here comes from ResourceLoader.jx, so it has to match
+                // The property name passed here comes from ResourceLoader.GetText, so it has to match
                 // the bound member name for a binding to update.
-                this.OnPropertyChanged(ResourceLoader.jx(30090));
+                this.OnPropertyChanged(ResourceLoader.GetText(30090));
             }
         }
 
@@ -38,7 +38,7 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._DeviceIcon = value;
-                this.OnPropertyChanged(ResourceLoader.jx(82480));
+                this.OnPropertyChanged(ResourceLoader.GetText(82480));
             }
         }
 
@@ -52,7 +52,7 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._Temp = value;
-                this.OnPropertyChanged(ResourceLoader.jx(11137));
+                this.OnPropertyChanged(ResourceLoader.GetText(11137));
             }
         }
 

@@ -22,9 +22,9 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._Name = value;
-                // The notified name comes from ResourceLoader.jx and must match the bound member
+                // The notified name comes from ResourceLoader.GetText and must match the bound member
                 // name for the binding to update.
-                this.OnPropertyChanged(ResourceLoader.jx(30090));
+                this.OnPropertyChanged(ResourceLoader.GetText(30090));
             }
         }
 
@@ -38,7 +38,7 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._DeviceIcon = value;
-                this.OnPropertyChanged(ResourceLoader.jx(82480));
+                this.OnPropertyChanged(ResourceLoader.GetText(82480));
             }
         }
 
@@ -52,7 +52,7 @@ namespace Velvirel.Rennoria.Diagnostics.Models
             set
             {
                 this._Volts = value;
-                this.OnPropertyChanged(ResourceLoader.jx(82579));
+                this.OnPropertyChanged(ResourceLoader.GetText(82579));
             }
         }
 
