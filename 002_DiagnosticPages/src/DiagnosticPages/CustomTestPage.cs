@@ -34,66 +34,66 @@ internal partial class CustomTestPage : UserControl
 
     public CustomTestPage()
     {
-        itemLayout = TestHelpers.ItemLayout.ccv;
+        itemLayout = TestHelpers.ItemLayout.Custom;
         InitializeComponent();
         mainPanel.SuspendLayout();
         optionsPanel.SuspendLayout();
         advancedPanel.SuspendLayout();
         SuspendLayout();
-        customTestButton.cnn = StringIDs.SID_CUSTOM_Test;
-        customTestButton.cnb = StringIDs.SID_CUSTOM_TestButtonText;
+        customTestButton.TitleId = StringIDs.SID_CUSTOM_Test;
+        customTestButton.DescriptionId = StringIDs.SID_CUSTOM_TestButtonText;
         if (AppFeatures.cml)
         {
-            advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
-            advancedTestingButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
-            advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
+            advancedTestingButton.TitleId = StringIDs.SID_AdvancedTesting;
+            advancedTestingButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
+            advancedTestingButton.DescriptionId = StringIDs.SID_AdvancedTestingButtonText;
         }
         else
         {
             advancedTestingButton.Visible = false;
         }
         seeOptionsLabel.Text = CoreStrings.GetString(StringIDs.SID_SeeOptionsFor);
-        templateButton.cnn = StringIDs.SID_ZZZ_AdvancedWindows;
-        templateButton.cnb = StringIDs.SID_CUSTOM_TemplateButtonText;
-        advancedTemplateButton.cnn = StringIDs.SID_ZZZ_AdvancedWindows;
-        advancedTemplateButton.cnb = StringIDs.SID_CUSTOM_TemplateButtonText;
-        string[] scripts = TestHelpers.ih(itemLayout, TestHelpers.ic, TestHelpers.ib);
-        customTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
+        templateButton.TitleId = StringIDs.SID_ZZZ_AdvancedWindows;
+        templateButton.DescriptionId = StringIDs.SID_CUSTOM_TemplateButtonText;
+        advancedTemplateButton.TitleId = StringIDs.SID_ZZZ_AdvancedWindows;
+        advancedTemplateButton.DescriptionId = StringIDs.SID_CUSTOM_TemplateButtonText;
+        string[] scripts = TestHelpers.GetScripts(itemLayout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
+        customTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(itemLayout, TestHelpers.ScriptFilter.Default).Run();
         if (scripts.Length == 0)
         {
             customTestButton.Enabled = false;
         }
         else if (scripts.Length > 1)
         {
-            customTestButton.cnn = StringIDs.SID_ScriptSelect_Test;
-            customTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
+            customTestButton.TitleId = StringIDs.SID_ScriptSelect_Test;
+            customTestButton.DescriptionId = StringIDs.SID_ScriptSelect_TestButtonText;
         }
-        TestHelpers.ih(TestHelpers.DeviceCategory.can, ref templateButton, ref advancedTemplateButton);
-        customTestButton.cnd = TestHelpers.ih(TestHelpers.ItemLayout.ccv, TestHelpers.ScriptFilter.ccz);
-        bool flag = false;
+        TestHelpers.SetupCategoryTaskButtons(TestHelpers.DeviceCategory.Zzz, ref templateButton, ref advancedTemplateButton);
+        customTestButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.ItemLayout.Custom, TestHelpers.ScriptFilter.ccz);
+        bool anyVisible = false;
         foreach (Control control in advancedPanel.Controls)
         {
             if (control.Visible)
             {
-                flag = true;
+                anyVisible = true;
                 break;
             }
         }
-        if (!flag)
+        if (!anyVisible)
         {
             advancedPanel.Visible = false;
             advancedLabel.Visible = false;
         }
-        flag = false;
-        foreach (Control control2 in optionsPanel.Controls)
+        anyVisible = false;
+        foreach (Control control in optionsPanel.Controls)
         {
-            if (control2.Visible)
+            if (control.Visible)
             {
-                flag = true;
+                anyVisible = true;
                 break;
             }
         }
-        if (!flag)
+        if (!anyVisible)
         {
             optionsPanel.Visible = false;
             seeOptionsLabel.Visible = false;

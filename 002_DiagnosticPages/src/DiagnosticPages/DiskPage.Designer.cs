@@ -72,7 +72,7 @@ namespace DiagnosticPages
 
         public DiskPage()
         {
-            _itemLayout = (ItemLayout)2;
+            _itemLayout = ItemLayout.Storage;
             InitializeComponent();
             managementPanel.SuspendLayout();
             testPanel.SuspendLayout();
@@ -129,61 +129,61 @@ namespace DiagnosticPages
             systemPropertiesButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SysPropertiesButtonText;
             optionsLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SeeOptionsFor);
             managementLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementTitle);
-            string[] array = TestHelpers.Resolve(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             testButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
-            if (array.Length == 0)
+            if (scripts.Length == 0)
             {
                 testButton.Enabled = false;
             }
-            else if (array.Length > 1)
+            else if (scripts.Length > 1)
             {
                 testButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            TestHelpers.Resolve((DeviceCategory)2600, ref hardDriveButton, ref hardDriveDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)6200, ref opticalButton, ref opticalDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)7100, ref raidButton, ref raidDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)5300, ref removableButton, ref removableDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)7000, ref ssdButton, ref ssdDeviceButton);
-            TestHelpers.Resolve((DeviceCategory)7800, ref nvmeButton, ref nvmeDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.HardDisk, ref hardDriveButton, ref hardDriveDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Optical, ref opticalButton, ref opticalDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Rai, ref raidButton, ref raidDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Rmm, ref removableButton, ref removableDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Ssd, ref ssdButton, ref ssdDeviceButton);
+            TestHelpers.SetupCategoryButtons(DeviceCategory.Nvm, ref nvmeButton, ref nvmeDeviceButton);
             if (!Velvirel.WinExtras.CORE.CoreFunctions.CORE_IsWindowsPe())
             {
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)11))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.DiskManagement))
                 {
                     diskManagementButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)5))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.ResourceMonitor))
                 {
                     resourceMonitorButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)6))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.PerformanceMonitor))
                 {
                     performanceMonitorButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)12))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.SystemInformation))
                 {
                     systemInfoButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)13))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.SystemProperties))
                 {
                     systemPropertiesButton.Enabled = false;
                 }
-                if (!TestHelpers.IsFeatureAvailable((DeviceFeature)15))
+                if (!TestHelpers.IsFeatureAvailable(DeviceFeature.DiskCleanup))
                 {
                     diskCleanupButton.Enabled = false;
                 }
-                systemInfoButton.Icon = TestHelpers.Resolve((DeviceFeature)12);
-                systemInfoButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)12);
-                resourceMonitorButton.Icon = TestHelpers.Resolve((DeviceFeature)5);
-                resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)5);
-                performanceMonitorButton.Icon = TestHelpers.Resolve((DeviceFeature)6);
-                performanceMonitorButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)6);
-                diskManagementButton.Icon = TestHelpers.Resolve((DeviceFeature)11);
-                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)11);
-                diskCleanupButton.Icon = TestHelpers.Resolve((DeviceFeature)15);
-                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)15);
-                systemPropertiesButton.Icon = TestHelpers.Resolve((DeviceFeature)13);
-                systemPropertiesButton.ClickAction = TestHelpers.GetFeatureAction((DeviceFeature)13);
+                systemInfoButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.SystemInformation);
+                systemInfoButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.SystemInformation);
+                resourceMonitorButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.ResourceMonitor);
+                resourceMonitorButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.ResourceMonitor);
+                performanceMonitorButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.PerformanceMonitor);
+                performanceMonitorButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.PerformanceMonitor);
+                diskManagementButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.DiskManagement);
+                diskManagementButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.DiskManagement);
+                diskCleanupButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.DiskCleanup);
+                diskCleanupButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.DiskCleanup);
+                systemPropertiesButton.Icon = TestHelpers.GetFeatureImage(DeviceFeature.SystemProperties);
+                systemPropertiesButton.ClickAction = TestHelpers.GetFeatureAction(DeviceFeature.SystemProperties);
             }
             else
             {
@@ -196,35 +196,35 @@ namespace DiagnosticPages
                 noPeLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementNoPe);
                 noPeLabel.Visible = true;
             }
-            TestHelpers.Resolve((ItemLayout)2, ref storageMediaButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Storage, ref storageMediaButton);
             storageMediaButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMedia;
             storageMediaButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_StorageMediaButtonText;
             // Storage media opens the SMART page, as the wireless button of the buses page opens its page.
             storageMediaButton.Target = TestHelpers.GetPageAction(typeof(SmartPage));
-            bool flag = false;
+            bool anyVisible = false;
             foreach (Control control in devicesPanel.Controls)
             {
                 if (control.Visible)
                 {
-                    flag = true;
+                    anyVisible = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!anyVisible)
             {
                 devicesPanel.Visible = false;
                 devicesLabel.Visible = false;
             }
-            flag = false;
+            anyVisible = false;
             foreach (Control control in optionsPanel.Controls)
             {
                 if (control.Visible)
                 {
-                    flag = true;
+                    anyVisible = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!anyVisible)
             {
                 optionsPanel.Visible = false;
                 optionsLabel.Visible = false;

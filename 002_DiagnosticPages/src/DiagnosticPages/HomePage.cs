@@ -82,8 +82,8 @@ namespace DiagnosticPages
             _reportModel = new ReportModel();
             _layout = HomeLayout.Reports;
             _currentText = string.Empty;
-            // The layout starts as (ItemLayout)(-1), a value outside the numbered layouts 1 to 7
-            // passed below; it selects the scripts for the top-level test button.
+            // The layout starts as (ItemLayout)(-1), a value outside the named layouts (System to
+            // Uefi) passed below; it selects the scripts for the top-level test button.
             _itemLayout = (ItemLayout)(-1);
             InitializeComponent();
             CreateHandle();
@@ -91,26 +91,25 @@ namespace DiagnosticPages
             testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_TestMyComputerButtonText;
             // Zero matching scripts disables the button, exactly one keeps the default title, and
             // more than one switches it to the script-selection title and description.
-            string[] array = TestHelpers.Resolve(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
             testMyComputerButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
-            if (array.Length == 0)
+            if (scripts.Length == 0)
             {
                 testMyComputerButton.Enabled = false;
             }
-            else if (array.Length > 1)
+            else if (scripts.Length > 1)
             {
                 testMyComputerButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_Test;
                 testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_ScriptSelect_TestButtonText;
             }
-            // Each category button is resolved against its own layout number; note that
-            // peripherals use 3 and the bus button uses 4, so the order here does not follow the
-            // numbering.
-            TestHelpers.Resolve((ItemLayout)1, ref systemButton);
-            TestHelpers.Resolve((ItemLayout)2, ref storageButton);
-            TestHelpers.Resolve((ItemLayout)4, ref busButton);
-            TestHelpers.Resolve((ItemLayout)3, ref peripheralButton);
-            TestHelpers.Resolve((ItemLayout)5, ref sensorButton);
-            TestHelpers.Resolve((ItemLayout)6, ref customButton);
+            // Each category button is set up for its own layout; note that Peripherals is 3 and
+            // Buses is 4, so the order here does not follow the numbering.
+            TestHelpers.SetupLayoutButton(ItemLayout.System, ref systemButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Storage, ref storageButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Buses, ref busButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Peripherals, ref peripheralButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Sensors, ref sensorButton);
+            TestHelpers.SetupLayoutButton(ItemLayout.Custom, ref customButton);
             if (TestHelpers.AdvancedMode)
             {
                 advancedTestingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_AdvancedTesting;
@@ -120,9 +119,9 @@ namespace DiagnosticPages
                 advancedTestingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage));
                 advancedScriptingButton.Target = TestHelpers.GetPageAction(typeof(ScriptSelectionPage), true);
                 // The load-groups button is only shown in advanced mode and only when a hardware
-                // profile class other than zero is active; otherwise it keeps its designer
+                // profile class other than Unknown is active; otherwise it keeps its designer
                 // visibility.
-                if (HardwareProfiles.ActiveClass != 0)
+                if (HardwareProfiles.ActiveClass != HardwareProfiles.HardwareClass.Unknown)
                 {
                     loadGroupsButton.Visible = true;
                 }
@@ -165,7 +164,7 @@ namespace DiagnosticPages
             {
                 uefiButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_MAIN_UEFI_AdvancedWindows;
                 uefiButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_UEFI_ButtonText;
-                TestHelpers.Resolve((ItemLayout)7, ref uefiButton);
+                TestHelpers.SetupLayoutButton(ItemLayout.Uefi, ref uefiButton);
             }
             else
             {
@@ -174,10 +173,10 @@ namespace DiagnosticPages
             // Layout runs after every visibility decision above, so hidden buttons are already
             // settled when the buttons are arranged.
             LayoutButtons();
-            Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS cORE_CFG_SETTINGS = default(Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS);
+            Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS settings = default(Velvirel.WinExtras.CORE.CoreFunctions.CORE_CFG_SETTINGS);
             // The settings struct starts zeroed and is filled by reference; the result is not read
             // in this constructor.
-            Velvirel.WinExtras.CORE.CoreFunctions.CORE_GetCfgSettings(ref cORE_CFG_SETTINGS);
+            Velvirel.WinExtras.CORE.CoreFunctions.CORE_GetCfgSettings(ref settings);
             CheckIotFolders();
         }
 

@@ -36,15 +36,15 @@ internal partial class ResultDetailsPage : UserControl
 
     public ResultDetailsPage()
     {
-        testRunner = TestRunner.azm();
-        ajg();
+        testRunner = TestRunner.Instance();
+        InitializeComponent();
         resultInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_ResultInfo);
         componentInfoGroup.Text = CoreStrings.GetString(StringIDs.SID_ComponentInfo);
-        backButton.cnn = StringIDs.SID_BackButton;
-        backButton.cnb = StringIDs.SID_BackButtonText;
-        backButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
-        supportPackButton.cnn = StringIDs.SID_SupportPack;
-        supportPackButton.cnb = StringIDs.SID_LogSupportPackText;
+        backButton.TitleId = StringIDs.SID_BackButton;
+        backButton.DescriptionId = StringIDs.SID_BackButtonText;
+        backButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.GoBackAndForgetLast();
+        supportPackButton.TitleId = StringIDs.SID_SupportPack;
+        supportPackButton.DescriptionId = StringIDs.SID_LogSupportPackText;
         nameColumn.Text = CoreStrings.GetString(StringIDs.SID_Name);
         valueColumn.Text = CoreStrings.GetString(StringIDs.SID_Value);
         resultInfoGroup.Controls.Add(new Label
@@ -54,10 +54,10 @@ internal partial class ResultDetailsPage : UserControl
         });
         detailsButton.Click += (sender, e) => ShowErrorDescription();
         extraButton.Click += (sender, e) => AppFeatures.ShowMessageBox(selectedRow.ExtraInfo);
-        supportPackButton.cnr += (sender, e) => CreateSupportPack();
+        supportPackButton.TaskClicked += (sender, e) => CreateSupportPack();
         try
         {
-            ajf();
+            AddWindowsPeInfo();
         }
         catch (Exception ex)
         {
@@ -65,7 +65,7 @@ internal partial class ResultDetailsPage : UserControl
         }
         try
         {
-            aje();
+            AddOsInfo();
         }
         catch (Exception ex2)
         {
@@ -126,7 +126,7 @@ internal partial class ResultDetailsPage : UserControl
     /// <summary>
     /// Adds whether the program runs under Windows PE to the component list.
     /// </summary>
-    private void ajf()
+    private void AddWindowsPeInfo()
     {
         componentList.Items.Add(new ListViewItem(new[] { "Windows PE", CoreFunctions.CORE_IsWindowsPe().ToString() }));
     }
@@ -134,7 +134,7 @@ internal partial class ResultDetailsPage : UserControl
     /// <summary>
     /// Adds the operating system to the component list.
     /// </summary>
-    private void aje()
+    private void AddOsInfo()
     {
         componentList.Items.Add(new ListViewItem(new[] { "OS", Environment.OSVersion.VersionString }));
     }

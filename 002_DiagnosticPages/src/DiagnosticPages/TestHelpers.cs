@@ -15,9 +15,9 @@ namespace DiagnosticPages
     internal static partial class TestHelpers
     {
         /// <summary>
-        /// A device category; the values the pages cast (2210, 2600, 5300, 6200, 7000, 7100, 7800)
-        /// are the engine's group IDs, the others need only differ. Two names of one device share
-        /// a value.
+        /// A device category; the values of Network, HardDisk, Rmm, Optical, Ssd, Rai and Nvm are
+        /// the engine's group IDs, the others need only differ. Two names of one device share a
+        /// value.
         /// </summary>
         public enum DeviceCategory
         {
@@ -51,7 +51,6 @@ namespace DiagnosticPages
             Ser = Serial,
             Rmm = 5300,
             Usb = 5410,
-            caw = Usb,
             Bluetooth = 5500,
             Blu = Bluetooth,
             Biometric = 5610,
@@ -74,7 +73,6 @@ namespace DiagnosticPages
             Location = 7300,
             Nvm = 7800,
             Zzz = 9900,
-            can = Zzz,
         }
 
         /// <summary>
@@ -88,8 +86,8 @@ namespace DiagnosticPages
             Peripherals = 3,
             Buses = 4,
             Sensors = 5,
-            ccv = 6,
-            ccs = 7,
+            Custom = 6,
+            Uefi = 7,
         }
 
         /// <summary>
@@ -133,7 +131,7 @@ namespace DiagnosticPages
         /// <summary>
         /// What a button does when clicked: open a page, start a Windows tool, or test a
         /// category. Opening a page sets whether the catalogue is edited as a script
-        /// (Catalog.IsChanged), as the script selection page reads it.
+        /// (Catalog.ScriptEditing), as the script selection page reads it.
         /// </summary>
         public sealed class ButtonAction
         {
@@ -166,19 +164,7 @@ namespace DiagnosticPages
         public static string ScriptMask = "*.pdsx";
         public static string ScriptSource => ScriptFolder;
         public static string ScriptDirectory => ScriptFolder;
-        public static string scriptPathType => ScriptFolder;
-        public static string CurrentScriptFilter => ScriptFolder;
-        public static string ic => ScriptFolder;
-        public static string ScriptOptions => ScriptMask;
         public static string ScriptPattern => ScriptMask;
-        public static string scriptPathMode => ScriptMask;
-        public static string CurrentScriptOptions => ScriptMask;
-        public static string ib => ScriptMask;
-
-        /// <summary>
-        /// The navigation manager the pages move with.
-        /// </summary>
-        public static Velvirel.Windows.Forms.Navigation.NavigationManager transitionManager => AppFeatures.ms_NavigationManager;
 
         public static string[] GetScripts(int id, string folder, string mask)
         {
@@ -189,13 +175,6 @@ namespace DiagnosticPages
         public static string[] GetScripts(DeviceCategory category, string folder, string mask) => GetScripts((int)category, folder, mask);
         public static string[] GetScripts(ItemLayout layout, string folder, string mask) => GetScripts((int)layout, folder, mask);
         public static string[] FindScripts(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
-        public static string[] DHGetScriptList(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
-        public static string[] DHGetScriptList(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
-        public static string[] ih(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
-        public static string[] ih(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
-        public static string[] Resolve(ItemLayout layout, string folder, string mask) => GetScripts(layout, folder, mask);
-        public static string[] Resolve(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
-        public static string[] GetTestIDsFromGroupIDs(DeviceCategory category, string folder, string mask) => GetScripts(category, folder, mask);
 
         /// <summary>
         /// Testing a category, or all categories of a layout.
@@ -204,18 +183,12 @@ namespace DiagnosticPages
         public static ButtonAction GetTestAction(ItemLayout layout, ScriptFilter filter) => new ButtonAction { Layout = layout, Filter = filter };
         public static ButtonAction GetTarget(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
         public static ButtonAction GetTarget(ItemLayout layout, ScriptFilter filter) => GetTestAction(layout, filter);
-        public static ButtonAction DHGetTestPhysicalLoc(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
-        public static ButtonAction DHGetTestPhysicalLoc(ItemLayout layout, ScriptFilter filter) => GetTestAction(layout, filter);
-        public static ButtonAction GetTestIDsFromGroupIDs(DeviceCategory category, ScriptFilter filter) => GetTestAction(category, filter);
-        public static ButtonAction GetTestIDsFromGroupIDs(short groupId, ScriptFilter filter) => GetTestAction((DeviceCategory)groupId, filter);
 
         /// <summary>
         /// Starting a Windows management tool.
         /// </summary>
         public static ButtonAction GetFeatureAction(DeviceFeature feature) => new ButtonAction { Feature = feature };
         public static ButtonAction GetTarget(DeviceFeature feature) => GetFeatureAction(feature);
-        public static ButtonAction DHGetTestPhysicalLoc(DeviceFeature feature) => GetFeatureAction(feature);
-        public static ButtonAction GetTestIDsFromGroupIDs(DeviceFeature feature) => GetFeatureAction(feature);
 
         /// <summary>
         /// Opening a page; scripting opens it for editing scripts.
@@ -266,7 +239,7 @@ namespace DiagnosticPages
         {
             if (action.Page != null)
             {
-                Catalog.IsChanged = action.Scripting;
+                Catalog.ScriptEditing = action.Scripting;
                 AppFeatures.ms_NavigationManager.Navigate(action.Page, false);
             }
             else if (action.Feature != null)
@@ -395,8 +368,8 @@ namespace DiagnosticPages
                 case ItemLayout.Peripherals: return typeof(PeripheralsTestPage);
                 case ItemLayout.Buses: return typeof(BusesPage);
                 case ItemLayout.Sensors: return typeof(HardwareTestsPage);
-                case ItemLayout.ccv: return typeof(CustomTestPage);
-                case ItemLayout.ccs: return typeof(UefiTestPage);
+                case ItemLayout.Custom: return typeof(CustomTestPage);
+                case ItemLayout.Uefi: return typeof(UefiTestPage);
                 default: return null;
             }
         }
@@ -417,12 +390,11 @@ namespace DiagnosticPages
 
         public static void ConfigureSensorButtons(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
         public static void SetupDeviceButtons(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
-        public static void Resolve(DeviceCategory category, ref TestButton button, ref TestButton twin) => SetupCategoryButtons(category, ref button, ref twin);
 
         /// <summary>
         /// The custom page's template buttons, plain task items, open the category's page on a click.
         /// </summary>
-        public static void ih(DeviceCategory category, ref ActionButton button, ref ActionButton twin)
+        public static void SetupCategoryTaskButtons(DeviceCategory category, ref ActionButton button, ref ActionButton twin)
         {
             Type page = PageOf(category);
             button.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(page, false);
@@ -432,18 +404,14 @@ namespace DiagnosticPages
         /// <summary>
         /// A layout's button opens the layout's hub page.
         /// </summary>
-        public static void Resolve(ItemLayout layout, ref TestButton button)
+        public static void SetupLayoutButton(ItemLayout layout, ref TestButton button)
         {
             button.Target = GetPageAction(PageOf(layout));
         }
 
         public static Image GetFeatureImage(DeviceFeature feature) => Velvirel.Rennoria.Properties.Resources.Hardware_WindowsToolIcon;
-        public static Image Resolve(DeviceFeature feature) => GetFeatureImage(feature);
         public static Image GetScriptImage(ItemLayout layout, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
         public static Image GetScriptImage(DeviceCategory category, ScriptFilter filter) => Velvirel.Rennoria.Properties.Resources.Hardware_TestingIcon;
-        public static Image Resolve(DeviceCategory category, ScriptFilter filter) => GetScriptImage(category, filter);
-        public static Image ih(ItemLayout layout, ScriptFilter filter) => GetScriptImage(layout, filter);
-        public static Image ih(DeviceCategory category, ScriptFilter filter) => GetScriptImage(category, filter);
 
         /// <summary>
         /// The engine group ID of a category.

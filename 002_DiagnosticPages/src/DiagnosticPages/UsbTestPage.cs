@@ -9,7 +9,7 @@ namespace DiagnosticPages;
 [PageTitle(StringIDs.SID_USB_AdvancedWindowsTitle, StringIDs.SID_USB_AdvancedWindows, false)]
 internal partial class UsbTestPage : UserControl
 {
-	private TestHelpers.DeviceCategory deviceCategory = TestHelpers.DeviceCategory.caw;
+	private TestHelpers.DeviceCategory deviceCategory = TestHelpers.DeviceCategory.Usb;
 
 	private IContainer components;
 
@@ -21,36 +21,36 @@ internal partial class UsbTestPage : UserControl
 
 	private ColumnPanel secondaryPanel;
 
-	private SettingsStore settingsStore;
+	private CategoryState categoryState;
 
 	public UsbTestPage()
 	{
 		InitializeComponent();
-		usbTestButton.cnn = StringIDs.SID_USB_Test;
-		usbTestButton.cnb = StringIDs.SID_USB_TestButtonText;
+		usbTestButton.TitleId = StringIDs.SID_USB_Test;
+		usbTestButton.DescriptionId = StringIDs.SID_USB_TestButtonText;
 		if (AppFeatures.cml)
 		{
-			advancedTestingButton.cnn = StringIDs.SID_AdvancedTesting;
-			advancedTestingButton.cnr += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
-			advancedTestingButton.cnb = StringIDs.SID_AdvancedTestingButtonText;
+			advancedTestingButton.TitleId = StringIDs.SID_AdvancedTesting;
+			advancedTestingButton.TaskClicked += (sender, e) => AppFeatures.ms_NavigationManager.Navigate(typeof(ScriptSelectionPage), false);
+			advancedTestingButton.DescriptionId = StringIDs.SID_AdvancedTestingButtonText;
 		}
 		else
 		{
 			advancedTestingButton.Visible = false;
 		}
-		settingsStore.coj = TestHelpers.DeviceCategory.caw;
-		string[] scripts = TestHelpers.ih(deviceCategory, TestHelpers.ic, TestHelpers.ib);
-		usbTestButton.cnr += (sender, e) => TestHelpers.GetTestAction(deviceCategory, TestHelpers.ScriptFilter.Default).Run();
+		categoryState.Category = TestHelpers.DeviceCategory.Usb;
+		string[] scripts = TestHelpers.GetScripts(deviceCategory, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
+		usbTestButton.TaskClicked += (sender, e) => TestHelpers.GetTestAction(deviceCategory, TestHelpers.ScriptFilter.Default).Run();
 		if (scripts.Length == 0)
 		{
 			usbTestButton.Enabled = false;
 		}
 		else if (scripts.Length > 1)
 		{
-			usbTestButton.cnn = StringIDs.SID_ScriptSelect_Test;
-			usbTestButton.cnb = StringIDs.SID_ScriptSelect_TestButtonText;
+			usbTestButton.TitleId = StringIDs.SID_ScriptSelect_Test;
+			usbTestButton.DescriptionId = StringIDs.SID_ScriptSelect_TestButtonText;
 		}
-		usbTestButton.cnd = TestHelpers.ih(TestHelpers.DeviceCategory.caw, TestHelpers.ScriptFilter.ccz);
+		usbTestButton.MainImage = TestHelpers.GetScriptImage(TestHelpers.DeviceCategory.Usb, TestHelpers.ScriptFilter.ccz);
 	}
 
 	protected override void Dispose(bool disposing)

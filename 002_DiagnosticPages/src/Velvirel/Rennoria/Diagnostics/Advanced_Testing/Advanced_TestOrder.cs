@@ -40,14 +40,14 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
             this.btnOrderMoveUp.Enabled = false;
             this.btnOrderMoveDown.Enabled = false;
             this.btnOrderLast.Enabled = false;
-            // foo_OrderedTests holds one signature per list row, at the same index. Every move
+            // orderedTests holds one signature per list row, at the same index. Every move
             // handler has to change both lists identically or the committed order drifts from what
             // the user sees.
-            foo_OrderedTests = new List<Catalog.FunctionSignature>();
+            orderedTests = new List<Catalog.FunctionSignature>();
 
-            // With no generator form there is nothing to list, so the dialog closes itself as
+            // With no catalogue there is nothing to list, so the dialog closes itself as
             // cancelled.
-            if(Catalog.GetTestGeneratorForm() != null)
+            if(Catalog.GetInstance() != null)
             {
                 //Safe to proceed... This would normally be very bad programming, but.....
                 ColumnHeader ch = new ColumnHeader();
@@ -60,14 +60,14 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 // back below.
                 Advanced_TestList.Clear();
 
-                Advanced_TestList.SmallImageList = Catalog.GetTestGeneratorForm().StateImages;
-                Advanced_TestList.LargeImageList = Catalog.GetTestGeneratorForm().StateImages;
+                Advanced_TestList.SmallImageList = Catalog.GetInstance().StateImages;
+                Advanced_TestList.LargeImageList = Catalog.GetInstance().StateImages;
 
                 Advanced_TestList.Columns.Clear();
                 this.Advanced_TestList.Columns.Add(ch);
                 this.Advanced_TestList.View = View.Details;
 
-                foreach(Catalog.Section section in Catalog.GetTestGeneratorForm().PendingSections)
+                foreach(Catalog.Section section in Catalog.GetInstance().PendingSections)
                 {
                     foreach(Catalog.Group group in section.Groups)
                     {
@@ -79,9 +79,9 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                 // across all sections, groups and fields.
                                 if(option.IsDefault == true)
                                 {
-                                    // Once the catalog has changed, node lookups are skipped and
+                                    // When editing scripts, node lookups are skipped and
                                     // the row text is shortened to group label and option text.
-                                    if(Catalog.IsChanged == true)
+                                    if(Catalog.ScriptEditing == true)
                                     {
                                         //Just show the group label and the option text
                                         this.Advanced_TestList.Items.Add(group.Label + " - " + option.Text,
@@ -93,10 +93,10 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                         string NodeData = "";
                                         CoreFunctions.CORE_NODE NodeDataObject;
                                         NodeDataObject = new CoreFunctions.CORE_NODE();
-                                        // The node is looked up by group Width and field Low.
+                                        // The node is looked up by group GroupId and field Low.
                                         // Detail text is appended only when the call returns the
                                         // default CORE_RETURN value.
-                                        if(CoreFunctions.CORE_GetNode(ref NodeDataObject, group.Width, field.Low, -1) == default(CoreFunctions.CORE_RETURN))
+                                        if(CoreFunctions.CORE_GetNode(ref NodeDataObject, group.GroupId, field.Low, -1) == default(CoreFunctions.CORE_RETURN))
                                         {
                                             //Successfully got Node data, so get the DataItem (if any)
                                             NodeData = AppFeatures.DisplayNodeData(NodeDataObject, " - ");
@@ -113,20 +113,20 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                                         else
                                         {
                                             this.Advanced_TestList.Items.Add(group.Label + " - " + field.Caption +
-                                                ResourceLoader.jx(67339) + NodeData + ResourceLoader.jx(83248) +
+                                                ResourceLoader.GetText(67339) + NodeData + ResourceLoader.GetText(83248) +
                                                 option.Text, (int)group.Order);
                                         }
                                     }
                                     // A signature is appended right after each row is added, which
                                     // keeps the two lists index-aligned. For example, the third
-                                    // listed option becomes foo_OrderedTests[2].
+                                    // listed option becomes orderedTests[2].
                                     Catalog.FunctionSignature tmpTSD;
                                     tmpTSD = new Catalog.FunctionSignature();
-                                    tmpTSD.Major = group.Width;
+                                    tmpTSD.Major = group.GroupId;
                                     tmpTSD.Minor = field.Low;
                                     tmpTSD.Revision = option.Rank;
                                     tmpTSD.Parameters = option.Parameters;
-                                    foo_OrderedTests.Add(tmpTSD);
+                                    orderedTests.Add(tmpTSD);
                                 }
                             }
                         }
@@ -146,11 +146,11 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
             }
         }
         
-        private List<Catalog.FunctionSignature> foo_OrderedTests;
+        private List<Catalog.FunctionSignature> orderedTests;
         private void btnRunSaveTests_Click(object sender, EventArgs e)
         {
             //First and foremost, fix the order to the diag here and accept the change
-            Catalog.GetTestGeneratorForm().Functions = new List<Catalog.FunctionSignature>(this.foo_OrderedTests);
+            Catalog.GetInstance().Functions = new List<Catalog.FunctionSignature>(this.orderedTests);
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -225,11 +225,11 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 ListViewItem li = Advanced_TestList.SelectedItems[0];
 
                 //Move to index 0
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[li.Index];
+                Catalog.FunctionSignature tmpDetails = orderedTests[li.Index];
                 // The signature is removed and reinserted before the row moves, because li.Index
                 // changes once the row is removed from the list.
-                foo_OrderedTests.RemoveAt(li.Index);
-                foo_OrderedTests.Insert(0, tmpDetails);
+                orderedTests.RemoveAt(li.Index);
+                orderedTests.Insert(0, tmpDetails);
                 
                 //Now set to visible
                 Advanced_TestList.Items.Remove(li);
@@ -253,9 +253,9 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 // 3 up places it at index 2 in both lists.
                 int i = li.Index;
                 //Move id up
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[i];
-                foo_OrderedTests.RemoveAt(i);
-                foo_OrderedTests.Insert(i - 1, tmpDetails);
+                Catalog.FunctionSignature tmpDetails = orderedTests[i];
+                orderedTests.RemoveAt(i);
+                orderedTests.Insert(i - 1, tmpDetails);
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
                 Advanced_TestList.Items.Insert(i-1,li);
@@ -278,9 +278,9 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 // lists.
                 int i = li.Index;
                 //Move id down
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[i];
-                foo_OrderedTests.RemoveAt(i);
-                foo_OrderedTests.Insert(i + 1, tmpDetails);
+                Catalog.FunctionSignature tmpDetails = orderedTests[i];
+                orderedTests.RemoveAt(i);
+                orderedTests.Insert(i + 1, tmpDetails);
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
                 Advanced_TestList.Items.Insert(i+1, li);
@@ -302,11 +302,11 @@ namespace Velvirel.Rennoria.Diagnostics.Advanced_Testing
                 ListViewItem li = Advanced_TestList.SelectedItems[0];
 
                 //Move id to the end
-                Catalog.FunctionSignature tmpDetails = foo_OrderedTests[li.Index];
-                foo_OrderedTests.RemoveAt(li.Index);
+                Catalog.FunctionSignature tmpDetails = orderedTests[li.Index];
+                orderedTests.RemoveAt(li.Index);
                 // Add places the signature at the end, matching Items.Add below, so both lists
                 // stay aligned.
-                foo_OrderedTests.Add(tmpDetails);
+                orderedTests.Add(tmpDetails);
 
                 //Now create new at index
                 Advanced_TestList.Items.Remove(li);
