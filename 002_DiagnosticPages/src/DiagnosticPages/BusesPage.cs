@@ -118,7 +118,7 @@ namespace DiagnosticPages
 
             // 0 scripts disables the bus test button, more than 1 switches it to the script-select
             // text, and exactly 1 keeps the default text.
-            string[] sa = TestHelpers.GetScripts(this.layout, TestHelpers.ScriptFolder, TestHelpers.ScriptPattern);
+            string[] sa = TestHelpers.GetScripts(this.layout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             if (sa.Length == 0)
             {
                 this.testButton.Enabled = false;

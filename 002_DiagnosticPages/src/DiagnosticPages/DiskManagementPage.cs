@@ -62,7 +62,7 @@ namespace DiagnosticPages
 
             // Same count rule as the other pages: 0 scripts disables the button, more than 1 shows
             // the script-select text, and 1 keeps the optical test text.
-            string[] sa = TestHelpers.GetScripts(this.category, TestHelpers.ScriptFolder, TestHelpers.ScriptPattern);
+            string[] sa = TestHelpers.GetScripts(this.category, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             if (sa.Length == 0)
             {
                 this.testButton.Enabled = false;

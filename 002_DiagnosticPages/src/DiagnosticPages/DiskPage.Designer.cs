@@ -129,7 +129,7 @@ namespace DiagnosticPages
             systemPropertiesButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_SysPropertiesButtonText;
             optionsLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SeeOptionsFor);
             managementLabel.Text = Velvirel.Rennoria.CoreStrings.GetString(Velvirel.Rennoria.CoreStrings.StringIDs.SID_SystemManagementTitle);
-            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             testButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
             if (scripts.Length == 0)
             {

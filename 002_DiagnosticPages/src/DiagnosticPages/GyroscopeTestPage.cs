@@ -50,7 +50,7 @@ namespace DiagnosticPages
             }
             // No scripts disables the test; two or more change its wording to script selection;
             // exactly one keeps the gyroscope wording.
-            string[] scripts = TestHelpers.GetScripts(category, TestHelpers.ScriptSource, TestHelpers.ScriptMask);
+            string[] scripts = TestHelpers.GetScripts(category, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             if (scripts.Length == 0)
             {
                 testButton.Enabled = false;

@@ -133,7 +133,7 @@ namespace DiagnosticPages
             systemPropertiesButton.ButtonTextStringId = CoreStrings.StringIDs.SID_SysPropertiesButtonText;
             // The number of scripts drives the main button: none disables it, one keeps the direct
             // test wording, and two or more switch to script selection wording.
-            string[] scripts = TestHelpers.GetScripts(itemLayout, TestHelpers.ScriptSource, TestHelpers.ScriptMask);
+            string[] scripts = TestHelpers.GetScripts(itemLayout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             if (scripts.Length == 0)
             {
                 sensorsTestButton.Enabled = false;

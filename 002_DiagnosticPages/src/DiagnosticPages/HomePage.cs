@@ -91,7 +91,7 @@ namespace DiagnosticPages
             testMyComputerButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_TestMyComputerButtonText;
             // Zero matching scripts disables the button, exactly one keeps the default title, and
             // more than one switches it to the script-selection title and description.
-            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] scripts = TestHelpers.GetScripts(_itemLayout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             testMyComputerButton.Target = TestHelpers.GetTarget(_itemLayout, TestHelpers.ScriptFilter.Default);
             if (scripts.Length == 0)
             {

@@ -61,7 +61,7 @@ namespace DiagnosticPages
             networkSharingButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShare;
             networkSharingButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_NetAndShareButtonText;
             categoryState.Category = DeviceCategory.Network;
-            string[] scripts = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+            string[] scripts = TestHelpers.GetScripts(_category, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             if (scripts.Length == 0)
             {
                 testButton.Enabled = false;

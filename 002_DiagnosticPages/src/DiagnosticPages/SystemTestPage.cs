@@ -181,7 +181,7 @@ namespace DiagnosticPages
             // The script count picks how the test-all button behaves. With 0 scripts the button is
             // disabled. With more than 1, the title switches to the script-select text. With
             // exactly 1, the default title set earlier is kept.
-            string[] sa = TestHelpers.GetScripts(this.layout, TestHelpers.ScriptFolder, TestHelpers.ScriptPattern);
+            string[] sa = TestHelpers.GetScripts(this.layout, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             if (sa.Length == 0)
             {
                 this.testAllButton.Enabled = false;

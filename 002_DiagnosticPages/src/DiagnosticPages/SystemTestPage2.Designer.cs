@@ -56,7 +56,7 @@ namespace DiagnosticPages
                 diskCleanupButton.TitleId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiskCleanup;
                 diskCleanupButton.DescriptionId = Velvirel.Rennoria.CoreStrings.StringIDs.SID_DiskCleanupButtonText;
                 categoryState.Category = DeviceCategory.HardDisk;
-                string[] scripts = TestHelpers.GetScripts(_category, TestHelpers.ScriptDirectory, TestHelpers.ScriptPattern);
+                string[] scripts = TestHelpers.GetScripts(_category, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
                 if (scripts.Length == 0)
                 {
                     testButton.Enabled = false;

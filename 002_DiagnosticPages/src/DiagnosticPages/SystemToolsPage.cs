@@ -71,7 +71,7 @@ namespace DiagnosticPages
             performanceMonitorButton.ButtonTextStringId = CoreStrings.StringIDs.SID_PerfMonButtonText;
             // No scripts disables the test; two or more change its wording to script selection;
             // exactly one keeps the system tools wording.
-            string[] scripts = TestHelpers.GetScripts(category, TestHelpers.ScriptSource, TestHelpers.ScriptMask);
+            string[] scripts = TestHelpers.GetScripts(category, TestHelpers.ScriptFolder, TestHelpers.ScriptMask);
             if (scripts.Length == 0)
             {
                 testButton.Enabled = false;

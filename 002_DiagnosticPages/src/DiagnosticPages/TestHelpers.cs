@@ -162,9 +162,6 @@ namespace DiagnosticPages
         /// </summary>
         public static string ScriptFolder => Application.StartupPath + "\\Scripts";
         public static string ScriptMask = "*.pdsx";
-        public static string ScriptSource => ScriptFolder;
-        public static string ScriptDirectory => ScriptFolder;
-        public static string ScriptPattern => ScriptMask;
 
         public static string[] GetScripts(int id, string folder, string mask)
         {
