@@ -122,9 +122,10 @@ namespace Rennoria.Tests
                 Ui.Click(button);
                 Assert.IsType<GenericTestPage>(nav.CurrentPage);
 
-                // The server and TPM pages run the category that they count.
+                // The server, TPM and Bluetooth pages run the category that they count.
                 Assert.Equal(TestHelpers.DeviceCategory.Server, Ui.Field<TestButton>(new ServerTestPage(), "testButtonInfo").toExecute.Category);
                 Assert.Equal(TestHelpers.DeviceCategory.Tpm, Ui.Field<TestButton>(new TpmToolsPage(), "testButtonInfo").toExecute.Category);
+                Assert.Equal(TestHelpers.DeviceCategory.Bluetooth, Ui.Field<TestButton>(new BluTestPage(), "testButtonInfo").toExecute.Category);
             }
             finally
             {

@@ -11,7 +11,7 @@ namespace DiagnosticPages
 	internal partial class BluTestPage : UserControl
 	{
 		/// <summary>
-		/// Holds Blu for the count, while the button executes OpticalDrive scripts.
+		/// Holds Blu for both the count and the scripts the button executes.
 		/// </summary>
 		private TestHelpers.DeviceCategory scriptToLookFor;
 		private IContainer components;
@@ -59,8 +59,7 @@ namespace DiagnosticPages
 				testButtonInfo.desc = StringIDs.SID_ScriptSelect_TestButtonText;
 			}
 			// Set the tests to execute
-			testButtonInfo.toExecute = TestHelpers.GetTestAction(
-				TestHelpers.DeviceCategory.OpticalDrive, TestHelpers.ScriptFilter.None);
+			testButtonInfo.toExecute = TestHelpers.GetTestAction(scriptToLookFor, TestHelpers.ScriptFilter.None);
 		}
 
 		protected override void Dispose(bool disposing)
