@@ -40,20 +40,20 @@ namespace WinPEImageCreator
 
             try
             {
-                var nodes = new XmlDocument();
+                var document = new XmlDocument();
                 if (configType == ConfigurationType.STANDARD)
                 {
-                    nodes.Load(CommonSettings.StdConfigurationDirectoryName + "\\" + configFileName);
+                    document.Load(CommonSettings.StdConfigurationDirectoryName + "\\" + configFileName);
                 }
                 else
                 {
-                    nodes.Load(CommonSettings.ConfigurationDirectoryName + "\\" + configFileName);
+                    document.Load(CommonSettings.ConfigurationDirectoryName + "\\" + configFileName);
                 }
-                XmlNode root = nodes.DocumentElement;
+                XmlNode root = document.DocumentElement;
                 // The value is the text of the last child of the first match. This relies on
                 // strSettingValue being serialized after strSettingName and strSettingType.
-                XmlNodeList titleNodes = root.SelectNodes("descendant::ConfigurationData[strSettingName='FriendlyName']");
-                strFriendlyName = titleNodes.Item(0).LastChild.InnerText;
+                XmlNodeList matchingNodes = root.SelectNodes("descendant::ConfigurationData[strSettingName='FriendlyName']");
+                strFriendlyName = matchingNodes.Item(0).LastChild.InnerText;
             }
             catch (Exception ex)
             {
@@ -74,19 +74,19 @@ namespace WinPEImageCreator
 
             try
             {
-                var nodes = new XmlDocument();
+                var document = new XmlDocument();
                 if (configType == ConfigurationType.STANDARD)
                 {
-                    nodes.Load(CommonSettings.StdConfigurationDirectoryName + "\\" + configFileName);
+                    document.Load(CommonSettings.StdConfigurationDirectoryName + "\\" + configFileName);
                 }
                 else
                 {
-                    nodes.Load(CommonSettings.ConfigurationDirectoryName + "\\" + configFileName);
+                    document.Load(CommonSettings.ConfigurationDirectoryName + "\\" + configFileName);
                 }
 
-                XmlNode root = nodes.DocumentElement;
-                XmlNodeList titleNodes = root.SelectNodes("descendant::ConfigurationData[strSettingName='BaseTemplateName']");
-                strBaseTemplatName = titleNodes.Item(0).LastChild.InnerText;
+                XmlNode root = document.DocumentElement;
+                XmlNodeList matchingNodes = root.SelectNodes("descendant::ConfigurationData[strSettingName='BaseTemplateName']");
+                strBaseTemplatName = matchingNodes.Item(0).LastChild.InnerText;
             }
             catch (Exception ex)
             {
@@ -320,30 +320,30 @@ namespace WinPEImageCreator
             // The value is always assigned, even when the file, node or text is missing. In that
             // case it stays "". Errors are swallowed without a message.
             strSettingValue = "";
-            XmlNodeList titleNodes = null;
+            XmlNodeList matchingNodes = null;
 
             try
             {
-                var nodes = new XmlDocument();
-                nodes.Load(CommonSettings.AppConfigurationFileName);
-                XmlNode root = nodes.DocumentElement;
+                var document = new XmlDocument();
+                document.Load(CommonSettings.AppConfigurationFileName);
+                XmlNode root = document.DocumentElement;
                 if (settingsType == APPCONFIG_SETTINGS.CONFIG_ADKVERSION)
                 {
                     // Each option reads a direct child of the root element with the same name that
                     // SaveSettingsToAppConfig writes.
-                    titleNodes = root.SelectNodes("ADKVersion");
+                    matchingNodes = root.SelectNodes("ADKVersion");
                 }
                 else
                 {
                     if (settingsType == APPCONFIG_SETTINGS.CONFIG_ADKROOTPATH)
                     {
-                        titleNodes = root.SelectNodes("ADKRootPath");
+                        matchingNodes = root.SelectNodes("ADKRootPath");
                     }
                     else
                     {
                         if (settingsType == APPCONFIG_SETTINGS.CONFIG_MIN_ADK_VERSION)
                         {
-                            titleNodes = root.SelectNodes("MinADKVersion");
+                            matchingNodes = root.SelectNodes("MinADKVersion");
                         }
                         else
                         {
@@ -351,19 +351,19 @@ namespace WinPEImageCreator
                             {
                                 // DefaultADKVersion is never written by SaveSettingsToAppConfig,
                                 // so it is found only if it was put into the file some other way.
-                                titleNodes = root.SelectNodes("DefaultADKVersion");
+                                matchingNodes = root.SelectNodes("DefaultADKVersion");
                             }
                         }
                     }
                 }
 
-                if ((titleNodes != null) && (titleNodes.Count > 0))
+                if ((matchingNodes != null) && (matchingNodes.Count > 0))
                 {
                     try
                     {
-                        if (titleNodes.Item(0).LastChild != null)
+                        if (matchingNodes.Item(0).LastChild != null)
                         {
-                            strSettingValue = titleNodes.Item(0).LastChild.InnerText;
+                            strSettingValue = matchingNodes.Item(0).LastChild.InnerText;
                         }
                     }
                     catch (NullReferenceException)
@@ -390,26 +390,26 @@ namespace WinPEImageCreator
                 XmlNode docNode = objXMLDocument.CreateXmlDeclaration("1.0", "UTF-8", null);
                 objXMLDocument.AppendChild(docNode);
 
-                XmlNode bookDetailsNode = objXMLDocument.CreateElement("Velvirel");
-                objXMLDocument.AppendChild(bookDetailsNode);
+                XmlNode rootNode = objXMLDocument.CreateElement("Velvirel");
+                objXMLDocument.AppendChild(rootNode);
 
-                XmlNode titleNode = objXMLDocument.CreateElement("ADKVersion");
-                titleNode.InnerText = ADKSelection.GetADKVersionFull();
+                XmlNode adkVersionNode = objXMLDocument.CreateElement("ADKVersion");
+                adkVersionNode.InnerText = ADKSelection.GetADKVersionFull();
                 // A non-empty override replaces the detected ADK version. Passing "" keeps the
                 // detected value.
                 if (AdkOverride != "")
                 {
-                    titleNode.InnerText = AdkOverride;
+                    adkVersionNode.InnerText = AdkOverride;
                 }
-                bookDetailsNode.AppendChild(titleNode);
+                rootNode.AppendChild(adkVersionNode);
 
-                XmlNode genreNode = objXMLDocument.CreateElement("ADKRootPath");
-                genreNode.InnerText = ADKSelection.GetADKRootPath();
-                bookDetailsNode.AppendChild(genreNode);
+                XmlNode adkRootPathNode = objXMLDocument.CreateElement("ADKRootPath");
+                adkRootPathNode.InnerText = ADKSelection.GetADKRootPath();
+                rootNode.AppendChild(adkRootPathNode);
 
-                XmlNode publishDateNode = objXMLDocument.CreateElement("MinADKVersion");
-                publishDateNode.InnerText = ADKSelection.GetADKMinVersion();
-                bookDetailsNode.AppendChild(publishDateNode);
+                XmlNode minAdkVersionNode = objXMLDocument.CreateElement("MinADKVersion");
+                minAdkVersionNode.InnerText = ADKSelection.GetADKMinVersion();
+                rootNode.AppendChild(minAdkVersionNode);
 
                 objXMLDocument.Save(CommonSettings.AppConfigurationFileName);
             }
