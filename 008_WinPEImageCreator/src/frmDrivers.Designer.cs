@@ -168,7 +168,7 @@ namespace WinPEImageCreator
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Velvirel WinPE Image Creator";
-            this.Load += new System.EventHandler(this.frmAdvanced_Load);
+            this.Load += new System.EventHandler(this.frmDrivers_Load);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             this.ResumeLayout(false);

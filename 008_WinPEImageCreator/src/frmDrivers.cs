@@ -40,7 +40,7 @@ namespace WinPEImageCreator
         /// Re-reads the configuration file from disk and replaces the list the constructor loaded,
         /// so the UI always shows what is currently saved.
         /// </summary>
-        private void frmAdvanced_Load(object sender, EventArgs e)
+        private void frmDrivers_Load(object sender, EventArgs e)
         {
             try
             {

@@ -111,7 +111,7 @@ namespace WinPEImageCreator
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Velvirel WinPE Image Creator";
-            this.Load += new System.EventHandler(this.frmAdvanced_Load);
+            this.Load += new System.EventHandler(this.frmStartnet_Load);
             this.grpFileEdit.ResumeLayout(false);
             this.grpFileEdit.PerformLayout();
             this.ResumeLayout(false);

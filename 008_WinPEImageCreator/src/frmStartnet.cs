@@ -83,7 +83,7 @@ namespace WinPEImageCreator
 
         #region "Form Events"
 
-        private void frmAdvanced_Load(object sender, EventArgs e)
+        private void frmStartnet_Load(object sender, EventArgs e)
         {
             try
             {

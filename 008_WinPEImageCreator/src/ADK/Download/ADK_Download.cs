@@ -104,7 +104,7 @@ namespace WinPEImageCreator.ADK.Download
         }
 
         // Method to cancel our download if pending
-        private void ADKSelect_FormClosing(object sender, FormClosingEventArgs e)
+        private void ADK_Download_FormClosing(object sender, FormClosingEventArgs e)
         {
             if ((e.CloseReason == CloseReason.UserClosing) && (DownloadBackgroundWorker.IsBusy == true) && (_AbortDownload == false))
             {
@@ -1135,7 +1135,7 @@ namespace WinPEImageCreator.ADK.Download
             this.Text_Status = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // ComboADKSelection
+            // Combo_AdkSelect
             // 
             this.Combo_AdkSelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Combo_AdkSelect.Enabled = false;
@@ -1233,7 +1233,7 @@ namespace WinPEImageCreator.ADK.Download
             this.Name = "ADK_Download";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ADK Download";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ADKSelect_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ADK_Download_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 
