@@ -133,8 +133,8 @@ namespace WinPEImageCreator
                                 RegistryKey regADKReg = regADKRoot.OpenSubKey(subKeyName);
                                 if (regADKReg != null)
                                 {
-                                    object objUninstall = regADKReg.GetValue("DisplayName");
-                                    if (objUninstall != null && objUninstall.GetType() == typeof(string) && AdkNameSearch == (string)objUninstall)
+                                    object objDisplayName = regADKReg.GetValue("DisplayName");
+                                    if (objDisplayName != null && objDisplayName.GetType() == typeof(string) && AdkNameSearch == (string)objDisplayName)
                                     {
                                         RegPath = AdkRegRoot + "\\" + subKeyName;
                                         bSuccess = true;
@@ -201,10 +201,10 @@ namespace WinPEImageCreator
                     RegistryKey regADKReg = Registry.LocalMachine.OpenSubKey(RegPath);
                     if (regADKReg != null)
                     {
-                        object objUninstall = regADKReg.GetValue("BundleVersion");
-                        if (objUninstall != null && objUninstall.GetType() == typeof(string))
+                        object objBundleVersion = regADKReg.GetValue("BundleVersion");
+                        if (objBundleVersion != null && objBundleVersion.GetType() == typeof(string))
                         {
-                            FullVer = (string)objUninstall;
+                            FullVer = (string)objBundleVersion;
                             bSuccess = true;
                         }
                     }

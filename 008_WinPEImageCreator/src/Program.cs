@@ -58,11 +58,11 @@ namespace WinPEImageCreator
                 bool createdNew_PCWindowsBuilder = false;
                 // initiallyOwned is true, so this process holds the named mutex until Close. A
                 // second copy then sees createdNew false and exits.
-                Mutex mutex_UpdateManager = new Mutex(true, "PcCheckWindowsBuilder", out createdNew_PCWindowsBuilder); //https://stackoverflow.com/questions/184084/how-to-force-c-sharp-net-app-to-run-only-one-instance-in-windows
+                Mutex singleInstanceMutex = new Mutex(true, "PcCheckWindowsBuilder", out createdNew_PCWindowsBuilder); //https://stackoverflow.com/questions/184084/how-to-force-c-sharp-net-app-to-run-only-one-instance-in-windows
                 if (!createdNew_PCWindowsBuilder)
                 {                                                                
                     MessageBox.Show(Properties.Resources.StrErrorAppAreadyRunning, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return;
                 }
 
@@ -75,7 +75,7 @@ namespace WinPEImageCreator
                 {
                     MessageBox.Show(Properties.Resources.ErrAdminRightsRequired, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return;
                 }
 
@@ -87,12 +87,12 @@ namespace WinPEImageCreator
                 if (ShutDown) 
                 {
                     Application.Exit();
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return; 
                 }
 
                 //Check ADKs before any other form is created/becomes reliant on it
-                if (!ADKSelection.InitialiseADKOptions()) { MessageBox.Show(Properties.Resources.ErrADKNotInstalled, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error); Application.Exit(); mutex_UpdateManager.Close(); return; }
+                if (!ADKSelection.InitialiseADKOptions()) { MessageBox.Show(Properties.Resources.ErrADKNotInstalled, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error); Application.Exit(); singleInstanceMutex.Close(); return; }
 
                 //Check for presence of XML encoded configuration file in the startup directory.
                 if (File.Exists(CommonSettings.AppConfigurationFileName))
@@ -103,7 +103,7 @@ namespace WinPEImageCreator
                 {
                     MessageBox.Show(Properties.Resources.ErrAppConfigFileNotPresent, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return;
                 }
 
@@ -112,7 +112,7 @@ namespace WinPEImageCreator
                 {
                     MessageBox.Show(Properties.Resources.ErrLogDirectoryNotPresent, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return;
                 }
 
@@ -120,7 +120,7 @@ namespace WinPEImageCreator
                 {
                     MessageBox.Show(Properties.Resources.ErrStdTemplatesDirNotPresent, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return;
                 }
 
@@ -128,7 +128,7 @@ namespace WinPEImageCreator
                 {
                     MessageBox.Show(Properties.Resources.ErrConfigurationsDirNotPresent, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return;
                 }
 
@@ -136,14 +136,14 @@ namespace WinPEImageCreator
                 {
                     MessageBox.Show(Properties.Resources.ErrScriptsDirectoryNotPresent, Properties.Resources.ErrGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
-                    mutex_UpdateManager.Close();
+                    singleInstanceMutex.Close();
                     return;
                 }
 
                 // Blocks until the main form closes. The mutex is released only after that.
                 Application.Run(new frmStandardMode(ADKSelection.GetADKVersionFull()));
 
-                mutex_UpdateManager.Close();
+                singleInstanceMutex.Close();
             }
             catch (Exception Ex)
             {
@@ -163,14 +163,14 @@ namespace WinPEImageCreator
             bool isActiveAntiVirus = false;
             CloseDown = false;
 
-            string[] OSVersionStringArray = { "root\\SecurityCenter2", "root\\SecurityCenter" };
+            string[] securityCenterNamespaces = { "root\\SecurityCenter2", "root\\SecurityCenter" };
             string AntiVirusName = "";
 
-            foreach (string OSVersionString in OSVersionStringArray)
+            foreach (string securityCenterNamespace in securityCenterNamespaces)
             {
                 try
                 {
-                    using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(OSVersionString, "SELECT * FROM AntiVirusProduct")) //Namespace changed between OS versions
+                    using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(securityCenterNamespace, "SELECT * FROM AntiVirusProduct")) //Namespace changed between OS versions
                     {
                         using (ManagementObjectCollection antiVirusCollection = searcher.Get())
                         {

@@ -138,9 +138,9 @@ namespace WinPEImageCreator
                 // A missing file leaves the editor unchanged, and no message is shown.
                 if (File.Exists(filePath))
                 {
-                    StreamReader oWriter = new StreamReader(filePath);
-                    textBoxStartnet.Text = oWriter.ReadToEnd();
-                    oWriter.Close();
+                    StreamReader oReader = new StreamReader(filePath);
+                    textBoxStartnet.Text = oReader.ReadToEnd();
+                    oReader.Close();
                 }
             }
             catch (Exception)
@@ -361,10 +361,10 @@ namespace WinPEImageCreator
                                      MessageBoxButtons.OKCancel,MessageBoxIcon.Warning);
                 if (confirmResult == DialogResult.OK)
                 {
-                    using (StreamReader oWriter = new StreamReader(DefaultFileFilename))
+                    using (StreamReader oReader = new StreamReader(DefaultFileFilename))
                     {
-                        textBoxStartnet.Text = oWriter.ReadToEnd();
-                        oWriter.Close();
+                        textBoxStartnet.Text = oReader.ReadToEnd();
+                        oReader.Close();
                     }
                 }
             }

@@ -69,7 +69,7 @@ namespace WinPEImageCreator.Common
         public static List<string> LoadAvailableUSBDrives()
         {
             // Position counter for the cleanup pass over the collected drive list.
-            int dl = 0;                             //used for Drive list count
+            int driveIndex = 0;                     //used for Drive list count
             List<string> lstDriveList = new List<string>();
 
             try
@@ -114,14 +114,14 @@ namespace WinPEImageCreator.Common
                         }
                     }
                 }
-                dl = 0;
+                driveIndex = 0;
                 foreach (string driveLetter in lstDriveList)
                 {
                     if (driveLetter == null)
                     {
-                        lstDriveList.RemoveAt(dl);
+                        lstDriveList.RemoveAt(driveIndex);
                     }
-                    dl++;
+                    driveIndex++;
                 }
                 moCollectionDisk.Dispose();
             }

@@ -2009,11 +2009,11 @@ namespace WinPEImageCreator.Common
                 {
                     FileSecurity fs = File.GetAccessControl(DestFile);
                     System.Security.Principal.IdentityReference identity = fs.GetOwner(typeof(System.Security.Principal.SecurityIdentifier));
-                    System.Security.Principal.IdentityReference sidReferenece = identity.Translate(typeof(System.Security.Principal.NTAccount));
+                    System.Security.Principal.IdentityReference ownerAccount = identity.Translate(typeof(System.Security.Principal.NTAccount));
 
                     // The owner SID is translated to an account name so the check can match on the
                     // name text.
-                    if (sidReferenece.ToString().ToLower().Contains("trustedinstaller"))
+                    if (ownerAccount.ToString().ToLower().Contains("trustedinstaller"))
                     {
                         if (ADKSelection.AttemptChangePermissions)
                         {
@@ -2210,18 +2210,18 @@ namespace WinPEImageCreator.Common
                     // tree.
                     if (Directory.Exists(sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "MiveLinWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "MiveLinWindows.cmd");
+                            File.Copy(launcherScriptPath, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "MiveLinWindows.cmd");
                         }
                     }
                     if (Directory.Exists(sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "PcCheckWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "PcCheckWindows.cmd");
+                            File.Copy(launcherScriptPath, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "PcCheckWindows.cmd");
                         }
                     }
                     // here we trigger the formatting of the WinPE Bootable ISO
@@ -2266,18 +2266,18 @@ namespace WinPEImageCreator.Common
                     // working tree, so product folders appear there.
                     if (Directory.Exists(strTargetDrivePath + "\\" + "MiveLinWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, strTargetDrivePath + "\\" + "MiveLinWindows.cmd");
+                            File.Copy(launcherScriptPath, strTargetDrivePath + "\\" + "MiveLinWindows.cmd");
                         }
                     }
                     if (Directory.Exists(strTargetDrivePath + "\\" + "PcCheckWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, strTargetDrivePath + "\\" + "PcCheckWindows.cmd");
+                            File.Copy(launcherScriptPath, strTargetDrivePath + "\\" + "PcCheckWindows.cmd");
                         }
                     }
                 }

@@ -305,9 +305,9 @@ namespace WinPEImageCreator.ADK.Download
                                 string programArgs = string.Empty;
 
                                 bool quoted = false;
-                                for (int qq = 0; qq < programPath.Length; qq++)
+                                for (int charIndex = 0; charIndex < programPath.Length; charIndex++)
                                 {
-                                    if (programPath[qq] == '\"')
+                                    if (programPath[charIndex] == '\"')
                                     {
                                         if (quoted == false)
                                         {
@@ -315,16 +315,16 @@ namespace WinPEImageCreator.ADK.Download
                                         }
                                         else
                                         {
-                                            programArgs = programPath.Substring(qq + 1);
-                                            programPath = programPath.Substring(0, qq + 1);
+                                            programArgs = programPath.Substring(charIndex + 1);
+                                            programPath = programPath.Substring(0, charIndex + 1);
                                             break;
                                         }
                                         continue;
                                     }
-                                    else if ((programPath[qq] == ' ') && (quoted == false))
+                                    else if ((programPath[charIndex] == ' ') && (quoted == false))
                                     {
-                                        programArgs = programPath.Substring(qq + 1);
-                                        programPath = programPath.Substring(0, qq);
+                                        programArgs = programPath.Substring(charIndex + 1);
+                                        programPath = programPath.Substring(0, charIndex);
                                         break;
                                     }
                                 }
@@ -344,9 +344,9 @@ namespace WinPEImageCreator.ADK.Download
                                 string programArgs = string.Empty;
 
                                 bool quoted = false;
-                                for (int qq = 0; qq < programPath.Length; qq++)
+                                for (int charIndex = 0; charIndex < programPath.Length; charIndex++)
                                 {
-                                    if (programPath[qq] == '\"')
+                                    if (programPath[charIndex] == '\"')
                                     {
                                         if (quoted == false)
                                         {
@@ -354,16 +354,16 @@ namespace WinPEImageCreator.ADK.Download
                                         }
                                         else
                                         {
-                                            programArgs = programPath.Substring(qq + 1);
-                                            programPath = programPath.Substring(0, qq + 1);
+                                            programArgs = programPath.Substring(charIndex + 1);
+                                            programPath = programPath.Substring(0, charIndex + 1);
                                             break;
                                         }
                                         continue;
                                     }
-                                    else if ((programPath[qq] == ' ') && (quoted == false))
+                                    else if ((programPath[charIndex] == ' ') && (quoted == false))
                                     {
-                                        programArgs = programPath.Substring(qq + 1);
-                                        programPath = programPath.Substring(0, qq);
+                                        programArgs = programPath.Substring(charIndex + 1);
+                                        programPath = programPath.Substring(0, charIndex);
                                         break;
                                     }
                                 }
