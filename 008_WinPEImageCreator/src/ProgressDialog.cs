@@ -51,8 +51,8 @@ namespace WinPEImageCreator
             else
             {
                 m_Cancel = true;
-                // The build polls ImageHandler.Cancled between its steps.
-                Common.ImageHandler.Cancled = true;
+                // The build polls ImageHandler.Cancelled between its steps.
+                Common.ImageHandler.Cancelled = true;
                 textBoxProgressStatus.Text += "\r\n" + Properties.Resources.StatusCompletingCurrentProcess;
                 buttonCancel.Enabled = false;
             }

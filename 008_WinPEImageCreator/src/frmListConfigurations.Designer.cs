@@ -34,7 +34,7 @@ namespace WinPEImageCreator
             this.pictureBoxProjectDesc = new System.Windows.Forms.PictureBox();
             this.pictureBoxProjectName = new System.Windows.Forms.PictureBox();
             this.labelProjDescription = new System.Windows.Forms.Label();
-            this.textBoxFirendlyName = new System.Windows.Forms.TextBox();
+            this.textBoxFriendlyName = new System.Windows.Forms.TextBox();
             this.labelProjName = new System.Windows.Forms.Label();
             this.textBoxConfigName = new System.Windows.Forms.TextBox();
             this.buttonOk = new System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace WinPEImageCreator
             this.groupBoxEditDelete.Controls.Add(this.pictureBoxProjectDesc);
             this.groupBoxEditDelete.Controls.Add(this.pictureBoxProjectName);
             this.groupBoxEditDelete.Controls.Add(this.labelProjDescription);
-            this.groupBoxEditDelete.Controls.Add(this.textBoxFirendlyName);
+            this.groupBoxEditDelete.Controls.Add(this.textBoxFriendlyName);
             this.groupBoxEditDelete.Controls.Add(this.labelProjName);
             this.groupBoxEditDelete.Controls.Add(this.textBoxConfigName);
             this.groupBoxEditDelete.Location = new System.Drawing.Point(6, 2);
@@ -110,13 +110,13 @@ namespace WinPEImageCreator
             this.labelProjDescription.TabIndex = 5;
             this.labelProjDescription.Text = "Project Description :";
             // 
-            // textBoxFirendlyName
+            // textBoxFriendlyName
             // 
-            this.textBoxFirendlyName.Location = new System.Drawing.Point(114, 83);
-            this.textBoxFirendlyName.MaxLength = 128;
-            this.textBoxFirendlyName.Name = "textBoxFirendlyName";
-            this.textBoxFirendlyName.Size = new System.Drawing.Size(218, 20);
-            this.textBoxFirendlyName.TabIndex = 6;
+            this.textBoxFriendlyName.Location = new System.Drawing.Point(114, 83);
+            this.textBoxFriendlyName.MaxLength = 128;
+            this.textBoxFriendlyName.Name = "textBoxFriendlyName";
+            this.textBoxFriendlyName.Size = new System.Drawing.Size(218, 20);
+            this.textBoxFriendlyName.TabIndex = 6;
             // 
             // labelProjName
             // 
@@ -184,7 +184,7 @@ namespace WinPEImageCreator
         private System.Windows.Forms.PictureBox pictureBoxProjectDesc;
         private System.Windows.Forms.PictureBox pictureBoxProjectName;
         private System.Windows.Forms.Label labelProjDescription;
-        private System.Windows.Forms.TextBox textBoxFirendlyName;
+        private System.Windows.Forms.TextBox textBoxFriendlyName;
         private System.Windows.Forms.Label labelProjName;
         private System.Windows.Forms.TextBox textBoxConfigName;
         private System.Windows.Forms.ComboBox comboBoxConfigurations;

@@ -83,7 +83,7 @@ namespace WinPEImageCreator
                 pictureBoxProjectDesc.Visible = true;
 
                 textBoxConfigName.Visible = true;
-                textBoxFirendlyName.Visible = true;
+                textBoxFriendlyName.Visible = true;
 
                 buttonOk.Text = "Ok";
 
@@ -107,7 +107,7 @@ namespace WinPEImageCreator
                 pictureBoxProjectDesc.Visible = false;
 
                 textBoxConfigName.Visible = false;
-                textBoxFirendlyName.Visible = false;
+                textBoxFriendlyName.Visible = false;
 
                 buttonOk.Text = "Delete";
 
@@ -213,14 +213,14 @@ namespace WinPEImageCreator
                                 if (config.strSettingName == "FriendlyName")
                                 {
                                     //If nothing is changed in friendly name just quit because next changes might be in project name.
-                                    if (((String)config.strSettingValue) == textBoxFirendlyName.Text)
+                                    if (((String)config.strSettingValue) == textBoxFriendlyName.Text)
                                     {
                                         // An unchanged description skips the save but still
                                         // reaches the rename check below.
                                         break;
                                     }
 
-                                    config.strSettingValue = textBoxFirendlyName.Text;
+                                    config.strSettingValue = textBoxFriendlyName.Text;
 
                                     //Save the changes to XML.
                                     ConfigurationDataManager.SaveConfigurationData(ConfigurationValues, ProjectFileName);
@@ -339,7 +339,7 @@ namespace WinPEImageCreator
                 }
 
                 //friendly name verifications
-                if (this.textBoxFirendlyName.Text == "")
+                if (this.textBoxFriendlyName.Text == "")
                 {
                     CustomMsgBox.Show(Resources.ErrEmptyFriendlyName, Resources.StrDefaultFormTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -348,13 +348,13 @@ namespace WinPEImageCreator
 
                 // The trimmed copy is not used below; the check that follows tests the untrimmed
                 // text.
-                string friendlyName = this.textBoxFirendlyName.Text;
+                string friendlyName = this.textBoxFriendlyName.Text;
 
                 friendlyName = friendlyName.TrimStart(' ');
                 friendlyName = friendlyName.TrimEnd(' ');
 
                 //Perform charecter validations.
-                if (this.textBoxFirendlyName.Text.Any(ch => !Char.IsLetterOrDigit(ch) && !ch.Equals('-') && !ch.Equals('_') && !ch.Equals(' ')))
+                if (this.textBoxFriendlyName.Text.Any(ch => !Char.IsLetterOrDigit(ch) && !ch.Equals('-') && !ch.Equals('_') && !ch.Equals(' ')))
                 {
                     CustomMsgBox.Show(Resources.ErrInvalidProjectDescription, Resources.StrDefaultFormTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -412,7 +412,7 @@ namespace WinPEImageCreator
                 if (selectedConfigItem != "")
                 {
                     strFriendlyName = ConfigurationDataManager.GetConfigFriendlyName(selectedConfigItem + ".xml", ConfigurationType.CONFIG_USERDEFINED);
-                    this.textBoxFirendlyName.Text = strFriendlyName;
+                    this.textBoxFriendlyName.Text = strFriendlyName;
                     // The name box is filled with the current file name, so leaving it untouched
                     // means no rename.
                     this.textBoxConfigName.Text = selectedConfigItem;

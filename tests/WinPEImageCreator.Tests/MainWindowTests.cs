@@ -208,7 +208,7 @@ namespace WinPEImageCreator.Tests
                 if (UiDriver.Find<Button>(Window, "buttonOk").Text == "Ok")
                 {
                     UiDriver.Find<TextBox>(Window, "textBoxConfigName").Text = "Renamed";
-                    UiDriver.Find<TextBox>(Window, "textBoxFirendlyName").Text = "Renamed PE";
+                    UiDriver.Find<TextBox>(Window, "textBoxFriendlyName").Text = "Renamed PE";
                 }
                 Click(Window, "buttonOk");
             };

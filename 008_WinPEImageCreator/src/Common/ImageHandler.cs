@@ -31,7 +31,7 @@ namespace WinPEImageCreator.Common
         /// Raised from outside to request cancellation. It is only polled between steps, through
         /// CheckIfProgressCancelled, so a running DISM call or batch file is never interrupted.
         /// </summary>
-        public static bool Cancled = false;
+        public static bool Cancelled = false;
         /// <summary>
         /// DISM session handle, set by OpenSession. Zero means no session is open, and
         /// PerformImageCleanup relies on that to decide whether to close one.
@@ -232,7 +232,7 @@ namespace WinPEImageCreator.Common
         /// </summary>
         public static int CreateImage(frmStandardMode ProgressMainForm, String strMountPath, Boolean RequireLicenses, String strUSBDrive = "")
         {
-            Cancled = false;
+            Cancelled = false;
             String strTargetMedia = "";
             RequireLicenseFile = RequireLicenses;
 
@@ -897,7 +897,7 @@ namespace WinPEImageCreator.Common
         /// directory, and otherwise strPackagePath is used as a full path. An empty package path
         /// adds nothing and returns NO_ERR. Exceptions are shown but still return NO_ERR.
         /// </summary>
-        public static ImageHandlerEnums.IMAGE_RETURN_CODES AddPackages(string strPackagePath, ImageProcessStepDetails processSTepDetails, string strApplicationStartupOrLanguagePath = "")
+        public static ImageHandlerEnums.IMAGE_RETURN_CODES AddPackages(string strPackagePath, ImageProcessStepDetails processStepDetails, string strApplicationStartupOrLanguagePath = "")
         {
             ImageHandlerEnums.IMAGE_RETURN_CODES ReturnCode = ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR;
             string strFilePath = "";
@@ -914,7 +914,7 @@ namespace WinPEImageCreator.Common
 
                 if (strPackagePath != "")
                 {
-                    if (processSTepDetails == ImageProcessStepDetails.ADD_PKG_APPS)
+                    if (processStepDetails == ImageProcessStepDetails.ADD_PKG_APPS)
                     {
                         if (strApplicationStartupOrLanguagePath == "")
                         {
@@ -935,7 +935,7 @@ namespace WinPEImageCreator.Common
                             ReturnCode = ImageHandlerEnums.FromFunc(DismApi.DismAddPackage(session, strLanguageSingleFilePath, true, false, waitHandle.SafeWaitHandle, null, UserData));
                         }
                     }
-                    else if (processSTepDetails == ImageProcessStepDetails.ADD_PKG_HOTFIX)
+                    else if (processStepDetails == ImageProcessStepDetails.ADD_PKG_HOTFIX)
                     {
                         strHotfixFilePath = strApplicationStartupOrLanguagePath + "\\" + CommonSettings.HotfixesDirectoryName;
                         strHotfixFilePath = strHotfixFilePath + "\\" + strPackagePath;
@@ -1084,7 +1084,7 @@ namespace WinPEImageCreator.Common
                                 {
                                     SetProgressSummary(StatusSuccess, false);
                                     // On cancel the current code (NO_ERR) is returned. The
-                                    // caller's CheckAndHandleCancel then sees Cancled and runs
+                                    // caller's CheckAndHandleCancel then sees Cancelled and runs
                                     // cleanup.
                                     return ReturnCode;
                                 }
@@ -2340,13 +2340,13 @@ namespace WinPEImageCreator.Common
         private static bool ProcessImage_InitialiseImage(ref DoWorkEventArgs e, ref String MountDir)
         {
             IntPtr hWnd = (IntPtr)e.Argument;
-            ImageHandlerEnums.IMAGE_RETURN_CODES retunCode;
+            ImageHandlerEnums.IMAGE_RETURN_CODES returnCode;
 
             Thread.Sleep(500);
             SetProgressStatus(Properties.Resources.StatusInitialisingDISM, 1);
             SetProgressSummary(Properties.Resources.StatusInitialisingDISM, true);
-            retunCode = InitialiseDISM(System.Windows.Forms.Application.StartupPath + "\\" + CommonSettings.LogFilePath);
-            if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+            returnCode = InitialiseDISM(System.Windows.Forms.Application.StartupPath + "\\" + CommonSettings.LogFilePath);
+            if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
             {
                 // Nothing exists yet apart from DISM, so this cleanup only shuts DISM down.
                 if (CheckAndHandleCancel(e, 0, ImageProcessStepDetails.CREATE_DIRECTORY_STRUCTURE))
@@ -2355,15 +2355,15 @@ namespace WinPEImageCreator.Common
                 Thread.Sleep(500);
                 SetProgressStatus(Properties.Resources.StatusWorkingDirectoryCreation, 1);
                 SetProgressSummary(Properties.Resources.StatusWorkingDirectoryCreation, true);
-                retunCode = CreateDirectoryStructure(MountPath, TargetPlatform, System.Windows.Forms.Application.StartupPath);
-                if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                returnCode = CreateDirectoryStructure(MountPath, TargetPlatform, System.Windows.Forms.Application.StartupPath);
+                if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                 {
                     // ERR_FUNC covers both the "destination exists" text and a missing mount
                     // folder. ERR_FUNC_ALTERNATE is handled although CreateDirectoryStructure does
                     // not return it.
-                    if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC)
+                    if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC)
                         CustomMsgBox.Show(Properties.Resources.ErrDestinationDirExistAlready, Properties.Resources.StatusWorkingDirectoryCreation, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
-                    else if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC_ALTERNATE)
+                    else if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC_ALTERNATE)
                         CustomMsgBox.Show(Properties.Resources.ErrCreatingDirStructure, Properties.Resources.StatusWorkingDirectoryCreation, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
 
                     HandleImageError(e, 1, ImageProcessStepDetails.CREATE_DIRECTORY_STRUCTURE, Properties.Resources.StatusErrCreatingDirStructure);
@@ -2378,8 +2378,8 @@ namespace WinPEImageCreator.Common
                 Thread.Sleep(500);
                 SetProgressStatus(Properties.Resources.StatusMountImage, 2);
                 SetProgressSummary(Properties.Resources.StatusMountImage, true);
-                retunCode = MountImage(MountPath);
-                if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                returnCode = MountImage(MountPath);
+                if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                 {
                     // From here the image is mounted, so cleanup has to discard-unmount it.
                     if (CheckAndHandleCancel(e, 2, ImageProcessStepDetails.OPEN_SESSION))
@@ -2388,28 +2388,28 @@ namespace WinPEImageCreator.Common
                     Thread.Sleep(500);
                     SetProgressStatus(Properties.Resources.StatusSessionOpen, 3);
                     SetProgressSummary(Properties.Resources.StatusSessionOpen, true);
-                    retunCode = OpenSession(MountPath, out session);
-                    if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                    returnCode = OpenSession(MountPath, out session);
+                    if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                     {
                         if (CheckAndHandleCancel(e, 3, ImageProcessStepDetails.ADD_PKG_APPS))
                             return false;
                         SetProgressSummary(Properties.Resources.StatusSuccess, false);
                         return true;
                     }
-                    else if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                        CustomMsgBox.Show(GetLastErrorMessage(retunCode), Properties.Resources.StatusSessionOpen, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                    else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                        CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusSessionOpen, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                     // ERR_EXCEPTION has already been shown by the callee, so only other codes get
                     // a message.
                     HandleImageError(e, 3, ImageProcessStepDetails.OPEN_SESSION, Properties.Resources.StatusFailed);
                     return false;
                 }
-                else if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                    CustomMsgBox.Show(GetLastErrorMessage(retunCode), Properties.Resources.StatusMountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                    CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusMountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                 HandleImageError(e, 2, ImageProcessStepDetails.MOUNT_IMAGE, Properties.Resources.StatusFailed);
                 return false;
             }
-            else if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                CustomMsgBox.Show(GetLastErrorMessage(retunCode), Properties.Resources.StatusInitialisingDISM, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+            else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusInitialisingDISM, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
             // Initialisation failed, so there is nothing to undo.
             SetProgressStatus(Properties.Resources.StatusFailed, 0);
             SetProgressSummary(Properties.Resources.StatusFailed, false);
@@ -2425,13 +2425,13 @@ namespace WinPEImageCreator.Common
         private static bool ProcessImage_UninitialiseImage(ref DoWorkEventArgs e, String MountDir)
         {
             IntPtr hWnd = (IntPtr)e.Argument;
-            ImageHandlerEnums.IMAGE_RETURN_CODES retturnCode;
+            ImageHandlerEnums.IMAGE_RETURN_CODES returnCode;
 
             Thread.Sleep(500);
             SetProgressStatus(Properties.Resources.StatusSessionClosing, 11);
             SetProgressSummary(Properties.Resources.StatusSessionClosing, true);
-            retturnCode = ImageHandler.CloseSession();
-            if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+            returnCode = ImageHandler.CloseSession();
+            if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
             {
                 if (CheckAndHandleCancel(e, 11, ImageProcessStepDetails.ADD_LANG_INTSERVICING))
                     return false;
@@ -2440,8 +2440,8 @@ namespace WinPEImageCreator.Common
                 SetProgressStatus(Properties.Resources.StatusSetLangIntServicing, 12);
                 SetProgressSummary(Properties.Resources.StatusSetLangIntServicing, true);
                 ERRCODE_INTLSETTING LangError = ERRCODE_INTLSETTING.ERR_SETSUCCESS;
-                retturnCode = SetLangAndIntlServicingSettings(ref LangError, MountPath);
-                if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                returnCode = SetLangAndIntlServicingSettings(ref LangError, MountPath);
+                if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                 {
                     if (CheckAndHandleCancel(e, 12, ImageProcessStepDetails.UNMOUNT_IMAGE))
                         return false;
@@ -2451,8 +2451,8 @@ namespace WinPEImageCreator.Common
                     SetProgressSummary(Properties.Resources.StatusUnmountImage, true);
                     // Flag 0 commits every change into the WIM. This is the only place the build
                     // is saved.
-                    retturnCode = UnmountImage(MountPath, 0);
-                    if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                    returnCode = UnmountImage(MountPath, 0);
+                    if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                     {
                         // After the unmount, cleanup works on an image that is no longer mounted,
                         // so only the mount point cleanup, folder removal and shutdown matter.
@@ -2462,8 +2462,8 @@ namespace WinPEImageCreator.Common
                         Thread.Sleep(500);
                         SetProgressStatus(Properties.Resources.StatusImageCleanup, 14);
                         SetProgressSummary(Properties.Resources.StatusImageCleanup, true);
-                        retturnCode = CleanupMountPoints();
-                        if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                        returnCode = CleanupMountPoints();
+                        if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                         {
                             if (CheckAndHandleCancel(e, 14, ImageProcessStepDetails.CLEANUP_IMAGE))
                                 return false;
@@ -2471,30 +2471,30 @@ namespace WinPEImageCreator.Common
                             Thread.Sleep(500);
                             SetProgressStatus(Properties.Resources.StatusDISMShutdown, 15);
                             SetProgressSummary(Properties.Resources.StatusDISMShutdown, true);
-                            retturnCode = ShutdownDISM();
-                            if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                            returnCode = ShutdownDISM();
+                            if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                             {
                                 if (CheckAndHandleCancel(e, 15, ImageProcessStepDetails.CLEANUP_IMAGE))
                                     return false;
                                 SetProgressSummary(Properties.Resources.StatusSuccess, false);
                                 return true;
                             }
-                            else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                                CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusDISMShutdown, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                            else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                                CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusDISMShutdown, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                             HandleImageError(e, 15, ImageProcessStepDetails.CLEANUP_IMAGE, Properties.Resources.StatusFailed);
                             return false;
                         }
-                        else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                            CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusImageCleanup, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                        else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                            CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusImageCleanup, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                         HandleImageError(e, 14, ImageProcessStepDetails.CLEANUP_IMAGE, Properties.Resources.StatusFailed);
                         return false;
                     }
-                    else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                        CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusUnmountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                    else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                        CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusUnmountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                     HandleImageError(e, 13, ImageProcessStepDetails.UNMOUNT_IMAGE, Properties.Resources.StatusFailed);
                     return false;
                 }
-                else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
                 {
                     // LangError names the first setting that was not found in the read-back. The
                     // check order is language, timezone, then scratch space.
@@ -2510,8 +2510,8 @@ namespace WinPEImageCreator.Common
                 HandleImageError(e, 12, ImageProcessStepDetails.ADD_LANG_INTSERVICING, Properties.Resources.StatusFailed);
                 return false;
             }
-            else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusSessionClosing, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+            else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusSessionClosing, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
             HandleImageError(e, 11, ImageProcessStepDetails.ADD_PKG_APPS, Properties.Resources.StatusFailed);
             return false;
         }
@@ -2881,7 +2881,7 @@ namespace WinPEImageCreator.Common
 
         /// <summary>
         /// Runs on the UI thread. It shows the outcome and releases the form reference so the next
-        /// CreateImage starts clean. Cancelled covers both user cancel and every failure path,
+        /// CreateImage starts clean. e.Cancelled covers both user cancel and every failure path,
         /// because all of them set e.Cancel. DISM mount points are then cleaned once more.
         /// </summary>
         private static void bw_ProcessImageCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -2921,7 +2921,7 @@ namespace WinPEImageCreator.Common
             bool ErrorOccured = false;
             try
             {
-                if (Cancled)
+                if (Cancelled)
                     ErrorOccured = true;
             }
             catch (Exception ex)
@@ -3021,11 +3021,11 @@ namespace WinPEImageCreator.Common
 
         /// <summary>
         /// Besides answering, this re-enables the form buttons whenever a cancel is pending, which
-        /// happens on every call while Cancled is set.
+        /// happens on every call while Cancelled is set.
         /// </summary>
         private static Boolean CheckIfProgressCancelled()
         {
-            if (Cancled)
+            if (Cancelled)
             {
                 m_ProgressMainForm.SetButtonMode(false);
                 return true;

@@ -612,7 +612,7 @@ namespace WinPEImageCreator.ADK.Download
                         reqState.doneCB = new DoneDelegate(Done);
                         reqState.allowCancel = new AllowOkCancelDelegate(AllowOkCancel);
                         reqState.closeWithRes = new CloseDialogWithResDelegate(CloseDialogWithRes);
-                        reqState.setInderterminate = new SetIndeterminateProcessDelegate(SetIndeterminateProcess);
+                        reqState.setIndeterminate = new SetIndeterminateProcessDelegate(SetIndeterminateProcess);
 
                         reqState.transferStart = DateTime.Now;
                         //Creates our Destination File

@@ -26,7 +26,7 @@ namespace WinPEImageCreator.ADK.Download
         public ADK_Download.DoneDelegate doneCB;
         public ADK_Download.AllowOkCancelDelegate allowCancel;
         public ADK_Download.CloseDialogWithResDelegate closeWithRes;
-        public ADK_Download.SetIndeterminateProcessDelegate setInderterminate;
+        public ADK_Download.SetIndeterminateProcessDelegate setIndeterminate;
 
         public WebRequestState(int bufferSize)
         {
