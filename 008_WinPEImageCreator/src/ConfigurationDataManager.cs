@@ -121,8 +121,7 @@ namespace WinPEImageCreator
                     lst = new List<ConfigurationData>();
                     using (FileStream objFileStream = File.OpenRead(strConfigFilePath))
                     {
-                        var objResult = (List<ConfigurationData>)objSerializer.Deserialize(objFileStream);
-                        lst = objResult;
+                        lst = (List<ConfigurationData>)objSerializer.Deserialize(objFileStream);
                     }
                 }
             }

@@ -270,8 +270,6 @@ namespace WinPEImageCreator
         {
             List<ConfigurationData> SettingsDataList = new List<ConfigurationData>();
 
-            SettingsDataList = new List<ConfigurationData>();
-
             try
             {
                 // If no force-unsigned entry exists, Find returns null and the checkbox is left

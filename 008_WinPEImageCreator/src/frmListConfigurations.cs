@@ -141,7 +141,6 @@ namespace WinPEImageCreator
                     // Clearing first lets the list be refilled after a delete without duplicates.
                     comboBoxConfigurations.Items.Clear();
                 }
-                int itemscount = 0;
 
                 //Get the execution path
                 ConfigurationDir = CommonSettings.ConfigurationDirectoryName;
@@ -152,8 +151,6 @@ namespace WinPEImageCreator
                 {
                     DirectoryInfo info = new DirectoryInfo(ConfigurationDir);
                     // Every file in the directory is listed, whatever its extension.
-                    itemscount = info.GetFiles().Count();
-
                     //Add all configurations to our combo box
                     foreach (FileInfo file in info.GetFiles())
                     {
@@ -213,7 +210,7 @@ namespace WinPEImageCreator
                                 if (config.strSettingName == "FriendlyName")
                                 {
                                     //If nothing is changed in friendly name just quit because next changes might be in project name.
-                                    if (((String)config.strSettingValue) == textBoxFriendlyName.Text)
+                                    if (config.strSettingValue == textBoxFriendlyName.Text)
                                     {
                                         // An unchanged description skips the save but still
                                         // reaches the rename check below.
@@ -305,7 +302,6 @@ namespace WinPEImageCreator
             try
             {
                 //project file name validations
-                string configName = "";
                 //Check for empty
                 if (this.textBoxConfigName.Text == "")
                 {
@@ -324,8 +320,6 @@ namespace WinPEImageCreator
 
                 string OldConfigName = "";
                 OldConfigName = this.comboBoxConfigurations.SelectedItem.ToString();
-
-                configName = CommonSettings.ConfigurationDirectoryName + "\\" + this.textBoxConfigName.Text + ".xml";
 
                 //Check if the project is renamed
                 if (OldConfigName != this.textBoxConfigName.Text)

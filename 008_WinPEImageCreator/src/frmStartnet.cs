@@ -94,8 +94,7 @@ namespace WinPEImageCreator
                 XmlSerializer serializer = new XmlSerializer(typeof(List<ConfigurationData>));
                 using (FileStream fs = File.OpenRead(CommonSettings.ConfigurationDirectoryName+"\\"+ConfigurationName))
                 {
-                    var data = (List<ConfigurationData>)serializer.Deserialize(fs);
-                    ConfigurationDataList = data;
+                    ConfigurationDataList = (List<ConfigurationData>)serializer.Deserialize(fs);
                     // The editor is cleared before the stored text is shown. A configuration
                     // without a matching entry therefore opens empty.
                     ClearUISettings();
@@ -226,7 +225,6 @@ namespace WinPEImageCreator
         private void ShowStartnetFileContents(string configName)
         {
             List<ConfigurationData> configDataList = null;
-            configDataList = new List<ConfigurationData>();
 
             try
             {

@@ -720,7 +720,7 @@ namespace WinPEImageCreator.Common
                             strErrorMessage = StandardWindowError.GetStdWindowsErrorMessage((int)iErrorCode);
 
                         else
-                            strErrorMessage = StrErrorCode + ((ImageHandlerEnums.IMAGE_RETURN_CODES)iErrorCode).ToString("X");
+                            strErrorMessage = StrErrorCode + iErrorCode.ToString("X");
 
                         break;
                 }
@@ -742,7 +742,6 @@ namespace WinPEImageCreator.Common
         {
             List<ConfigurationData> filteredList = null;
             List<string> retValue = null;
-            string strValue = "";
 
             try
             {
@@ -825,12 +824,9 @@ namespace WinPEImageCreator.Common
                 // the catch shows it, and null is returned.
                 foreach (var entry in filteredList)
                 {
-                    strValue = "";
-                    strValue = entry.strSettingValue;
-
                     if (retValue == null)
                         retValue = new List<string>();
-                    retValue.Add(strValue);
+                    retValue.Add(entry.strSettingValue);
                 }
             }
             catch (Exception ex)

@@ -59,9 +59,8 @@ namespace WinPEImageCreator.ADK.Download
                     {
                         if (_MinAdkVersion == string.Empty || CommonFunctions.CompareVersions(AdkInfo.PatchLevel, MinAdkVersion) <= 0)
                         {
-                            string AdkDescr = AdkInfo.Description;
                             ADKDownloadOption.Add(AdkInfo);
-                            Combo_AdkSelect.Items.Add(AdkDescr);
+                            Combo_AdkSelect.Items.Add(AdkInfo.Description);
                             if (Combo_AdkSelect.Items.Count == 1)
                             {
                                 Combo_AdkSelect.SelectedIndex = 0;
@@ -682,11 +681,9 @@ namespace WinPEImageCreator.ADK.Download
                 {
                     webResponse = (HttpWebResponse)request.EndGetResponse(asyncResult);
                     reqState.response = webResponse;
-                    string webDescription = webResponse.StatusDescription;
 
                     // Attempt to lookup and save our total response content length
                     reqState.totalBytes = reqState.response.ContentLength;
-                    string contentLength = reqState.response.ContentLength.ToString();
                 }
                 else
                 {
