@@ -458,7 +458,7 @@ namespace WinPEImageCreator.Common
                 // The wait handle is the DISM cancel event. Nothing ever signals it, so the mount
                 // runs to completion.
                 waitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
-                ReturnCode = ImageHandlerEnums.FromFunc(DismApi.DismMountImage(strSourceImagePath, strMountPath, 1, "", DismImageIdentifier.DismImageIndex, 0, waitHandle.SafeWaitHandle, null, UserData));
+                ReturnCode = ImageHandlerEnums.FromFunc(DismApi.DismMountImage(strSourceImagePath, strMountPath, 1, "", DismImageIdentifier.DismImageIndex, ImageHandlerEnums.DISM_MOUNT_READWRITE, waitHandle.SafeWaitHandle, null, UserData));
             }
             catch (Exception ex)
             {
@@ -470,8 +470,8 @@ namespace WinPEImageCreator.Common
         }
 
         /// <summary>
-        /// flag follows DismUnmountImage: 0 commits changes into the WIM (normal path), and 1
-        /// discards them (cleanup path).
+        /// flag follows DismUnmountImage: DISM_COMMIT_IMAGE commits changes into the WIM (normal
+        /// path), and DISM_DISCARD_IMAGE discards them (cleanup path).
         /// </summary>
         public static ImageHandlerEnums.IMAGE_RETURN_CODES UnmountImage(String strMountPath, uint flag)
         {
@@ -2445,9 +2445,9 @@ namespace WinPEImageCreator.Common
                     Thread.Sleep(500);
                     SetProgressStatus(Properties.Resources.StatusUnmountImage, 13);
                     SetProgressSummary(Properties.Resources.StatusUnmountImage, true);
-                    // Flag 0 commits every change into the WIM. This is the only place the build
-                    // is saved.
-                    returnCode = UnmountImage(MountPath, 0);
+                    // DISM_COMMIT_IMAGE commits every change into the WIM. This is the only place
+                    // the build is saved.
+                    returnCode = UnmountImage(MountPath, ImageHandlerEnums.DISM_COMMIT_IMAGE);
                     if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                     {
                         // After the unmount, cleanup works on an image that is no longer mounted,
@@ -2955,9 +2955,9 @@ namespace WinPEImageCreator.Common
                     case ImageProcessStepDetails.CLEANUP_IMAGE:
                         if (session != 0)
                             CloseSession();
-                        // Flag 1 discards the mounted changes. Its result is ignored so the folder
-                        // removal and shutdown still run.
-                        UnmountImage(MountPath, 1);
+                        // DISM_DISCARD_IMAGE discards the mounted changes. Its result is ignored so
+                        // the folder removal and shutdown still run.
+                        UnmountImage(MountPath, ImageHandlerEnums.DISM_DISCARD_IMAGE);
                         di = new DirectoryInfo(MountPath);
                         retCode = RemoveMountFolder(di);
                         ShutdownDISM();
@@ -2965,7 +2965,7 @@ namespace WinPEImageCreator.Common
                     case ImageProcessStepDetails.ADD_PKG_APPS:
                         if (session != 0)
                             CloseSession();
-                        UnmountImage(MountPath, 1);
+                        UnmountImage(MountPath, ImageHandlerEnums.DISM_DISCARD_IMAGE);
                         di = new DirectoryInfo(MountPath);
                         retCode = RemoveMountFolder(di);
                         ShutdownDISM();
