@@ -83,7 +83,7 @@ namespace WinPEImageCreator
                 pictureBoxProjectDesc.Visible = true;
 
                 textBoxConfigName.Visible = true;
-                textBoxFirendlyName.Visible = true;
+                textBoxFriendlyName.Visible = true;
 
                 buttonOk.Text = "Ok";
 
@@ -107,7 +107,7 @@ namespace WinPEImageCreator
                 pictureBoxProjectDesc.Visible = false;
 
                 textBoxConfigName.Visible = false;
-                textBoxFirendlyName.Visible = false;
+                textBoxFriendlyName.Visible = false;
 
                 buttonOk.Text = "Delete";
 
@@ -141,7 +141,6 @@ namespace WinPEImageCreator
                     // Clearing first lets the list be refilled after a delete without duplicates.
                     comboBoxConfigurations.Items.Clear();
                 }
-                int itemscount = 0;
 
                 //Get the execution path
                 ConfigurationDir = CommonSettings.ConfigurationDirectoryName;
@@ -152,8 +151,6 @@ namespace WinPEImageCreator
                 {
                     DirectoryInfo info = new DirectoryInfo(ConfigurationDir);
                     // Every file in the directory is listed, whatever its extension.
-                    itemscount = info.GetFiles().Count();
-
                     //Add all configurations to our combo box
                     foreach (FileInfo file in info.GetFiles())
                     {
@@ -213,14 +210,14 @@ namespace WinPEImageCreator
                                 if (config.strSettingName == "FriendlyName")
                                 {
                                     //If nothing is changed in friendly name just quit because next changes might be in project name.
-                                    if (((String)config.strSettingValue) == textBoxFirendlyName.Text)
+                                    if (config.strSettingValue == textBoxFriendlyName.Text)
                                     {
                                         // An unchanged description skips the save but still
                                         // reaches the rename check below.
                                         break;
                                     }
 
-                                    config.strSettingValue = textBoxFirendlyName.Text;
+                                    config.strSettingValue = textBoxFriendlyName.Text;
 
                                     //Save the changes to XML.
                                     ConfigurationDataManager.SaveConfigurationData(ConfigurationValues, ProjectFileName);
@@ -305,7 +302,6 @@ namespace WinPEImageCreator
             try
             {
                 //project file name validations
-                string configName = "";
                 //Check for empty
                 if (this.textBoxConfigName.Text == "")
                 {
@@ -325,8 +321,6 @@ namespace WinPEImageCreator
                 string OldConfigName = "";
                 OldConfigName = this.comboBoxConfigurations.SelectedItem.ToString();
 
-                configName = CommonSettings.ConfigurationDirectoryName + "\\" + this.textBoxConfigName.Text + ".xml";
-
                 //Check if the project is renamed
                 if (OldConfigName != this.textBoxConfigName.Text)
                 {
@@ -339,7 +333,7 @@ namespace WinPEImageCreator
                 }
 
                 //friendly name verifications
-                if (this.textBoxFirendlyName.Text == "")
+                if (this.textBoxFriendlyName.Text == "")
                 {
                     CustomMsgBox.Show(Resources.ErrEmptyFriendlyName, Resources.StrDefaultFormTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -348,13 +342,13 @@ namespace WinPEImageCreator
 
                 // The trimmed copy is not used below; the check that follows tests the untrimmed
                 // text.
-                string friendlyName = this.textBoxFirendlyName.Text;
+                string friendlyName = this.textBoxFriendlyName.Text;
 
                 friendlyName = friendlyName.TrimStart(' ');
                 friendlyName = friendlyName.TrimEnd(' ');
 
                 //Perform charecter validations.
-                if (this.textBoxFirendlyName.Text.Any(ch => !Char.IsLetterOrDigit(ch) && !ch.Equals('-') && !ch.Equals('_') && !ch.Equals(' ')))
+                if (this.textBoxFriendlyName.Text.Any(ch => !Char.IsLetterOrDigit(ch) && !ch.Equals('-') && !ch.Equals('_') && !ch.Equals(' ')))
                 {
                     CustomMsgBox.Show(Resources.ErrInvalidProjectDescription, Resources.StrDefaultFormTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -412,7 +406,7 @@ namespace WinPEImageCreator
                 if (selectedConfigItem != "")
                 {
                     strFriendlyName = ConfigurationDataManager.GetConfigFriendlyName(selectedConfigItem + ".xml", ConfigurationType.CONFIG_USERDEFINED);
-                    this.textBoxFirendlyName.Text = strFriendlyName;
+                    this.textBoxFriendlyName.Text = strFriendlyName;
                     // The name box is filled with the current file name, so leaving it untouched
                     // means no rename.
                     this.textBoxConfigName.Text = selectedConfigItem;

@@ -83,7 +83,7 @@ namespace WinPEImageCreator
 
         #region "Form Events"
 
-        private void frmAdvanced_Load(object sender, EventArgs e)
+        private void frmStartnet_Load(object sender, EventArgs e)
         {
             try
             {
@@ -94,8 +94,7 @@ namespace WinPEImageCreator
                 XmlSerializer serializer = new XmlSerializer(typeof(List<ConfigurationData>));
                 using (FileStream fs = File.OpenRead(CommonSettings.ConfigurationDirectoryName+"\\"+ConfigurationName))
                 {
-                    var data = (List<ConfigurationData>)serializer.Deserialize(fs);
-                    ConfigurationDataList = data;
+                    ConfigurationDataList = (List<ConfigurationData>)serializer.Deserialize(fs);
                     // The editor is cleared before the stored text is shown. A configuration
                     // without a matching entry therefore opens empty.
                     ClearUISettings();
@@ -138,9 +137,9 @@ namespace WinPEImageCreator
                 // A missing file leaves the editor unchanged, and no message is shown.
                 if (File.Exists(filePath))
                 {
-                    StreamReader oWriter = new StreamReader(filePath);
-                    textBoxStartnet.Text = oWriter.ReadToEnd();
-                    oWriter.Close();
+                    StreamReader oReader = new StreamReader(filePath);
+                    textBoxStartnet.Text = oReader.ReadToEnd();
+                    oReader.Close();
                 }
             }
             catch (Exception)
@@ -226,7 +225,6 @@ namespace WinPEImageCreator
         private void ShowStartnetFileContents(string configName)
         {
             List<ConfigurationData> configDataList = null;
-            configDataList = new List<ConfigurationData>();
 
             try
             {
@@ -361,10 +359,10 @@ namespace WinPEImageCreator
                                      MessageBoxButtons.OKCancel,MessageBoxIcon.Warning);
                 if (confirmResult == DialogResult.OK)
                 {
-                    using (StreamReader oWriter = new StreamReader(DefaultFileFilename))
+                    using (StreamReader oReader = new StreamReader(DefaultFileFilename))
                     {
-                        textBoxStartnet.Text = oWriter.ReadToEnd();
-                        oWriter.Close();
+                        textBoxStartnet.Text = oReader.ReadToEnd();
+                        oReader.Close();
                     }
                 }
             }

@@ -31,7 +31,7 @@ namespace WinPEImageCreator.Common
         /// Raised from outside to request cancellation. It is only polled between steps, through
         /// CheckIfProgressCancelled, so a running DISM call or batch file is never interrupted.
         /// </summary>
-        public static bool Cancled = false;
+        public static bool Cancelled = false;
         /// <summary>
         /// DISM session handle, set by OpenSession. Zero means no session is open, and
         /// PerformImageCleanup relies on that to decide whether to close one.
@@ -232,7 +232,7 @@ namespace WinPEImageCreator.Common
         /// </summary>
         public static int CreateImage(frmStandardMode ProgressMainForm, String strMountPath, Boolean RequireLicenses, String strUSBDrive = "")
         {
-            Cancled = false;
+            Cancelled = false;
             String strTargetMedia = "";
             RequireLicenseFile = RequireLicenses;
 
@@ -458,7 +458,7 @@ namespace WinPEImageCreator.Common
                 // The wait handle is the DISM cancel event. Nothing ever signals it, so the mount
                 // runs to completion.
                 waitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
-                ReturnCode = ImageHandlerEnums.FromFunc(DismApi.DismMountImage(strSourceImagePath, strMountPath, 1, "", DismImageIdentifier.DismImageIndex, 0, waitHandle.SafeWaitHandle, null, UserData));
+                ReturnCode = ImageHandlerEnums.FromFunc(DismApi.DismMountImage(strSourceImagePath, strMountPath, 1, "", DismImageIdentifier.DismImageIndex, ImageHandlerEnums.DISM_MOUNT_READWRITE, waitHandle.SafeWaitHandle, null, UserData));
             }
             catch (Exception ex)
             {
@@ -470,8 +470,8 @@ namespace WinPEImageCreator.Common
         }
 
         /// <summary>
-        /// flag follows DismUnmountImage: 0 commits changes into the WIM (normal path), and 1
-        /// discards them (cleanup path).
+        /// flag follows DismUnmountImage: DISM_COMMIT_IMAGE commits changes into the WIM (normal
+        /// path), and DISM_DISCARD_IMAGE discards them (cleanup path).
         /// </summary>
         public static ImageHandlerEnums.IMAGE_RETURN_CODES UnmountImage(String strMountPath, uint flag)
         {
@@ -720,7 +720,7 @@ namespace WinPEImageCreator.Common
                             strErrorMessage = StandardWindowError.GetStdWindowsErrorMessage((int)iErrorCode);
 
                         else
-                            strErrorMessage = StrErrorCode + ((ImageHandlerEnums.IMAGE_RETURN_CODES)iErrorCode).ToString("X");
+                            strErrorMessage = StrErrorCode + iErrorCode.ToString("X");
 
                         break;
                 }
@@ -742,7 +742,6 @@ namespace WinPEImageCreator.Common
         {
             List<ConfigurationData> filteredList = null;
             List<string> retValue = null;
-            string strValue = "";
 
             try
             {
@@ -825,12 +824,9 @@ namespace WinPEImageCreator.Common
                 // the catch shows it, and null is returned.
                 foreach (var entry in filteredList)
                 {
-                    strValue = "";
-                    strValue = entry.strSettingValue;
-
                     if (retValue == null)
                         retValue = new List<string>();
-                    retValue.Add(strValue);
+                    retValue.Add(entry.strSettingValue);
                 }
             }
             catch (Exception ex)
@@ -897,7 +893,7 @@ namespace WinPEImageCreator.Common
         /// directory, and otherwise strPackagePath is used as a full path. An empty package path
         /// adds nothing and returns NO_ERR. Exceptions are shown but still return NO_ERR.
         /// </summary>
-        public static ImageHandlerEnums.IMAGE_RETURN_CODES AddPackages(string strPackagePath, ImageProcessStepDetails processSTepDetails, string strApplicationStartupOrLanguagePath = "")
+        public static ImageHandlerEnums.IMAGE_RETURN_CODES AddPackages(string strPackagePath, ImageProcessStepDetails processStepDetails, string strApplicationStartupOrLanguagePath = "")
         {
             ImageHandlerEnums.IMAGE_RETURN_CODES ReturnCode = ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR;
             string strFilePath = "";
@@ -914,7 +910,7 @@ namespace WinPEImageCreator.Common
 
                 if (strPackagePath != "")
                 {
-                    if (processSTepDetails == ImageProcessStepDetails.ADD_PKG_APPS)
+                    if (processStepDetails == ImageProcessStepDetails.ADD_PKG_APPS)
                     {
                         if (strApplicationStartupOrLanguagePath == "")
                         {
@@ -935,7 +931,7 @@ namespace WinPEImageCreator.Common
                             ReturnCode = ImageHandlerEnums.FromFunc(DismApi.DismAddPackage(session, strLanguageSingleFilePath, true, false, waitHandle.SafeWaitHandle, null, UserData));
                         }
                     }
-                    else if (processSTepDetails == ImageProcessStepDetails.ADD_PKG_HOTFIX)
+                    else if (processStepDetails == ImageProcessStepDetails.ADD_PKG_HOTFIX)
                     {
                         strHotfixFilePath = strApplicationStartupOrLanguagePath + "\\" + CommonSettings.HotfixesDirectoryName;
                         strHotfixFilePath = strHotfixFilePath + "\\" + strPackagePath;
@@ -1084,7 +1080,7 @@ namespace WinPEImageCreator.Common
                                 {
                                     SetProgressSummary(StatusSuccess, false);
                                     // On cancel the current code (NO_ERR) is returned. The
-                                    // caller's CheckAndHandleCancel then sees Cancled and runs
+                                    // caller's CheckAndHandleCancel then sees Cancelled and runs
                                     // cleanup.
                                     return ReturnCode;
                                 }
@@ -2009,11 +2005,11 @@ namespace WinPEImageCreator.Common
                 {
                     FileSecurity fs = File.GetAccessControl(DestFile);
                     System.Security.Principal.IdentityReference identity = fs.GetOwner(typeof(System.Security.Principal.SecurityIdentifier));
-                    System.Security.Principal.IdentityReference sidReferenece = identity.Translate(typeof(System.Security.Principal.NTAccount));
+                    System.Security.Principal.IdentityReference ownerAccount = identity.Translate(typeof(System.Security.Principal.NTAccount));
 
                     // The owner SID is translated to an account name so the check can match on the
                     // name text.
-                    if (sidReferenece.ToString().ToLower().Contains("trustedinstaller"))
+                    if (ownerAccount.ToString().ToLower().Contains("trustedinstaller"))
                     {
                         if (ADKSelection.AttemptChangePermissions)
                         {
@@ -2210,18 +2206,18 @@ namespace WinPEImageCreator.Common
                     // tree.
                     if (Directory.Exists(sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "MiveLinWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "MiveLinWindows.cmd");
+                            File.Copy(launcherScriptPath, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "MiveLinWindows.cmd");
                         }
                     }
                     if (Directory.Exists(sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "PcCheckWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "PcCheckWindows.cmd");
+                            File.Copy(launcherScriptPath, sb + "\\" + CommonSettings.ExternalAppDirectoryForUSBAndISO + "\\" + "PcCheckWindows.cmd");
                         }
                     }
                     // here we trigger the formatting of the WinPE Bootable ISO
@@ -2266,18 +2262,18 @@ namespace WinPEImageCreator.Common
                     // working tree, so product folders appear there.
                     if (Directory.Exists(strTargetDrivePath + "\\" + "MiveLinWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "MiveLinWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, strTargetDrivePath + "\\" + "MiveLinWindows.cmd");
+                            File.Copy(launcherScriptPath, strTargetDrivePath + "\\" + "MiveLinWindows.cmd");
                         }
                     }
                     if (Directory.Exists(strTargetDrivePath + "\\" + "PcCheckWindows"))
                     {
-                        String PcCWinCase = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
-                        if (File.Exists(PcCWinCase))
+                        String launcherScriptPath = CommonSettings.ApplicationStartupPath + "\\" + CommonSettings.ScriptsDirectoryName + "\\" + "PcCheckWindows.cmd";
+                        if (File.Exists(launcherScriptPath))
                         {
-                            File.Copy(PcCWinCase, strTargetDrivePath + "\\" + "PcCheckWindows.cmd");
+                            File.Copy(launcherScriptPath, strTargetDrivePath + "\\" + "PcCheckWindows.cmd");
                         }
                     }
                 }
@@ -2340,13 +2336,13 @@ namespace WinPEImageCreator.Common
         private static bool ProcessImage_InitialiseImage(ref DoWorkEventArgs e, ref String MountDir)
         {
             IntPtr hWnd = (IntPtr)e.Argument;
-            ImageHandlerEnums.IMAGE_RETURN_CODES retunCode;
+            ImageHandlerEnums.IMAGE_RETURN_CODES returnCode;
 
             Thread.Sleep(500);
             SetProgressStatus(Properties.Resources.StatusInitialisingDISM, 1);
             SetProgressSummary(Properties.Resources.StatusInitialisingDISM, true);
-            retunCode = InitialiseDISM(System.Windows.Forms.Application.StartupPath + "\\" + CommonSettings.LogFilePath);
-            if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+            returnCode = InitialiseDISM(System.Windows.Forms.Application.StartupPath + "\\" + CommonSettings.LogFilePath);
+            if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
             {
                 // Nothing exists yet apart from DISM, so this cleanup only shuts DISM down.
                 if (CheckAndHandleCancel(e, 0, ImageProcessStepDetails.CREATE_DIRECTORY_STRUCTURE))
@@ -2355,15 +2351,15 @@ namespace WinPEImageCreator.Common
                 Thread.Sleep(500);
                 SetProgressStatus(Properties.Resources.StatusWorkingDirectoryCreation, 1);
                 SetProgressSummary(Properties.Resources.StatusWorkingDirectoryCreation, true);
-                retunCode = CreateDirectoryStructure(MountPath, TargetPlatform, System.Windows.Forms.Application.StartupPath);
-                if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                returnCode = CreateDirectoryStructure(MountPath, TargetPlatform, System.Windows.Forms.Application.StartupPath);
+                if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                 {
                     // ERR_FUNC covers both the "destination exists" text and a missing mount
                     // folder. ERR_FUNC_ALTERNATE is handled although CreateDirectoryStructure does
                     // not return it.
-                    if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC)
+                    if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC)
                         CustomMsgBox.Show(Properties.Resources.ErrDestinationDirExistAlready, Properties.Resources.StatusWorkingDirectoryCreation, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
-                    else if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC_ALTERNATE)
+                    else if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_FUNC_ALTERNATE)
                         CustomMsgBox.Show(Properties.Resources.ErrCreatingDirStructure, Properties.Resources.StatusWorkingDirectoryCreation, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
 
                     HandleImageError(e, 1, ImageProcessStepDetails.CREATE_DIRECTORY_STRUCTURE, Properties.Resources.StatusErrCreatingDirStructure);
@@ -2378,8 +2374,8 @@ namespace WinPEImageCreator.Common
                 Thread.Sleep(500);
                 SetProgressStatus(Properties.Resources.StatusMountImage, 2);
                 SetProgressSummary(Properties.Resources.StatusMountImage, true);
-                retunCode = MountImage(MountPath);
-                if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                returnCode = MountImage(MountPath);
+                if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                 {
                     // From here the image is mounted, so cleanup has to discard-unmount it.
                     if (CheckAndHandleCancel(e, 2, ImageProcessStepDetails.OPEN_SESSION))
@@ -2388,28 +2384,28 @@ namespace WinPEImageCreator.Common
                     Thread.Sleep(500);
                     SetProgressStatus(Properties.Resources.StatusSessionOpen, 3);
                     SetProgressSummary(Properties.Resources.StatusSessionOpen, true);
-                    retunCode = OpenSession(MountPath, out session);
-                    if (retunCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                    returnCode = OpenSession(MountPath, out session);
+                    if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                     {
                         if (CheckAndHandleCancel(e, 3, ImageProcessStepDetails.ADD_PKG_APPS))
                             return false;
                         SetProgressSummary(Properties.Resources.StatusSuccess, false);
                         return true;
                     }
-                    else if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                        CustomMsgBox.Show(GetLastErrorMessage(retunCode), Properties.Resources.StatusSessionOpen, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                    else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                        CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusSessionOpen, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                     // ERR_EXCEPTION has already been shown by the callee, so only other codes get
                     // a message.
                     HandleImageError(e, 3, ImageProcessStepDetails.OPEN_SESSION, Properties.Resources.StatusFailed);
                     return false;
                 }
-                else if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                    CustomMsgBox.Show(GetLastErrorMessage(retunCode), Properties.Resources.StatusMountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                    CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusMountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                 HandleImageError(e, 2, ImageProcessStepDetails.MOUNT_IMAGE, Properties.Resources.StatusFailed);
                 return false;
             }
-            else if (retunCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                CustomMsgBox.Show(GetLastErrorMessage(retunCode), Properties.Resources.StatusInitialisingDISM, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+            else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusInitialisingDISM, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
             // Initialisation failed, so there is nothing to undo.
             SetProgressStatus(Properties.Resources.StatusFailed, 0);
             SetProgressSummary(Properties.Resources.StatusFailed, false);
@@ -2425,13 +2421,13 @@ namespace WinPEImageCreator.Common
         private static bool ProcessImage_UninitialiseImage(ref DoWorkEventArgs e, String MountDir)
         {
             IntPtr hWnd = (IntPtr)e.Argument;
-            ImageHandlerEnums.IMAGE_RETURN_CODES retturnCode;
+            ImageHandlerEnums.IMAGE_RETURN_CODES returnCode;
 
             Thread.Sleep(500);
             SetProgressStatus(Properties.Resources.StatusSessionClosing, 11);
             SetProgressSummary(Properties.Resources.StatusSessionClosing, true);
-            retturnCode = ImageHandler.CloseSession();
-            if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+            returnCode = ImageHandler.CloseSession();
+            if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
             {
                 if (CheckAndHandleCancel(e, 11, ImageProcessStepDetails.ADD_LANG_INTSERVICING))
                     return false;
@@ -2440,8 +2436,8 @@ namespace WinPEImageCreator.Common
                 SetProgressStatus(Properties.Resources.StatusSetLangIntServicing, 12);
                 SetProgressSummary(Properties.Resources.StatusSetLangIntServicing, true);
                 ERRCODE_INTLSETTING LangError = ERRCODE_INTLSETTING.ERR_SETSUCCESS;
-                retturnCode = SetLangAndIntlServicingSettings(ref LangError, MountPath);
-                if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                returnCode = SetLangAndIntlServicingSettings(ref LangError, MountPath);
+                if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                 {
                     if (CheckAndHandleCancel(e, 12, ImageProcessStepDetails.UNMOUNT_IMAGE))
                         return false;
@@ -2449,10 +2445,10 @@ namespace WinPEImageCreator.Common
                     Thread.Sleep(500);
                     SetProgressStatus(Properties.Resources.StatusUnmountImage, 13);
                     SetProgressSummary(Properties.Resources.StatusUnmountImage, true);
-                    // Flag 0 commits every change into the WIM. This is the only place the build
-                    // is saved.
-                    retturnCode = UnmountImage(MountPath, 0);
-                    if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                    // DISM_COMMIT_IMAGE commits every change into the WIM. This is the only place
+                    // the build is saved.
+                    returnCode = UnmountImage(MountPath, ImageHandlerEnums.DISM_COMMIT_IMAGE);
+                    if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                     {
                         // After the unmount, cleanup works on an image that is no longer mounted,
                         // so only the mount point cleanup, folder removal and shutdown matter.
@@ -2462,8 +2458,8 @@ namespace WinPEImageCreator.Common
                         Thread.Sleep(500);
                         SetProgressStatus(Properties.Resources.StatusImageCleanup, 14);
                         SetProgressSummary(Properties.Resources.StatusImageCleanup, true);
-                        retturnCode = CleanupMountPoints();
-                        if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                        returnCode = CleanupMountPoints();
+                        if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                         {
                             if (CheckAndHandleCancel(e, 14, ImageProcessStepDetails.CLEANUP_IMAGE))
                                 return false;
@@ -2471,30 +2467,30 @@ namespace WinPEImageCreator.Common
                             Thread.Sleep(500);
                             SetProgressStatus(Properties.Resources.StatusDISMShutdown, 15);
                             SetProgressSummary(Properties.Resources.StatusDISMShutdown, true);
-                            retturnCode = ShutdownDISM();
-                            if (retturnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
+                            returnCode = ShutdownDISM();
+                            if (returnCode == ImageHandlerEnums.IMAGE_RETURN_CODES.NO_ERR)
                             {
                                 if (CheckAndHandleCancel(e, 15, ImageProcessStepDetails.CLEANUP_IMAGE))
                                     return false;
                                 SetProgressSummary(Properties.Resources.StatusSuccess, false);
                                 return true;
                             }
-                            else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                                CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusDISMShutdown, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                            else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                                CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusDISMShutdown, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                             HandleImageError(e, 15, ImageProcessStepDetails.CLEANUP_IMAGE, Properties.Resources.StatusFailed);
                             return false;
                         }
-                        else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                            CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusImageCleanup, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                        else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                            CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusImageCleanup, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                         HandleImageError(e, 14, ImageProcessStepDetails.CLEANUP_IMAGE, Properties.Resources.StatusFailed);
                         return false;
                     }
-                    else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                        CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusUnmountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+                    else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                        CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusUnmountImage, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
                     HandleImageError(e, 13, ImageProcessStepDetails.UNMOUNT_IMAGE, Properties.Resources.StatusFailed);
                     return false;
                 }
-                else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
                 {
                     // LangError names the first setting that was not found in the read-back. The
                     // check order is language, timezone, then scratch space.
@@ -2510,8 +2506,8 @@ namespace WinPEImageCreator.Common
                 HandleImageError(e, 12, ImageProcessStepDetails.ADD_LANG_INTSERVICING, Properties.Resources.StatusFailed);
                 return false;
             }
-            else if (retturnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
-                CustomMsgBox.Show(GetLastErrorMessage(retturnCode), Properties.Resources.StatusSessionClosing, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
+            else if (returnCode != ImageHandlerEnums.IMAGE_RETURN_CODES.ERR_EXCEPTION)
+                CustomMsgBox.Show(GetLastErrorMessage(returnCode), Properties.Resources.StatusSessionClosing, MessageBoxButtons.OK, MessageBoxIcon.Error, hWnd);
             HandleImageError(e, 11, ImageProcessStepDetails.ADD_PKG_APPS, Properties.Resources.StatusFailed);
             return false;
         }
@@ -2881,7 +2877,7 @@ namespace WinPEImageCreator.Common
 
         /// <summary>
         /// Runs on the UI thread. It shows the outcome and releases the form reference so the next
-        /// CreateImage starts clean. Cancelled covers both user cancel and every failure path,
+        /// CreateImage starts clean. e.Cancelled covers both user cancel and every failure path,
         /// because all of them set e.Cancel. DISM mount points are then cleaned once more.
         /// </summary>
         private static void bw_ProcessImageCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -2921,7 +2917,7 @@ namespace WinPEImageCreator.Common
             bool ErrorOccured = false;
             try
             {
-                if (Cancled)
+                if (Cancelled)
                     ErrorOccured = true;
             }
             catch (Exception ex)
@@ -2959,9 +2955,9 @@ namespace WinPEImageCreator.Common
                     case ImageProcessStepDetails.CLEANUP_IMAGE:
                         if (session != 0)
                             CloseSession();
-                        // Flag 1 discards the mounted changes. Its result is ignored so the folder
-                        // removal and shutdown still run.
-                        UnmountImage(MountPath, 1);
+                        // DISM_DISCARD_IMAGE discards the mounted changes. Its result is ignored so
+                        // the folder removal and shutdown still run.
+                        UnmountImage(MountPath, ImageHandlerEnums.DISM_DISCARD_IMAGE);
                         di = new DirectoryInfo(MountPath);
                         retCode = RemoveMountFolder(di);
                         ShutdownDISM();
@@ -2969,7 +2965,7 @@ namespace WinPEImageCreator.Common
                     case ImageProcessStepDetails.ADD_PKG_APPS:
                         if (session != 0)
                             CloseSession();
-                        UnmountImage(MountPath, 1);
+                        UnmountImage(MountPath, ImageHandlerEnums.DISM_DISCARD_IMAGE);
                         di = new DirectoryInfo(MountPath);
                         retCode = RemoveMountFolder(di);
                         ShutdownDISM();
@@ -3021,11 +3017,11 @@ namespace WinPEImageCreator.Common
 
         /// <summary>
         /// Besides answering, this re-enables the form buttons whenever a cancel is pending, which
-        /// happens on every call while Cancled is set.
+        /// happens on every call while Cancelled is set.
         /// </summary>
         private static Boolean CheckIfProgressCancelled()
         {
-            if (Cancled)
+            if (Cancelled)
             {
                 m_ProgressMainForm.SetButtonMode(false);
                 return true;

@@ -59,9 +59,8 @@ namespace WinPEImageCreator.ADK.Download
                     {
                         if (_MinAdkVersion == string.Empty || CommonFunctions.CompareVersions(AdkInfo.PatchLevel, MinAdkVersion) <= 0)
                         {
-                            string AdkDescr = AdkInfo.Description;
                             ADKDownloadOption.Add(AdkInfo);
-                            Combo_AdkSelect.Items.Add(AdkDescr);
+                            Combo_AdkSelect.Items.Add(AdkInfo.Description);
                             if (Combo_AdkSelect.Items.Count == 1)
                             {
                                 Combo_AdkSelect.SelectedIndex = 0;
@@ -104,7 +103,7 @@ namespace WinPEImageCreator.ADK.Download
         }
 
         // Method to cancel our download if pending
-        private void ADKSelect_FormClosing(object sender, FormClosingEventArgs e)
+        private void ADK_Download_FormClosing(object sender, FormClosingEventArgs e)
         {
             if ((e.CloseReason == CloseReason.UserClosing) && (DownloadBackgroundWorker.IsBusy == true) && (_AbortDownload == false))
             {
@@ -305,9 +304,9 @@ namespace WinPEImageCreator.ADK.Download
                                 string programArgs = string.Empty;
 
                                 bool quoted = false;
-                                for (int qq = 0; qq < programPath.Length; qq++)
+                                for (int charIndex = 0; charIndex < programPath.Length; charIndex++)
                                 {
-                                    if (programPath[qq] == '\"')
+                                    if (programPath[charIndex] == '\"')
                                     {
                                         if (quoted == false)
                                         {
@@ -315,16 +314,16 @@ namespace WinPEImageCreator.ADK.Download
                                         }
                                         else
                                         {
-                                            programArgs = programPath.Substring(qq + 1);
-                                            programPath = programPath.Substring(0, qq + 1);
+                                            programArgs = programPath.Substring(charIndex + 1);
+                                            programPath = programPath.Substring(0, charIndex + 1);
                                             break;
                                         }
                                         continue;
                                     }
-                                    else if ((programPath[qq] == ' ') && (quoted == false))
+                                    else if ((programPath[charIndex] == ' ') && (quoted == false))
                                     {
-                                        programArgs = programPath.Substring(qq + 1);
-                                        programPath = programPath.Substring(0, qq);
+                                        programArgs = programPath.Substring(charIndex + 1);
+                                        programPath = programPath.Substring(0, charIndex);
                                         break;
                                     }
                                 }
@@ -344,9 +343,9 @@ namespace WinPEImageCreator.ADK.Download
                                 string programArgs = string.Empty;
 
                                 bool quoted = false;
-                                for (int qq = 0; qq < programPath.Length; qq++)
+                                for (int charIndex = 0; charIndex < programPath.Length; charIndex++)
                                 {
-                                    if (programPath[qq] == '\"')
+                                    if (programPath[charIndex] == '\"')
                                     {
                                         if (quoted == false)
                                         {
@@ -354,16 +353,16 @@ namespace WinPEImageCreator.ADK.Download
                                         }
                                         else
                                         {
-                                            programArgs = programPath.Substring(qq + 1);
-                                            programPath = programPath.Substring(0, qq + 1);
+                                            programArgs = programPath.Substring(charIndex + 1);
+                                            programPath = programPath.Substring(0, charIndex + 1);
                                             break;
                                         }
                                         continue;
                                     }
-                                    else if ((programPath[qq] == ' ') && (quoted == false))
+                                    else if ((programPath[charIndex] == ' ') && (quoted == false))
                                     {
-                                        programArgs = programPath.Substring(qq + 1);
-                                        programPath = programPath.Substring(0, qq);
+                                        programArgs = programPath.Substring(charIndex + 1);
+                                        programPath = programPath.Substring(0, charIndex);
                                         break;
                                     }
                                 }
@@ -612,7 +611,7 @@ namespace WinPEImageCreator.ADK.Download
                         reqState.doneCB = new DoneDelegate(Done);
                         reqState.allowCancel = new AllowOkCancelDelegate(AllowOkCancel);
                         reqState.closeWithRes = new CloseDialogWithResDelegate(CloseDialogWithRes);
-                        reqState.setInderterminate = new SetIndeterminateProcessDelegate(SetIndeterminateProcess);
+                        reqState.setIndeterminate = new SetIndeterminateProcessDelegate(SetIndeterminateProcess);
 
                         reqState.transferStart = DateTime.Now;
                         //Creates our Destination File
@@ -682,11 +681,9 @@ namespace WinPEImageCreator.ADK.Download
                 {
                     webResponse = (HttpWebResponse)request.EndGetResponse(asyncResult);
                     reqState.response = webResponse;
-                    string webDescription = webResponse.StatusDescription;
 
                     // Attempt to lookup and save our total response content length
                     reqState.totalBytes = reqState.response.ContentLength;
-                    string contentLength = reqState.response.ContentLength.ToString();
                 }
                 else
                 {
@@ -1135,7 +1132,7 @@ namespace WinPEImageCreator.ADK.Download
             this.Text_Status = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // ComboADKSelection
+            // Combo_AdkSelect
             // 
             this.Combo_AdkSelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Combo_AdkSelect.Enabled = false;
@@ -1233,7 +1230,7 @@ namespace WinPEImageCreator.ADK.Download
             this.Name = "ADK_Download";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ADK Download";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ADKSelect_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ADK_Download_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 
