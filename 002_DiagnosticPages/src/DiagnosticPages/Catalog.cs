@@ -333,9 +333,9 @@ namespace DiagnosticPages
 			{
 				Mode = LimitEnabled ? CoreFunctions.CORE_CONFIG_MODE.CORE_MODE_LAPS : CoreFunctions.CORE_CONFIG_MODE.CORE_MODE_DURATION,
 				ModeCount = LimitEnabled ? Limit : Limit * 60,
-				StopOnFail = StopOnFail,
-				SkipAbortsAreFails = SkipAbortsAreFails,
-				NotAvailAreFails = NotAvailAreFails,
+				StopOnFail = Catalog.StopOnFail,
+				SkipAbortsAreFails = Catalog.SkipAbortsAreFails,
+				NotAvailAreFails = Catalog.NotAvailAreFails,
 				Groups = new List<CoreFunctions.CORE_TESTLIST_GROUP>()
 			};
 			foreach (FunctionSignature test in order)
