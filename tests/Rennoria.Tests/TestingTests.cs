@@ -176,6 +176,12 @@ namespace Rennoria.Tests
             Ui.Click(Ui.Field<Button>(form, "minutesUpButton"));
             Ui.Click(Ui.Field<Button>(form, "secondsUpButton"));
             Assert.Equal("2", Ui.Field<TextBox>(form, "minutesTextBox").Text);
+            // A taller dialog leaves the list's column as wide as it was, and the list still
+            // raises SizeChanged.
+            bool listResized = false;
+            Ui.Field<OwnerDrawListView>(form, "parameterListView").SizeChanged += (s, e) => listResized = true;
+            form.Height += 40;
+            Assert.True(listResized);
             Ui.Click(Ui.Field<TestButton>(form, "okButton"));
 
             Assert.Equal("121", catalog.GetSelectedOption().Parameters[0].DefaultValue);

@@ -148,13 +148,11 @@ namespace DiagnosticPages
 					}
 				}
 			}
-			// The base handler runs only when the width changes, so resizes that leave the column
-			// width as it was raise no SizeChanged event.
 			if (newWidth != width)
 			{
 				Columns[0].Width = newWidth;
-				base.OnSizeChanged(e);
 			}
+			base.OnSizeChanged(e);
 		}
 
 		private bool truncateText = true;
