@@ -20,7 +20,7 @@ namespace WinPEImageCreator.Dism
         //
         // delegate definitions
         //
-        public delegate void DismProgressCallback(ProgressBar progress);
+        public delegate void DismProgressCallback(uint Current, uint Total, IntPtr UserData);
 
         /// <summary>
         /// Each delegate below has to match the native export's parameter order and types exactly,
