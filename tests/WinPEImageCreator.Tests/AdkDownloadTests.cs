@@ -46,11 +46,11 @@ namespace WinPEImageCreator.Tests
             Driver.Out(UiDriver.Find<Button>(Choice, "ButtonAuto").Enabled.ToString());
         }
 
-        private static void WriteKit(string Name, string Version, string Url, string Patch)
+        private static void WriteKit(string Name, string Version, string Url, string Patch, string WinPeUrl = "")
         {
             File.WriteAllText(Path.Combine(TestEnvironment.AppDir, "ADK", "Config", Name + ".xml"),
                 "<ADKElements><Versions><ADK_Ver>" + Version + "</ADK_Ver><Description>" + Name + " kit</Description><ADK_Link_URL>" + Url +
-                "</ADK_Link_URL><ADK_Patch>" + Patch + "</ADK_Patch></Versions></ADKElements>");
+                "</ADK_Link_URL><ADK_WINPE_Link_URL>" + WinPeUrl + "</ADK_WINPE_Link_URL><ADK_Patch>" + Patch + "</ADK_Patch></Versions></ADKElements>");
         }
 
         /// <summary>
@@ -124,6 +124,30 @@ namespace WinPEImageCreator.Tests
                 Assert.True(new FileInfo(Path.Combine(TestEnvironment.TempDir, "ADK", "Download", "adksetup.exe")).Length < Setup.Length);
                 Assert.True(int.Parse(Driver.Output[1].Split('/')[0]) < 100, Driver.Output[1]);
                 Assert.Empty(Driver.Messages);
+            }
+            finally
+            {
+                Server.Stop();
+                Directory.Delete(Path.Combine(TestEnvironment.AppDir, "ADK"), true);
+                Directory.Delete(Path.Combine(TestEnvironment.TempDir, "ADK"), true);
+            }
+        }
+
+        [Fact]
+        public void AWindows10KitWhoseAdkDoesNotInstallFetchesNoWinPE()
+        {
+            TestEnvironment.PrepareStart();
+            byte[] Setup = Enumerable.Range(0, 3000).Select(i => (byte)(i * 7)).ToArray();
+            HttpListener Server = Serve(Setup, out int Port);
+            Directory.CreateDirectory(Path.Combine(TestEnvironment.AppDir, "ADK", "Config"));
+            WriteKit("Ten", "10", "http://127.0.0.1:" + Port + "/kit/adksetup.exe", "10.1.19041.1", "http://127.0.0.1:" + Port + "/pe/adkwinpesetup.exe");
+            try
+            {
+                TestEnvironment.RunScenario("AdkDownloadTests.DownloadScenario");
+
+                // The served setup is no program, so the ADK install fails.
+                Assert.True(File.Exists(Path.Combine(TestEnvironment.TempDir, "ADK", "Download", "adksetup.exe")));
+                Assert.False(File.Exists(Path.Combine(TestEnvironment.TempDir, "ADK", "Download", "adkwinpesetup.exe")));
             }
             finally
             {

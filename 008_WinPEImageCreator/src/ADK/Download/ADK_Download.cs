@@ -901,6 +901,7 @@ namespace WinPEImageCreator.ADK.Download
                     // Windows 10 specific
                     if (pickedAdk.Version == "10" && string.IsNullOrEmpty(pickedAdk.WindowsPEURL) == false)
                     {
+                        bool adkInstalled = false;
                         // ADK Download and Install
                         if (DownloadADK(ADKDownloadPath, ADKDownloadOption[(int)e.Argument], false) == true)
                         {
@@ -913,11 +914,12 @@ namespace WinPEImageCreator.ADK.Download
                             if (RunInstaller(ADKDownloadPath, ADKDownloadOption[(int)e.Argument], false) == true)
                             {
                                 SetResponseInfo("ADK Install successful.");
+                                adkInstalled = true;
                             }
                         }
 
-                        // WinPE Download and Install
-                        if (DownloadADK(ADKDownloadPath, ADKDownloadOption[(int)e.Argument], true) == true)
+                        // WinPE Download and Install, over an installed ADK only
+                        if (adkInstalled == true && DownloadADK(ADKDownloadPath, ADKDownloadOption[(int)e.Argument], true) == true)
                         {
                             AllowOkCancel(false, true);
 
