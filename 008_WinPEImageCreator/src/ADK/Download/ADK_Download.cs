@@ -539,7 +539,7 @@ namespace WinPEImageCreator.ADK.Download
                                 }
                             }
                         }
-                        if (downloadCanceled == false)
+                        if (downloadCanceled == false && _AbortDownload == false)
                         {
                             //After Downloading files,installing them
                             SetResponseInfo("All downloads complete. Starting install");
